@@ -8,4 +8,8 @@ namespace LinkSupport
     /// Handler for events raised by a link of either LinkType.
     /// </summary>
     public delegate void ReceiveEventDelegate(LinkEvent Event);
+
+    public class LinkEvent
+    {
+    }
 }

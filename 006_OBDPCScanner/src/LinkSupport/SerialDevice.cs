@@ -104,6 +104,12 @@ namespace LinkSupport
             return new byte[ 0 ];
         }
 
+        public virtual void Open()
+        {
+            WriteThread = new Thread( WriteThreadProc );
+            WriteThread.Start();
+        }
+
         public virtual void Close()
         {
             // Waits for the writer to finish its flush before the thread reference is cleared.

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Steema.TeeChart;
-using System.Drawing.Imaging;
 
 namespace OBD
 {

@@ -393,7 +393,7 @@ namespace OBD {
             double resultint;
 
             // Injection happens once every two revolutions, so the pulse rate is RPM/120 per
-            // second. Example: 3000 RPM with 10 ms gives 25 * 0.01 * 100 = 62.5%.
+            // second. Example: 3000 RPM with 10 ms gives 25 * 0.01 * 100 = 25%.
             resultint = ((RPM / 120.0F) * (InjTimeIn_ms / 1000.0F)) * 100.0F;
             return resultint;
         }

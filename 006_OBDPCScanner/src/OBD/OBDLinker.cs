@@ -4,8 +4,6 @@ using System.Threading;
 
 namespace OBD
 {
-    public delegate void OnNewOBDAnswerDelegate(OBDCommand ansEvent);
-
     /// <summary>
     /// Sends queued commands one at a time. A new one is sent only after the current one has been
     /// answered, rejected or timed out.
@@ -199,7 +197,7 @@ namespace OBD
                                     CurrCommand.ReceiveAnswerTime = Environment.TickCount;
 
                                     //контрольная сумма пришедших с устройства данных совпала и они были распакованы верно - обработать как команду
-                                    if (OBDHelper.GetCheckSum(CurrCommand.ReceivedBytes, ignoreLastByte: true) == CurrCommand.ReceivedBytes[CurrCommand.ReceivedBytes.Length - 1])
+                                    if (OBDHelper.GetCheckSum(CurrCommand.ReceivedBytes, IgnoreLastByte: true) == CurrCommand.ReceivedBytes[CurrCommand.ReceivedBytes.Length - 1])
                                     {
                                         //удалить контрольную сумму из массива рассчитанных данных
                                         Array.Resize<byte>(ref CurrCommand.ReceivedDataBytes, CurrCommand.ReceivedDataBytes.Length - 1);
