@@ -90,12 +90,11 @@ namespace InstrumentationControls
 				{
 					indicatorOnly = value;
 
-					// Selectable is switched on only when IndicatorOnly is true, while Editable
-					// returns false in that state.
+					// Selectable only while editable, so an indicator takes no focus.
 					if (indicatorOnly)
-						this.SetStyle(ControlStyles.Selectable, true);
-					else
 						this.SetStyle(ControlStyles.Selectable, false);
+					else
+						this.SetStyle(ControlStyles.Selectable, true);
 				}
 			}
 		}
@@ -526,6 +525,15 @@ namespace InstrumentationControls
 						return warningColor;
 					}
 					return scaleColor;
+
+				case ScaleColorMode.Gradient:
+					return GraphicsUtils.MixColors(scaleColor, dangerColor, (float)GetPercent(v));
+
+				case ScaleColorMode.OnWarning:
+					return v >= warningValue ? warningColor : scaleColor;
+
+				case ScaleColorMode.OnDanger:
+					return v >= dangerValue ? dangerColor : scaleColor;
 
 				default:
 					return scaleColor;
