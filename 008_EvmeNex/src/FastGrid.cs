@@ -696,7 +696,7 @@ namespace EvmeNex
                             {
                                 // A header click within 20 pixels of a column's right edge starts
                                 // a column resize instead of a plain click.
-                                if (Math.Abs(e.X - TotalWidth) < 20)
+                                if (EnableHorizontalResize && Math.Abs(e.X - TotalWidth) < 20)
                                 {
                                     SplitHeadClick = true;
                                     SplitIndex = i;
@@ -715,7 +715,7 @@ namespace EvmeNex
                     {
                         if (HeaderClick)
                         {
-                            if (Math.Abs(e.X - (TotalWidth + m_columns[j].Width)) < 20)
+                            if (EnableHorizontalResize && Math.Abs(e.X - (TotalWidth + m_columns[j].Width)) < 20)
                             {
                                 SplitHeadClick = true;
                                 SplitIndex = j;
@@ -835,6 +835,8 @@ namespace EvmeNex
             m_bmpOffscreen = new Bitmap(this.Width - 2, this.Height - 2);
             gxOff = System.Drawing.Graphics.FromImage(m_bmpOffscreen);
             gxOff.Clear(this.BackColor);
+            // A cleared buffer needs a full paint, not a repaint of the selection change only.
+            oldSelectedIndex = SelectedIndex;
         }
 
         /// <summary>
@@ -1266,8 +1268,8 @@ namespace EvmeNex
             // stay cheap.
             if (OnGetCellInfo != null && !SplitHeadClick)
                 OnGetCellInfo(cell);
-            Brush ForeColor = FixedColorBrush;
-            Brush BackColor = FixedBackColorBrush;
+            Brush ForeColor = FixedForeBrush(Row);
+            Brush BackColor = FixedBackBrush(Row);
             // The column being resized is highlighted with ResizeColor.
             if (SplitHeadClick && Col == SplitIndex)
                 BackColor = ResizeColorBrush;
@@ -1279,7 +1281,7 @@ namespace EvmeNex
             {
                 forePen = LineColorPen2;
             }
-            e.DrawRectangle(forePen, itemRect);
+            DrawEdge(e, forePen, itemRect, Row < FixedRows ? HCellStyle : VCellStyle);
 
             // check if we need to draw an image for this grid cell, and draw it
             if (cell.ImageIndex != -1)
@@ -1324,7 +1326,7 @@ namespace EvmeNex
             // check if we need to paint the cell's text, and paint it
             if (!string.IsNullOrEmpty(cell.Text))
             {
-                System.Drawing.Font font = GetFixedFont(cell.FontStyle);
+                System.Drawing.Font font = FixedFontFor(Row, cell.FontStyle);
                 // =========== ALIGMENT
                 System.Drawing.StringFormat sFormat =
                     new StringFormat(StringFormatFlags.NoWrap);
@@ -1353,6 +1355,8 @@ namespace EvmeNex
                         WidthTotalText = WidthFixedBoldFont * cell.Text.Length;
                     else
                         WidthTotalText = WidthFixedFont * cell.Text.Length;
+                    if (font != GetFixedFont(font.Style))
+                        WidthTotalText = (int)e.MeasureString(cell.Text, font).Width;
                     if (WidthTotalText > itemRect.Width)
                     {
                         Header h;
@@ -1381,6 +1385,8 @@ namespace EvmeNex
             if (Row > RowCount - 1)
                 return;
             FastCell cell = CellsArray[Row, Col];
+            cell.BackColor = CellBackColor;
+            cell.ForeColor = CellColor;
             if (OnGetCellInfo != null && !SplitHeadClick)
                 OnGetCellInfo(cell);
 
@@ -1429,7 +1435,7 @@ namespace EvmeNex
             // The selected row's outline is left out when detail lines are shown, for the same
             // reason.
             if (!(AdditionalInfoSize != 0 && cell.State == DrawCellState.Selected))
-                e.DrawRectangle(forePen, itemRect);
+                DrawEdge(e, forePen, itemRect, CellStyle);
             if (parkborder)
             {
                 // Keeps the inner border inside the thick edges at the first scrolled column and
