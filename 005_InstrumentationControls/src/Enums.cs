@@ -79,7 +79,7 @@ namespace InstrumentationControls
 		Horizontal,
 		Vertical,
 		LeftToRight = Horizontal,
-		RightToLeft
+		RightToLeft = 2
 	}
 
 	/// <summary>
