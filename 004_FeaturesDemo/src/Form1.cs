@@ -1,6 +1,6 @@
 using System;
 using System.Drawing;
-using PerpetuumSoft.Widgets;
+using InstrumentationControls;
 
 namespace FeaturesDemo
 {
@@ -18,43 +18,43 @@ namespace FeaturesDemo
 		/// tabPage5 ("Tanks") comes before tabPage4.
 		/// </summary>
 		private System.Windows.Forms.TabPage tabPage4;
-		private PerpetuumSoft.Widgets.AdvancedSlider advancedSlider1;
-		private PerpetuumSoft.Widgets.AdvancedSlider advancedSlider2;
-		private PerpetuumSoft.Widgets.AdvancedSlider advancedSlider3;
-		private PerpetuumSoft.Widgets.AdvancedSlider advancedSlider4;
-		private PerpetuumSoft.Widgets.AdvancedSlider advancedSlider5;
-		private PerpetuumSoft.Widgets.AdvancedSlider advancedSlider6;
-		private PerpetuumSoft.Widgets.AdvancedSlider advancedSlider7;
-		private PerpetuumSoft.Widgets.AdvancedSlider advancedSlider8;
+		private InstrumentationControls.AdvancedSlider advancedSlider1;
+		private InstrumentationControls.AdvancedSlider advancedSlider2;
+		private InstrumentationControls.AdvancedSlider advancedSlider3;
+		private InstrumentationControls.AdvancedSlider advancedSlider4;
+		private InstrumentationControls.AdvancedSlider advancedSlider5;
+		private InstrumentationControls.AdvancedSlider advancedSlider6;
+		private InstrumentationControls.AdvancedSlider advancedSlider7;
+		private InstrumentationControls.AdvancedSlider advancedSlider8;
 		private System.Windows.Forms.TabPage tabPage5;
 		private System.Windows.Forms.TabPage tabPage6;
-		private PerpetuumSoft.Widgets.LevelBar levelBar1;
-		private PerpetuumSoft.Widgets.LevelSlider levelSlider1;
-		private PerpetuumSoft.Widgets.AdvancedLevel advancedLevel1;
-		private PerpetuumSoft.Widgets.AdvancedLevel advancedLevel2;
-		private PerpetuumSoft.Widgets.AdvancedLevel advancedLevel3;
-		private PerpetuumSoft.Widgets.AdvancedLevel advancedLevel4;
-		private PerpetuumSoft.Widgets.LevelBar levelBar2;
-		private PerpetuumSoft.Widgets.LevelSlider levelSlider2;
-		private PerpetuumSoft.Widgets.AdvancedLevel advancedLevel5;
-		private PerpetuumSoft.Widgets.AdvancedLevel advancedLevel6;
-		private PerpetuumSoft.Widgets.AdvancedLevel advancedLevel8;
-		private PerpetuumSoft.Widgets.AdvancedTank advancedTank1;
-		private PerpetuumSoft.Widgets.AdvancedTank advancedTank2;
-		private PerpetuumSoft.Widgets.AdvancedTank advancedTank3;
-		private PerpetuumSoft.Widgets.AdvancedTank advancedTank4;
-		private PerpetuumSoft.Widgets.AdvancedThermometer advancedThermometer1;
-		private PerpetuumSoft.Widgets.AdvancedThermometer advancedThermometer2;
-		private PerpetuumSoft.Widgets.AdvancedThermometer advancedThermometer3;
-		private PerpetuumSoft.Widgets.AdvancedThermometer advancedThermometer4;
-		private PerpetuumSoft.Widgets.Thermometer thermometer1;
-		private PerpetuumSoft.Widgets.AdvancedThermometer advancedThermometer5;
-		private PerpetuumSoft.Widgets.AdvancedThermometer advancedThermometer6;
-		private PerpetuumSoft.Widgets.AdvancedThermometer advancedThermometer7;
-		private PerpetuumSoft.Widgets.Odometer odometer2;
-		private PerpetuumSoft.Widgets.Odometer odometer1;
-		private PerpetuumSoft.Widgets.Odometer odometer3;
-		private PerpetuumSoft.Widgets.DigitalLED digitalLED1;
+		private InstrumentationControls.LevelBar levelBar1;
+		private InstrumentationControls.LevelSlider levelSlider1;
+		private InstrumentationControls.AdvancedLevel advancedLevel1;
+		private InstrumentationControls.AdvancedLevel advancedLevel2;
+		private InstrumentationControls.AdvancedLevel advancedLevel3;
+		private InstrumentationControls.AdvancedLevel advancedLevel4;
+		private InstrumentationControls.LevelBar levelBar2;
+		private InstrumentationControls.LevelSlider levelSlider2;
+		private InstrumentationControls.AdvancedLevel advancedLevel5;
+		private InstrumentationControls.AdvancedLevel advancedLevel6;
+		private InstrumentationControls.AdvancedLevel advancedLevel8;
+		private InstrumentationControls.AdvancedTank advancedTank1;
+		private InstrumentationControls.AdvancedTank advancedTank2;
+		private InstrumentationControls.AdvancedTank advancedTank3;
+		private InstrumentationControls.AdvancedTank advancedTank4;
+		private InstrumentationControls.AdvancedThermometer advancedThermometer1;
+		private InstrumentationControls.AdvancedThermometer advancedThermometer2;
+		private InstrumentationControls.AdvancedThermometer advancedThermometer3;
+		private InstrumentationControls.AdvancedThermometer advancedThermometer4;
+		private InstrumentationControls.Thermometer thermometer1;
+		private InstrumentationControls.AdvancedThermometer advancedThermometer5;
+		private InstrumentationControls.AdvancedThermometer advancedThermometer6;
+		private InstrumentationControls.AdvancedThermometer advancedThermometer7;
+		private InstrumentationControls.Odometer odometer2;
+		private InstrumentationControls.Odometer odometer1;
+		private InstrumentationControls.Odometer odometer3;
+		private InstrumentationControls.DigitalLED digitalLED1;
 		private System.Windows.Forms.TabPage tabPage7;
 		private System.Windows.Forms.TabPage tabPage9;
 		private System.Windows.Forms.GroupBox groupBox1;
@@ -62,70 +62,70 @@ namespace FeaturesDemo
 		/// This indicator has no input of its own; its value is set only from advancedSlider9 in
 		/// the ValueChanged handler.
 		/// </summary>
-		private PerpetuumSoft.Widgets.SkinIndicator skinIndicator1;
-		private PerpetuumSoft.Widgets.AdvancedSlider advancedSlider9;
+		private InstrumentationControls.SkinIndicator skinIndicator1;
+		private InstrumentationControls.AdvancedSlider advancedSlider9;
 		private System.Windows.Forms.GroupBox groupBox2;
-		private PerpetuumSoft.Widgets.SkinButton skinButton1;
-		private PerpetuumSoft.Widgets.SkinButton skinButton3;
-		private PerpetuumSoft.Widgets.SkinButton skinButton4;
-		private PerpetuumSoft.Widgets.SkinButton skinButton5;
-		private PerpetuumSoft.Widgets.DigitalLED digitalLED2;
-		private PerpetuumSoft.Widgets.DigitalLED digitalLED3;
-		private PerpetuumSoft.Widgets.DigitalLED digitalLED4;
-		private PerpetuumSoft.Widgets.Matrix matrix1;
-		private PerpetuumSoft.Widgets.AdvancedLevel advancedLevel7;
-		private PerpetuumSoft.Widgets.Dial dial1;
-		private PerpetuumSoft.Widgets.Dial dial2;
-		private PerpetuumSoft.Widgets.Dial dial3;
-		private PerpetuumSoft.Widgets.Knob knob1;
-		private PerpetuumSoft.Widgets.Knob knob2;
-		private PerpetuumSoft.Widgets.Knob knob3;
+		private InstrumentationControls.SkinButton skinButton1;
+		private InstrumentationControls.SkinButton skinButton3;
+		private InstrumentationControls.SkinButton skinButton4;
+		private InstrumentationControls.SkinButton skinButton5;
+		private InstrumentationControls.DigitalLED digitalLED2;
+		private InstrumentationControls.DigitalLED digitalLED3;
+		private InstrumentationControls.DigitalLED digitalLED4;
+		private InstrumentationControls.Matrix matrix1;
+		private InstrumentationControls.AdvancedLevel advancedLevel7;
+		private InstrumentationControls.Dial dial1;
+		private InstrumentationControls.Dial dial2;
+		private InstrumentationControls.Dial dial3;
+		private InstrumentationControls.Knob knob1;
+		private InstrumentationControls.Knob knob2;
+		private InstrumentationControls.Knob knob3;
 		private System.Windows.Forms.TabPage tabPage10;
 		private System.Windows.Forms.TabPage tabPage11;
-		private PerpetuumSoft.Widgets.AnalogClock analogClock1;
-		private PerpetuumSoft.Widgets.DigitalClock digitalClock1;
-		private PerpetuumSoft.Widgets.DigitalClock digitalClock2;
-		private PerpetuumSoft.Widgets.CircularGauge circularGauge1;
-		private PerpetuumSoft.Widgets.Meter meter1;
-		private PerpetuumSoft.Widgets.MultiPositionSwitch multiPositionSwitch1;
-		private PerpetuumSoft.Widgets.PowerSwitch powerSwitch1;
-		private PerpetuumSoft.Widgets.Switch switch1;
-		private PerpetuumSoft.Widgets.Toggle toggle1;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton1;
-		private PerpetuumSoft.Widgets.RotarySlider rotarySlider1;
-		private PerpetuumSoft.Widgets.RotarySlider rotarySlider2;
-		private PerpetuumSoft.Widgets.SlidingGauge slidingGauge1;
-		private PerpetuumSoft.Widgets.SlidingGauge slidingGauge2;
-		private PerpetuumSoft.Widgets.CircularGauge circularGauge2;
-		private PerpetuumSoft.Widgets.Meter meter2;
-		private PerpetuumSoft.Widgets.Switch switch8;
-		private PerpetuumSoft.Widgets.Switch switch9;
-		private PerpetuumSoft.Widgets.Switch switch10;
-		private PerpetuumSoft.Widgets.Switch switch11;
-		private PerpetuumSoft.Widgets.Switch switch12;
-		private PerpetuumSoft.Widgets.Switch switch13;
-		private PerpetuumSoft.Widgets.Switch switch14;
-		private PerpetuumSoft.Widgets.Switch switch15;
-		private PerpetuumSoft.Widgets.Toggle toggle2;
-		private PerpetuumSoft.Widgets.Toggle toggle3;
-		private PerpetuumSoft.Widgets.Toggle toggle4;
-		private PerpetuumSoft.Widgets.Toggle toggle5;
-		private PerpetuumSoft.Widgets.Toggle toggle6;
-		private PerpetuumSoft.Widgets.Toggle toggle7;
-		private PerpetuumSoft.Widgets.Toggle toggle8;
-		private PerpetuumSoft.Widgets.Toggle toggle9;
-		private PerpetuumSoft.Widgets.Toggle toggle10;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton2;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton3;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton4;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton5;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton6;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton7;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton8;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton10;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton12;
-		private PerpetuumSoft.Widgets.Compas compas1;
-		private PerpetuumSoft.Widgets.AnalogClock analogClock2;
+		private InstrumentationControls.AnalogClock analogClock1;
+		private InstrumentationControls.DigitalClock digitalClock1;
+		private InstrumentationControls.DigitalClock digitalClock2;
+		private InstrumentationControls.CircularGauge circularGauge1;
+		private InstrumentationControls.Meter meter1;
+		private InstrumentationControls.MultiPositionSwitch multiPositionSwitch1;
+		private InstrumentationControls.PowerSwitch powerSwitch1;
+		private InstrumentationControls.Switch switch1;
+		private InstrumentationControls.Toggle toggle1;
+		private InstrumentationControls.MultimediaButton multimediaButton1;
+		private InstrumentationControls.RotarySlider rotarySlider1;
+		private InstrumentationControls.RotarySlider rotarySlider2;
+		private InstrumentationControls.SlidingGauge slidingGauge1;
+		private InstrumentationControls.SlidingGauge slidingGauge2;
+		private InstrumentationControls.CircularGauge circularGauge2;
+		private InstrumentationControls.Meter meter2;
+		private InstrumentationControls.Switch switch8;
+		private InstrumentationControls.Switch switch9;
+		private InstrumentationControls.Switch switch10;
+		private InstrumentationControls.Switch switch11;
+		private InstrumentationControls.Switch switch12;
+		private InstrumentationControls.Switch switch13;
+		private InstrumentationControls.Switch switch14;
+		private InstrumentationControls.Switch switch15;
+		private InstrumentationControls.Toggle toggle2;
+		private InstrumentationControls.Toggle toggle3;
+		private InstrumentationControls.Toggle toggle4;
+		private InstrumentationControls.Toggle toggle5;
+		private InstrumentationControls.Toggle toggle6;
+		private InstrumentationControls.Toggle toggle7;
+		private InstrumentationControls.Toggle toggle8;
+		private InstrumentationControls.Toggle toggle9;
+		private InstrumentationControls.Toggle toggle10;
+		private InstrumentationControls.MultimediaButton multimediaButton2;
+		private InstrumentationControls.MultimediaButton multimediaButton3;
+		private InstrumentationControls.MultimediaButton multimediaButton4;
+		private InstrumentationControls.MultimediaButton multimediaButton5;
+		private InstrumentationControls.MultimediaButton multimediaButton6;
+		private InstrumentationControls.MultimediaButton multimediaButton7;
+		private InstrumentationControls.MultimediaButton multimediaButton8;
+		private InstrumentationControls.MultimediaButton multimediaButton10;
+		private InstrumentationControls.MultimediaButton multimediaButton12;
+		private InstrumentationControls.Compas compas1;
+		private InstrumentationControls.AnalogClock analogClock2;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -175,113 +175,113 @@ namespace FeaturesDemo
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(Form1));
 			this.tabControl1 = new System.Windows.Forms.TabControl();
 			this.tabPage1 = new System.Windows.Forms.TabPage();
-			this.advancedSlider8 = new PerpetuumSoft.Widgets.AdvancedSlider();
-			this.advancedSlider7 = new PerpetuumSoft.Widgets.AdvancedSlider();
-			this.advancedSlider6 = new PerpetuumSoft.Widgets.AdvancedSlider();
-			this.advancedSlider5 = new PerpetuumSoft.Widgets.AdvancedSlider();
-			this.advancedSlider4 = new PerpetuumSoft.Widgets.AdvancedSlider();
-			this.advancedSlider3 = new PerpetuumSoft.Widgets.AdvancedSlider();
-			this.advancedSlider2 = new PerpetuumSoft.Widgets.AdvancedSlider();
-			this.advancedSlider1 = new PerpetuumSoft.Widgets.AdvancedSlider();
+			this.advancedSlider8 = new InstrumentationControls.AdvancedSlider();
+			this.advancedSlider7 = new InstrumentationControls.AdvancedSlider();
+			this.advancedSlider6 = new InstrumentationControls.AdvancedSlider();
+			this.advancedSlider5 = new InstrumentationControls.AdvancedSlider();
+			this.advancedSlider4 = new InstrumentationControls.AdvancedSlider();
+			this.advancedSlider3 = new InstrumentationControls.AdvancedSlider();
+			this.advancedSlider2 = new InstrumentationControls.AdvancedSlider();
+			this.advancedSlider1 = new InstrumentationControls.AdvancedSlider();
 			this.tabPage2 = new System.Windows.Forms.TabPage();
-			this.advancedLevel7 = new PerpetuumSoft.Widgets.AdvancedLevel();
-			this.advancedLevel8 = new PerpetuumSoft.Widgets.AdvancedLevel();
-			this.advancedLevel6 = new PerpetuumSoft.Widgets.AdvancedLevel();
-			this.advancedLevel5 = new PerpetuumSoft.Widgets.AdvancedLevel();
-			this.levelSlider2 = new PerpetuumSoft.Widgets.LevelSlider();
-			this.levelBar2 = new PerpetuumSoft.Widgets.LevelBar();
-			this.advancedLevel4 = new PerpetuumSoft.Widgets.AdvancedLevel();
-			this.advancedLevel3 = new PerpetuumSoft.Widgets.AdvancedLevel();
-			this.advancedLevel2 = new PerpetuumSoft.Widgets.AdvancedLevel();
-			this.advancedLevel1 = new PerpetuumSoft.Widgets.AdvancedLevel();
-			this.levelSlider1 = new PerpetuumSoft.Widgets.LevelSlider();
-			this.levelBar1 = new PerpetuumSoft.Widgets.LevelBar();
+			this.advancedLevel7 = new InstrumentationControls.AdvancedLevel();
+			this.advancedLevel8 = new InstrumentationControls.AdvancedLevel();
+			this.advancedLevel6 = new InstrumentationControls.AdvancedLevel();
+			this.advancedLevel5 = new InstrumentationControls.AdvancedLevel();
+			this.levelSlider2 = new InstrumentationControls.LevelSlider();
+			this.levelBar2 = new InstrumentationControls.LevelBar();
+			this.advancedLevel4 = new InstrumentationControls.AdvancedLevel();
+			this.advancedLevel3 = new InstrumentationControls.AdvancedLevel();
+			this.advancedLevel2 = new InstrumentationControls.AdvancedLevel();
+			this.advancedLevel1 = new InstrumentationControls.AdvancedLevel();
+			this.levelSlider1 = new InstrumentationControls.LevelSlider();
+			this.levelBar1 = new InstrumentationControls.LevelBar();
 			this.tabPage3 = new System.Windows.Forms.TabPage();
-			this.rotarySlider2 = new PerpetuumSoft.Widgets.RotarySlider();
-			this.rotarySlider1 = new PerpetuumSoft.Widgets.RotarySlider();
-			this.multiPositionSwitch1 = new PerpetuumSoft.Widgets.MultiPositionSwitch();
-			this.knob3 = new PerpetuumSoft.Widgets.Knob();
-			this.knob2 = new PerpetuumSoft.Widgets.Knob();
-			this.knob1 = new PerpetuumSoft.Widgets.Knob();
-			this.dial3 = new PerpetuumSoft.Widgets.Dial();
-			this.dial2 = new PerpetuumSoft.Widgets.Dial();
-			this.dial1 = new PerpetuumSoft.Widgets.Dial();
+			this.rotarySlider2 = new InstrumentationControls.RotarySlider();
+			this.rotarySlider1 = new InstrumentationControls.RotarySlider();
+			this.multiPositionSwitch1 = new InstrumentationControls.MultiPositionSwitch();
+			this.knob3 = new InstrumentationControls.Knob();
+			this.knob2 = new InstrumentationControls.Knob();
+			this.knob1 = new InstrumentationControls.Knob();
+			this.dial3 = new InstrumentationControls.Dial();
+			this.dial2 = new InstrumentationControls.Dial();
+			this.dial1 = new InstrumentationControls.Dial();
 			this.tabPage5 = new System.Windows.Forms.TabPage();
-			this.advancedTank4 = new PerpetuumSoft.Widgets.AdvancedTank();
-			this.advancedTank3 = new PerpetuumSoft.Widgets.AdvancedTank();
-			this.advancedTank2 = new PerpetuumSoft.Widgets.AdvancedTank();
-			this.advancedTank1 = new PerpetuumSoft.Widgets.AdvancedTank();
+			this.advancedTank4 = new InstrumentationControls.AdvancedTank();
+			this.advancedTank3 = new InstrumentationControls.AdvancedTank();
+			this.advancedTank2 = new InstrumentationControls.AdvancedTank();
+			this.advancedTank1 = new InstrumentationControls.AdvancedTank();
 			this.tabPage4 = new System.Windows.Forms.TabPage();
-			this.matrix1 = new PerpetuumSoft.Widgets.Matrix();
-			this.digitalLED4 = new PerpetuumSoft.Widgets.DigitalLED();
-			this.digitalLED3 = new PerpetuumSoft.Widgets.DigitalLED();
-			this.digitalLED2 = new PerpetuumSoft.Widgets.DigitalLED();
-			this.digitalLED1 = new PerpetuumSoft.Widgets.DigitalLED();
-			this.odometer3 = new PerpetuumSoft.Widgets.Odometer();
-			this.odometer1 = new PerpetuumSoft.Widgets.Odometer();
-			this.odometer2 = new PerpetuumSoft.Widgets.Odometer();
+			this.matrix1 = new InstrumentationControls.Matrix();
+			this.digitalLED4 = new InstrumentationControls.DigitalLED();
+			this.digitalLED3 = new InstrumentationControls.DigitalLED();
+			this.digitalLED2 = new InstrumentationControls.DigitalLED();
+			this.digitalLED1 = new InstrumentationControls.DigitalLED();
+			this.odometer3 = new InstrumentationControls.Odometer();
+			this.odometer1 = new InstrumentationControls.Odometer();
+			this.odometer2 = new InstrumentationControls.Odometer();
 			this.tabPage6 = new System.Windows.Forms.TabPage();
-			this.advancedThermometer7 = new PerpetuumSoft.Widgets.AdvancedThermometer();
-			this.advancedThermometer6 = new PerpetuumSoft.Widgets.AdvancedThermometer();
-			this.advancedThermometer5 = new PerpetuumSoft.Widgets.AdvancedThermometer();
-			this.thermometer1 = new PerpetuumSoft.Widgets.Thermometer();
-			this.advancedThermometer4 = new PerpetuumSoft.Widgets.AdvancedThermometer();
-			this.advancedThermometer3 = new PerpetuumSoft.Widgets.AdvancedThermometer();
-			this.advancedThermometer2 = new PerpetuumSoft.Widgets.AdvancedThermometer();
-			this.advancedThermometer1 = new PerpetuumSoft.Widgets.AdvancedThermometer();
+			this.advancedThermometer7 = new InstrumentationControls.AdvancedThermometer();
+			this.advancedThermometer6 = new InstrumentationControls.AdvancedThermometer();
+			this.advancedThermometer5 = new InstrumentationControls.AdvancedThermometer();
+			this.thermometer1 = new InstrumentationControls.Thermometer();
+			this.advancedThermometer4 = new InstrumentationControls.AdvancedThermometer();
+			this.advancedThermometer3 = new InstrumentationControls.AdvancedThermometer();
+			this.advancedThermometer2 = new InstrumentationControls.AdvancedThermometer();
+			this.advancedThermometer1 = new InstrumentationControls.AdvancedThermometer();
 			this.tabPage7 = new System.Windows.Forms.TabPage();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
-			this.skinButton5 = new PerpetuumSoft.Widgets.SkinButton();
-			this.skinButton4 = new PerpetuumSoft.Widgets.SkinButton();
-			this.skinButton3 = new PerpetuumSoft.Widgets.SkinButton();
-			this.skinButton1 = new PerpetuumSoft.Widgets.SkinButton();
+			this.skinButton5 = new InstrumentationControls.SkinButton();
+			this.skinButton4 = new InstrumentationControls.SkinButton();
+			this.skinButton3 = new InstrumentationControls.SkinButton();
+			this.skinButton1 = new InstrumentationControls.SkinButton();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			this.advancedSlider9 = new PerpetuumSoft.Widgets.AdvancedSlider();
-			this.skinIndicator1 = new PerpetuumSoft.Widgets.SkinIndicator();
+			this.advancedSlider9 = new InstrumentationControls.AdvancedSlider();
+			this.skinIndicator1 = new InstrumentationControls.SkinIndicator();
 			this.tabPage9 = new System.Windows.Forms.TabPage();
-			this.multimediaButton12 = new PerpetuumSoft.Widgets.MultimediaButton();
-			this.multimediaButton10 = new PerpetuumSoft.Widgets.MultimediaButton();
-			this.multimediaButton8 = new PerpetuumSoft.Widgets.MultimediaButton();
-			this.multimediaButton7 = new PerpetuumSoft.Widgets.MultimediaButton();
-			this.multimediaButton6 = new PerpetuumSoft.Widgets.MultimediaButton();
-			this.multimediaButton5 = new PerpetuumSoft.Widgets.MultimediaButton();
-			this.multimediaButton4 = new PerpetuumSoft.Widgets.MultimediaButton();
-			this.multimediaButton3 = new PerpetuumSoft.Widgets.MultimediaButton();
-			this.multimediaButton2 = new PerpetuumSoft.Widgets.MultimediaButton();
-			this.toggle10 = new PerpetuumSoft.Widgets.Toggle();
-			this.toggle7 = new PerpetuumSoft.Widgets.Toggle();
-			this.toggle8 = new PerpetuumSoft.Widgets.Toggle();
-			this.toggle9 = new PerpetuumSoft.Widgets.Toggle();
-			this.toggle4 = new PerpetuumSoft.Widgets.Toggle();
-			this.toggle5 = new PerpetuumSoft.Widgets.Toggle();
-			this.toggle6 = new PerpetuumSoft.Widgets.Toggle();
-			this.toggle3 = new PerpetuumSoft.Widgets.Toggle();
-			this.toggle2 = new PerpetuumSoft.Widgets.Toggle();
-			this.switch13 = new PerpetuumSoft.Widgets.Switch();
-			this.switch14 = new PerpetuumSoft.Widgets.Switch();
-			this.switch15 = new PerpetuumSoft.Widgets.Switch();
-			this.switch10 = new PerpetuumSoft.Widgets.Switch();
-			this.switch11 = new PerpetuumSoft.Widgets.Switch();
-			this.switch12 = new PerpetuumSoft.Widgets.Switch();
-			this.switch9 = new PerpetuumSoft.Widgets.Switch();
-			this.switch8 = new PerpetuumSoft.Widgets.Switch();
-			this.multimediaButton1 = new PerpetuumSoft.Widgets.MultimediaButton();
-			this.toggle1 = new PerpetuumSoft.Widgets.Toggle();
-			this.switch1 = new PerpetuumSoft.Widgets.Switch();
-			this.powerSwitch1 = new PerpetuumSoft.Widgets.PowerSwitch();
+			this.multimediaButton12 = new InstrumentationControls.MultimediaButton();
+			this.multimediaButton10 = new InstrumentationControls.MultimediaButton();
+			this.multimediaButton8 = new InstrumentationControls.MultimediaButton();
+			this.multimediaButton7 = new InstrumentationControls.MultimediaButton();
+			this.multimediaButton6 = new InstrumentationControls.MultimediaButton();
+			this.multimediaButton5 = new InstrumentationControls.MultimediaButton();
+			this.multimediaButton4 = new InstrumentationControls.MultimediaButton();
+			this.multimediaButton3 = new InstrumentationControls.MultimediaButton();
+			this.multimediaButton2 = new InstrumentationControls.MultimediaButton();
+			this.toggle10 = new InstrumentationControls.Toggle();
+			this.toggle7 = new InstrumentationControls.Toggle();
+			this.toggle8 = new InstrumentationControls.Toggle();
+			this.toggle9 = new InstrumentationControls.Toggle();
+			this.toggle4 = new InstrumentationControls.Toggle();
+			this.toggle5 = new InstrumentationControls.Toggle();
+			this.toggle6 = new InstrumentationControls.Toggle();
+			this.toggle3 = new InstrumentationControls.Toggle();
+			this.toggle2 = new InstrumentationControls.Toggle();
+			this.switch13 = new InstrumentationControls.Switch();
+			this.switch14 = new InstrumentationControls.Switch();
+			this.switch15 = new InstrumentationControls.Switch();
+			this.switch10 = new InstrumentationControls.Switch();
+			this.switch11 = new InstrumentationControls.Switch();
+			this.switch12 = new InstrumentationControls.Switch();
+			this.switch9 = new InstrumentationControls.Switch();
+			this.switch8 = new InstrumentationControls.Switch();
+			this.multimediaButton1 = new InstrumentationControls.MultimediaButton();
+			this.toggle1 = new InstrumentationControls.Toggle();
+			this.switch1 = new InstrumentationControls.Switch();
+			this.powerSwitch1 = new InstrumentationControls.PowerSwitch();
 			this.tabPage10 = new System.Windows.Forms.TabPage();
-			this.analogClock2 = new PerpetuumSoft.Widgets.AnalogClock();
-			this.compas1 = new PerpetuumSoft.Widgets.Compas();
-			this.digitalClock2 = new PerpetuumSoft.Widgets.DigitalClock();
-			this.digitalClock1 = new PerpetuumSoft.Widgets.DigitalClock();
-			this.analogClock1 = new PerpetuumSoft.Widgets.AnalogClock();
+			this.analogClock2 = new InstrumentationControls.AnalogClock();
+			this.compas1 = new InstrumentationControls.Compas();
+			this.digitalClock2 = new InstrumentationControls.DigitalClock();
+			this.digitalClock1 = new InstrumentationControls.DigitalClock();
+			this.analogClock1 = new InstrumentationControls.AnalogClock();
 			this.tabPage11 = new System.Windows.Forms.TabPage();
-			this.meter2 = new PerpetuumSoft.Widgets.Meter();
-			this.circularGauge2 = new PerpetuumSoft.Widgets.CircularGauge();
-			this.slidingGauge2 = new PerpetuumSoft.Widgets.SlidingGauge();
-			this.slidingGauge1 = new PerpetuumSoft.Widgets.SlidingGauge();
-			this.meter1 = new PerpetuumSoft.Widgets.Meter();
-			this.circularGauge1 = new PerpetuumSoft.Widgets.CircularGauge();
+			this.meter2 = new InstrumentationControls.Meter();
+			this.circularGauge2 = new InstrumentationControls.CircularGauge();
+			this.slidingGauge2 = new InstrumentationControls.SlidingGauge();
+			this.slidingGauge1 = new InstrumentationControls.SlidingGauge();
+			this.meter1 = new InstrumentationControls.Meter();
+			this.circularGauge1 = new InstrumentationControls.CircularGauge();
 			this.tabControl1.SuspendLayout();
 			this.tabPage1.SuspendLayout();
 			this.tabPage2.SuspendLayout();
@@ -335,38 +335,38 @@ namespace FeaturesDemo
 			// 
 			this.advancedSlider8.ActiveBarColor = System.Drawing.Color.MediumSpringGreen;
 			this.advancedSlider8.BarWidth = 30;
-			this.advancedSlider8.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedSlider8.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedSlider8.InactiveBarColor = System.Drawing.Color.White;
 			this.advancedSlider8.IndicatorWidth = 36;
 			this.advancedSlider8.Labels = new string[0];
 			this.advancedSlider8.Location = new System.Drawing.Point(568, 8);
 			this.advancedSlider8.Name = "advancedSlider8";
-			this.advancedSlider8.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedSlider8.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedSlider8.Size = new System.Drawing.Size(80, 208);
 			this.advancedSlider8.SliderSize = new System.Drawing.Size(30, 20);
-			this.advancedSlider8.SliderStyle = PerpetuumSoft.Widgets.SliderStyle.Box;
+			this.advancedSlider8.SliderStyle = InstrumentationControls.SliderStyle.Box;
 			this.advancedSlider8.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedSlider8.TabIndex = 7;
 			this.advancedSlider8.Text = "advancedSlider8";
-			this.advancedSlider8.TicksPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Bottom;
+			this.advancedSlider8.TicksPosition = InstrumentationControls.SliderElementsPosition.Bottom;
 			this.advancedSlider8.Value = 8;
 			// 
 			// advancedSlider7
 			// 
 			this.advancedSlider7.ActiveBarColor = System.Drawing.Color.CornflowerBlue;
-			this.advancedSlider7.BarBevel = PerpetuumSoft.Widgets.BevelStyle.Etched;
+			this.advancedSlider7.BarBevel = InstrumentationControls.BevelStyle.Etched;
 			this.advancedSlider7.BarWidth = 7;
-			this.advancedSlider7.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedSlider7.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedSlider7.Labels = new string[0];
-			this.advancedSlider7.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Outside;
+			this.advancedSlider7.LabelsPosition = InstrumentationControls.SliderElementsPosition.Outside;
 			this.advancedSlider7.Location = new System.Drawing.Point(488, 8);
 			this.advancedSlider7.Name = "advancedSlider7";
-			this.advancedSlider7.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedSlider7.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedSlider7.Size = new System.Drawing.Size(48, 208);
 			this.advancedSlider7.SliderHotImage = ((System.Drawing.Image)(resources.GetObject("advancedSlider7.SliderHotImage")));
 			this.advancedSlider7.SliderImage = ((System.Drawing.Image)(resources.GetObject("advancedSlider7.SliderImage")));
 			this.advancedSlider7.SliderSize = new System.Drawing.Size(20, 20);
-			this.advancedSlider7.SliderStyle = PerpetuumSoft.Widgets.SliderStyle.Image;
+			this.advancedSlider7.SliderStyle = InstrumentationControls.SliderStyle.Image;
 			this.advancedSlider7.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedSlider7.TabIndex = 6;
 			this.advancedSlider7.Text = "advancedSlider7";
@@ -375,21 +375,21 @@ namespace FeaturesDemo
 			// advancedSlider6
 			// 
 			this.advancedSlider6.ActiveBarColor = System.Drawing.Color.Blue;
-			this.advancedSlider6.BarBevel = PerpetuumSoft.Widgets.BevelStyle.Stamped;
+			this.advancedSlider6.BarBevel = InstrumentationControls.BevelStyle.Stamped;
 			this.advancedSlider6.BarWidth = 14;
-			this.advancedSlider6.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedSlider6.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedSlider6.InactiveBarColor = System.Drawing.Color.AliceBlue;
 			this.advancedSlider6.Labels = new string[] {
 														   "Bottom",
 														   "Middle",
 														   "Top"};
-			this.advancedSlider6.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Inside;
+			this.advancedSlider6.LabelsPosition = InstrumentationControls.SliderElementsPosition.Inside;
 			this.advancedSlider6.Location = new System.Drawing.Point(392, 8);
 			this.advancedSlider6.Name = "advancedSlider6";
-			this.advancedSlider6.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedSlider6.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedSlider6.Size = new System.Drawing.Size(80, 208);
 			this.advancedSlider6.SliderSize = new System.Drawing.Size(30, 20);
-			this.advancedSlider6.SliderStyle = PerpetuumSoft.Widgets.SliderStyle.Box;
+			this.advancedSlider6.SliderStyle = InstrumentationControls.SliderStyle.Box;
 			this.advancedSlider6.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedSlider6.TabIndex = 5;
 			this.advancedSlider6.Text = "advancedSlider6";
@@ -398,13 +398,13 @@ namespace FeaturesDemo
 			// advancedSlider5
 			// 
 			this.advancedSlider5.ActiveBarColor = System.Drawing.Color.Yellow;
-			this.advancedSlider5.BarBevel = PerpetuumSoft.Widgets.BevelStyle.Emboss;
-			this.advancedSlider5.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedSlider5.BarBevel = InstrumentationControls.BevelStyle.Emboss;
+			this.advancedSlider5.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedSlider5.InactiveBarColor = System.Drawing.Color.Sienna;
 			this.advancedSlider5.Labels = new string[0];
 			this.advancedSlider5.Location = new System.Drawing.Point(288, 8);
 			this.advancedSlider5.Name = "advancedSlider5";
-			this.advancedSlider5.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedSlider5.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedSlider5.Size = new System.Drawing.Size(80, 208);
 			this.advancedSlider5.SliderSize = new System.Drawing.Size(20, 20);
 			this.advancedSlider5.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
@@ -415,17 +415,17 @@ namespace FeaturesDemo
 			// advancedSlider4
 			// 
 			this.advancedSlider4.ActiveBarColor = System.Drawing.Color.SteelBlue;
-			this.advancedSlider4.BarBevel = PerpetuumSoft.Widgets.BevelStyle.Ridge;
+			this.advancedSlider4.BarBevel = InstrumentationControls.BevelStyle.Ridge;
 			this.advancedSlider4.BarIndent = 17;
 			this.advancedSlider4.BarWidth = 20;
-			this.advancedSlider4.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedSlider4.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedSlider4.Labels = new string[0];
-			this.advancedSlider4.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Outside;
+			this.advancedSlider4.LabelsPosition = InstrumentationControls.SliderElementsPosition.Outside;
 			this.advancedSlider4.Location = new System.Drawing.Point(8, 264);
 			this.advancedSlider4.Name = "advancedSlider4";
 			this.advancedSlider4.Size = new System.Drawing.Size(256, 64);
 			this.advancedSlider4.SliderSize = new System.Drawing.Size(30, 20);
-			this.advancedSlider4.SliderStyle = PerpetuumSoft.Widgets.SliderStyle.Box;
+			this.advancedSlider4.SliderStyle = InstrumentationControls.SliderStyle.Box;
 			this.advancedSlider4.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedSlider4.TabIndex = 3;
 			this.advancedSlider4.Text = "advancedSlider4";
@@ -435,40 +435,40 @@ namespace FeaturesDemo
 			// 
 			this.advancedSlider3.ActiveBarColor = System.Drawing.Color.MediumSeaGreen;
 			this.advancedSlider3.BarIndent = 20;
-			this.advancedSlider3.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedSlider3.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedSlider3.InactiveBarColor = System.Drawing.Color.DarkKhaki;
 			this.advancedSlider3.IndicatorWidth = 42;
 			this.advancedSlider3.Labels = new string[] {
 														   "Left",
 														   "Center",
 														   "Right"};
-			this.advancedSlider3.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Inside;
+			this.advancedSlider3.LabelsPosition = InstrumentationControls.SliderElementsPosition.Inside;
 			this.advancedSlider3.Location = new System.Drawing.Point(8, 176);
 			this.advancedSlider3.Minimum = -100;
 			this.advancedSlider3.Name = "advancedSlider3";
-			this.advancedSlider3.ScaleColorMode = PerpetuumSoft.Widgets.ScaleColorMode.Gradient;
+			this.advancedSlider3.ScaleColorMode = InstrumentationControls.ScaleColorMode.Gradient;
 			this.advancedSlider3.Size = new System.Drawing.Size(248, 72);
 			this.advancedSlider3.SliderHotImage = ((System.Drawing.Image)(resources.GetObject("advancedSlider3.SliderHotImage")));
 			this.advancedSlider3.SliderImage = ((System.Drawing.Image)(resources.GetObject("advancedSlider3.SliderImage")));
 			this.advancedSlider3.SliderSize = new System.Drawing.Size(20, 20);
-			this.advancedSlider3.SliderStyle = PerpetuumSoft.Widgets.SliderStyle.Image;
+			this.advancedSlider3.SliderStyle = InstrumentationControls.SliderStyle.Image;
 			this.advancedSlider3.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedSlider3.TabIndex = 2;
 			this.advancedSlider3.Text = "advancedSlider3";
-			this.advancedSlider3.TicksPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Top;
+			this.advancedSlider3.TicksPosition = InstrumentationControls.SliderElementsPosition.Top;
 			// 
 			// advancedSlider2
 			// 
-			this.advancedSlider2.BarBevel = PerpetuumSoft.Widgets.BevelStyle.Raised;
+			this.advancedSlider2.BarBevel = InstrumentationControls.BevelStyle.Raised;
 			this.advancedSlider2.BarIndent = 17;
-			this.advancedSlider2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedSlider2.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedSlider2.Labels = new string[0];
-			this.advancedSlider2.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Top;
+			this.advancedSlider2.LabelsPosition = InstrumentationControls.SliderElementsPosition.Top;
 			this.advancedSlider2.Location = new System.Drawing.Point(8, 96);
 			this.advancedSlider2.Name = "advancedSlider2";
 			this.advancedSlider2.Size = new System.Drawing.Size(256, 56);
 			this.advancedSlider2.SliderSize = new System.Drawing.Size(30, 20);
-			this.advancedSlider2.SliderStyle = PerpetuumSoft.Widgets.SliderStyle.Box;
+			this.advancedSlider2.SliderStyle = InstrumentationControls.SliderStyle.Box;
 			this.advancedSlider2.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedSlider2.TabIndex = 1;
 			this.advancedSlider2.Text = "advancedSlider2";
@@ -477,7 +477,7 @@ namespace FeaturesDemo
 			// advancedSlider1
 			// 
 			this.advancedSlider1.ActiveBarColor = System.Drawing.Color.CornflowerBlue;
-			this.advancedSlider1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedSlider1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedSlider1.DangerValue = 78;
 			this.advancedSlider1.InactiveBarColor = System.Drawing.Color.PaleTurquoise;
 			this.advancedSlider1.Labels = new string[0];
@@ -513,31 +513,31 @@ namespace FeaturesDemo
 			// advancedLevel7
 			// 
 			this.advancedLevel7.BarWidth = 6;
-			this.advancedLevel7.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedLevel7.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedLevel7.Labels = new string[0];
-			this.advancedLevel7.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Inside;
+			this.advancedLevel7.LabelsPosition = InstrumentationControls.SliderElementsPosition.Inside;
 			this.advancedLevel7.Location = new System.Drawing.Point(424, 16);
 			this.advancedLevel7.Name = "advancedLevel7";
-			this.advancedLevel7.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
-			this.advancedLevel7.ScaleColorMode = PerpetuumSoft.Widgets.ScaleColorMode.Gradient;
+			this.advancedLevel7.Orientation = InstrumentationControls.Orientation.Vertical;
+			this.advancedLevel7.ScaleColorMode = InstrumentationControls.ScaleColorMode.Gradient;
 			this.advancedLevel7.Size = new System.Drawing.Size(56, 200);
 			this.advancedLevel7.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedLevel7.TabIndex = 12;
 			this.advancedLevel7.Text = "advancedLevel7";
-			this.advancedLevel7.TicksPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Bottom;
+			this.advancedLevel7.TicksPosition = InstrumentationControls.SliderElementsPosition.Bottom;
 			this.advancedLevel7.TicksSubDivisionsCount = 0;
 			this.advancedLevel7.Value = 74;
 			// 
 			// advancedLevel8
 			// 
-			this.advancedLevel8.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedLevel8.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedLevel8.Labels = new string[] {
 														  "Low",
 														  "Medium",
 														  "High"};
 			this.advancedLevel8.Location = new System.Drawing.Point(520, 16);
 			this.advancedLevel8.Name = "advancedLevel8";
-			this.advancedLevel8.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedLevel8.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedLevel8.Size = new System.Drawing.Size(128, 200);
 			this.advancedLevel8.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedLevel8.TabIndex = 11;
@@ -546,40 +546,40 @@ namespace FeaturesDemo
 			// 
 			// advancedLevel6
 			// 
-			this.advancedLevel6.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedLevel6.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedLevel6.Labels = new string[0];
-			this.advancedLevel6.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Inside;
+			this.advancedLevel6.LabelsPosition = InstrumentationControls.SliderElementsPosition.Inside;
 			this.advancedLevel6.Location = new System.Drawing.Point(344, 16);
 			this.advancedLevel6.Name = "advancedLevel6";
-			this.advancedLevel6.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedLevel6.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedLevel6.Size = new System.Drawing.Size(56, 200);
 			this.advancedLevel6.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedLevel6.TabIndex = 9;
 			this.advancedLevel6.Text = "advancedLevel6";
-			this.advancedLevel6.TicksPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Inside;
+			this.advancedLevel6.TicksPosition = InstrumentationControls.SliderElementsPosition.Inside;
 			this.advancedLevel6.Value = 74;
 			// 
 			// advancedLevel5
 			// 
-			this.advancedLevel5.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedLevel5.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedLevel5.Labels = new string[0];
-			this.advancedLevel5.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Top;
+			this.advancedLevel5.LabelsPosition = InstrumentationControls.SliderElementsPosition.Top;
 			this.advancedLevel5.Location = new System.Drawing.Point(280, 16);
 			this.advancedLevel5.Name = "advancedLevel5";
-			this.advancedLevel5.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedLevel5.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedLevel5.Size = new System.Drawing.Size(56, 200);
 			this.advancedLevel5.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedLevel5.TabIndex = 8;
 			this.advancedLevel5.Text = "advancedLevel5";
-			this.advancedLevel5.TicksPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Top;
+			this.advancedLevel5.TicksPosition = InstrumentationControls.SliderElementsPosition.Top;
 			this.advancedLevel5.Value = 85;
 			// 
 			// levelSlider2
 			// 
-			this.levelSlider2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.levelSlider2.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.levelSlider2.Location = new System.Drawing.Point(520, 312);
 			this.levelSlider2.Name = "levelSlider2";
-			this.levelSlider2.Orientation = PerpetuumSoft.Widgets.Orientation.Horizontal;
+			this.levelSlider2.Orientation = InstrumentationControls.Orientation.Horizontal;
 			this.levelSlider2.Size = new System.Drawing.Size(136, 24);
 			this.levelSlider2.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.levelSlider2.TabIndex = 7;
@@ -587,10 +587,10 @@ namespace FeaturesDemo
 			// 
 			// levelBar2
 			// 
-			this.levelBar2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.levelBar2.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.levelBar2.Location = new System.Drawing.Point(528, 280);
 			this.levelBar2.Name = "levelBar2";
-			this.levelBar2.Orientation = PerpetuumSoft.Widgets.Orientation.Horizontal;
+			this.levelBar2.Orientation = InstrumentationControls.Orientation.Horizontal;
 			this.levelBar2.Size = new System.Drawing.Size(136, 24);
 			this.levelBar2.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.levelBar2.TabIndex = 6;
@@ -598,9 +598,9 @@ namespace FeaturesDemo
 			// 
 			// advancedLevel4
 			// 
-			this.advancedLevel4.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedLevel4.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedLevel4.Labels = new string[0];
-			this.advancedLevel4.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Top;
+			this.advancedLevel4.LabelsPosition = InstrumentationControls.SliderElementsPosition.Top;
 			this.advancedLevel4.Location = new System.Drawing.Point(8, 168);
 			this.advancedLevel4.Maximum = 10;
 			this.advancedLevel4.Minimum = -10;
@@ -612,25 +612,25 @@ namespace FeaturesDemo
 			// 
 			// advancedLevel3
 			// 
-			this.advancedLevel3.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedLevel3.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedLevel3.Labels = new string[0];
-			this.advancedLevel3.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Top;
+			this.advancedLevel3.LabelsPosition = InstrumentationControls.SliderElementsPosition.Top;
 			this.advancedLevel3.Location = new System.Drawing.Point(8, 256);
 			this.advancedLevel3.Name = "advancedLevel3";
 			this.advancedLevel3.Size = new System.Drawing.Size(248, 48);
 			this.advancedLevel3.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedLevel3.TabIndex = 4;
 			this.advancedLevel3.Text = "advancedLevel3";
-			this.advancedLevel3.TicksPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Inside;
+			this.advancedLevel3.TicksPosition = InstrumentationControls.SliderElementsPosition.Inside;
 			this.advancedLevel3.Value = 18;
 			// 
 			// advancedLevel2
 			// 
 			this.advancedLevel2.BarIndent = 15;
 			this.advancedLevel2.BarWidth = 20;
-			this.advancedLevel2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedLevel2.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedLevel2.Labels = new string[0];
-			this.advancedLevel2.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Outside;
+			this.advancedLevel2.LabelsPosition = InstrumentationControls.SliderElementsPosition.Outside;
 			this.advancedLevel2.Location = new System.Drawing.Point(8, 96);
 			this.advancedLevel2.Name = "advancedLevel2";
 			this.advancedLevel2.Size = new System.Drawing.Size(248, 56);
@@ -641,7 +641,7 @@ namespace FeaturesDemo
 			// 
 			// advancedLevel1
 			// 
-			this.advancedLevel1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedLevel1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedLevel1.Labels = new string[0];
 			this.advancedLevel1.Location = new System.Drawing.Point(8, 8);
 			this.advancedLevel1.Name = "advancedLevel1";
@@ -653,7 +653,7 @@ namespace FeaturesDemo
 			// 
 			// levelSlider1
 			// 
-			this.levelSlider1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.levelSlider1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.levelSlider1.Location = new System.Drawing.Point(488, 224);
 			this.levelSlider1.Name = "levelSlider1";
 			this.levelSlider1.Size = new System.Drawing.Size(24, 112);
@@ -663,7 +663,7 @@ namespace FeaturesDemo
 			// 
 			// levelBar1
 			// 
-			this.levelBar1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.levelBar1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.levelBar1.Location = new System.Drawing.Point(456, 224);
 			this.levelBar1.Name = "levelBar1";
 			this.levelBar1.Size = new System.Drawing.Size(24, 112);
@@ -692,7 +692,7 @@ namespace FeaturesDemo
 			// 
 			this.rotarySlider2.BackColor = System.Drawing.Color.NavajoWhite;
 			this.rotarySlider2.Bevel.InnerBorder = true;
-			this.rotarySlider2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Ridge;
+			this.rotarySlider2.Bevel.Style = InstrumentationControls.BevelStyle.Ridge;
 			this.rotarySlider2.Location = new System.Drawing.Point(600, 24);
 			this.rotarySlider2.Name = "rotarySlider2";
 			this.rotarySlider2.Size = new System.Drawing.Size(48, 96);
@@ -704,7 +704,7 @@ namespace FeaturesDemo
 			// 
 			this.rotarySlider1.Bevel.InnerBorder = true;
 			this.rotarySlider1.Bevel.OutterBorder = true;
-			this.rotarySlider1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.rotarySlider1.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.rotarySlider1.Location = new System.Drawing.Point(544, 24);
 			this.rotarySlider1.Minimum = -100;
 			this.rotarySlider1.Name = "rotarySlider1";
@@ -715,7 +715,7 @@ namespace FeaturesDemo
 			// 
 			// multiPositionSwitch1
 			// 
-			this.multiPositionSwitch1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.multiPositionSwitch1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.multiPositionSwitch1.Cases = new string[0];
 			this.multiPositionSwitch1.Location = new System.Drawing.Point(464, 160);
 			this.multiPositionSwitch1.Name = "multiPositionSwitch1";
@@ -726,7 +726,7 @@ namespace FeaturesDemo
 			// knob3
 			// 
 			this.knob3.ActiveLedColor = System.Drawing.Color.Crimson;
-			this.knob3.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.knob3.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.knob3.DialColor = System.Drawing.Color.PaleTurquoise;
 			this.knob3.InactiveLedColor = System.Drawing.Color.Sienna;
 			this.knob3.Location = new System.Drawing.Point(280, 144);
@@ -737,7 +737,7 @@ namespace FeaturesDemo
 			// 
 			// knob2
 			// 
-			this.knob2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.knob2.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.knob2.Location = new System.Drawing.Point(144, 144);
 			this.knob2.Name = "knob2";
 			this.knob2.ShowNumbers = false;
@@ -747,7 +747,7 @@ namespace FeaturesDemo
 			// 
 			// knob1
 			// 
-			this.knob1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.knob1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.knob1.Location = new System.Drawing.Point(8, 144);
 			this.knob1.Name = "knob1";
 			this.knob1.ShowValue = true;
@@ -757,7 +757,7 @@ namespace FeaturesDemo
 			// 
 			// dial3
 			// 
-			this.dial3.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.dial3.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.dial3.Location = new System.Drawing.Point(280, 16);
 			this.dial3.Name = "dial3";
 			this.dial3.ShowNumbers = false;
@@ -769,7 +769,7 @@ namespace FeaturesDemo
 			// 
 			// dial2
 			// 
-			this.dial2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.dial2.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.dial2.DialColor = System.Drawing.Color.LemonChiffon;
 			this.dial2.LargeTickFrequency = 1;
 			this.dial2.Location = new System.Drawing.Point(144, 8);
@@ -782,7 +782,7 @@ namespace FeaturesDemo
 			// 
 			// dial1
 			// 
-			this.dial1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.dial1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.dial1.Location = new System.Drawing.Point(8, 8);
 			this.dial1.Name = "dial1";
 			this.dial1.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
@@ -805,14 +805,14 @@ namespace FeaturesDemo
 			// 
 			this.advancedTank4.BarIndent = 25;
 			this.advancedTank4.BarWidth = 30;
-			this.advancedTank4.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedTank4.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedTank4.IndicatorWidth = 35;
 			this.advancedTank4.Labels = new string[0];
-			this.advancedTank4.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Outside;
+			this.advancedTank4.LabelsPosition = InstrumentationControls.SliderElementsPosition.Outside;
 			this.advancedTank4.LiquidColor = System.Drawing.Color.Yellow;
 			this.advancedTank4.Location = new System.Drawing.Point(448, 16);
 			this.advancedTank4.Name = "advancedTank4";
-			this.advancedTank4.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedTank4.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedTank4.Size = new System.Drawing.Size(88, 248);
 			this.advancedTank4.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedTank4.TabIndex = 3;
@@ -824,51 +824,51 @@ namespace FeaturesDemo
 			// 
 			this.advancedTank3.BarIndent = 25;
 			this.advancedTank3.BarWidth = 40;
-			this.advancedTank3.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedTank3.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedTank3.IndicatorWidth = 35;
 			this.advancedTank3.Labels = new string[0];
-			this.advancedTank3.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Outside;
+			this.advancedTank3.LabelsPosition = InstrumentationControls.SliderElementsPosition.Outside;
 			this.advancedTank3.LiquidColor = System.Drawing.Color.MediumSpringGreen;
 			this.advancedTank3.Location = new System.Drawing.Point(344, 16);
 			this.advancedTank3.Name = "advancedTank3";
-			this.advancedTank3.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedTank3.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedTank3.Size = new System.Drawing.Size(72, 248);
 			this.advancedTank3.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedTank3.TabIndex = 2;
 			this.advancedTank3.Text = "advancedTank3";
-			this.advancedTank3.TicksPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Outside;
+			this.advancedTank3.TicksPosition = InstrumentationControls.SliderElementsPosition.Outside;
 			this.advancedTank3.Value = 67;
 			// 
 			// advancedTank2
 			// 
 			this.advancedTank2.BarIndent = 70;
 			this.advancedTank2.BarWidth = 140;
-			this.advancedTank2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedTank2.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedTank2.Depth = 15;
 			this.advancedTank2.IndicatorWidth = 145;
 			this.advancedTank2.Labels = new string[0];
-			this.advancedTank2.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Inside;
+			this.advancedTank2.LabelsPosition = InstrumentationControls.SliderElementsPosition.Inside;
 			this.advancedTank2.LiquidColor = System.Drawing.Color.OrangeRed;
 			this.advancedTank2.Location = new System.Drawing.Point(136, 16);
 			this.advancedTank2.Name = "advancedTank2";
-			this.advancedTank2.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedTank2.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedTank2.Size = new System.Drawing.Size(176, 248);
 			this.advancedTank2.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedTank2.TabIndex = 1;
 			this.advancedTank2.Text = "advancedTank2";
-			this.advancedTank2.TicksPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Inside;
+			this.advancedTank2.TicksPosition = InstrumentationControls.SliderElementsPosition.Inside;
 			this.advancedTank2.Value = 67;
 			// 
 			// advancedTank1
 			// 
 			this.advancedTank1.BarIndent = 25;
 			this.advancedTank1.BarWidth = 40;
-			this.advancedTank1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedTank1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedTank1.IndicatorWidth = 35;
 			this.advancedTank1.Labels = new string[0];
 			this.advancedTank1.Location = new System.Drawing.Point(16, 16);
 			this.advancedTank1.Name = "advancedTank1";
-			this.advancedTank1.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedTank1.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedTank1.Size = new System.Drawing.Size(112, 248);
 			this.advancedTank1.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedTank1.TabIndex = 0;
@@ -895,7 +895,7 @@ namespace FeaturesDemo
 			// 
 			this.matrix1.Bevel.InnerBorder = true;
 			this.matrix1.Bevel.OutterBorder = true;
-			this.matrix1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.matrix1.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.matrix1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
 			this.matrix1.Location = new System.Drawing.Point(16, 160);
 			this.matrix1.Name = "matrix1";
@@ -909,7 +909,7 @@ namespace FeaturesDemo
 			this.digitalLED4.BackColor = System.Drawing.Color.Black;
 			this.digitalLED4.Bevel.InnerBorder = true;
 			this.digitalLED4.Bevel.OutterBorder = true;
-			this.digitalLED4.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.digitalLED4.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.digitalLED4.Digits.ActiveColor = System.Drawing.Color.Yellow;
 			this.digitalLED4.Digits.InactiveColor = System.Drawing.Color.Olive;
 			this.digitalLED4.Location = new System.Drawing.Point(152, 64);
@@ -924,7 +924,7 @@ namespace FeaturesDemo
 			this.digitalLED3.BackColor = System.Drawing.Color.Black;
 			this.digitalLED3.Bevel.InnerBorder = true;
 			this.digitalLED3.Bevel.OutterBorder = true;
-			this.digitalLED3.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.digitalLED3.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.digitalLED3.Digits.ActiveColor = System.Drawing.Color.Red;
 			this.digitalLED3.Digits.DigitHeight = 16;
 			this.digitalLED3.Digits.DigitWidth = 8;
@@ -940,7 +940,7 @@ namespace FeaturesDemo
 			// 
 			this.digitalLED2.BackColor = System.Drawing.Color.DarkSeaGreen;
 			this.digitalLED2.Bevel.InnerBorder = true;
-			this.digitalLED2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Inset;
+			this.digitalLED2.Bevel.Style = InstrumentationControls.BevelStyle.Inset;
 			this.digitalLED2.Digits.ActiveColor = System.Drawing.Color.Black;
 			this.digitalLED2.Digits.DigitHeight = 36;
 			this.digitalLED2.Digits.DigitWidth = 16;
@@ -958,7 +958,7 @@ namespace FeaturesDemo
 			this.digitalLED1.BackColor = System.Drawing.Color.Black;
 			this.digitalLED1.Bevel.InnerBorder = true;
 			this.digitalLED1.Bevel.OutterBorder = true;
-			this.digitalLED1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.digitalLED1.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.digitalLED1.Location = new System.Drawing.Point(152, 16);
 			this.digitalLED1.Name = "digitalLED1";
 			this.digitalLED1.Size = new System.Drawing.Size(168, 40);
@@ -971,7 +971,7 @@ namespace FeaturesDemo
 			this.odometer3.BackColor = System.Drawing.Color.LightSteelBlue;
 			this.odometer3.Bevel.InnerBorder = true;
 			this.odometer3.Bevel.OutterBorder = true;
-			this.odometer3.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.odometer3.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.odometer3.FirstDigitBackColor = System.Drawing.Color.Lavender;
 			this.odometer3.FirstDigitForeColor = System.Drawing.Color.Red;
 			this.odometer3.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
@@ -989,7 +989,7 @@ namespace FeaturesDemo
 			// 
 			this.odometer1.Bevel.InnerBorder = true;
 			this.odometer1.Bevel.OutterBorder = true;
-			this.odometer1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.odometer1.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.odometer1.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
 			this.odometer1.Location = new System.Drawing.Point(16, 56);
 			this.odometer1.Name = "odometer1";
@@ -1002,7 +1002,7 @@ namespace FeaturesDemo
 			// 
 			// odometer2
 			// 
-			this.odometer2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.odometer2.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.odometer2.Location = new System.Drawing.Point(16, 24);
 			this.odometer2.Name = "odometer2";
 			this.odometer2.ShowGradient = true;
@@ -1031,16 +1031,16 @@ namespace FeaturesDemo
 			// advancedThermometer7
 			// 
 			this.advancedThermometer7.BarWidth = 20;
-			this.advancedThermometer7.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedThermometer7.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedThermometer7.IndicatorWidth = 25;
 			this.advancedThermometer7.Labels = new string[0];
 			this.advancedThermometer7.LabelsCount = 6;
-			this.advancedThermometer7.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Bottom;
+			this.advancedThermometer7.LabelsPosition = InstrumentationControls.SliderElementsPosition.Bottom;
 			this.advancedThermometer7.Location = new System.Drawing.Point(280, 24);
 			this.advancedThermometer7.Maximum = 30;
 			this.advancedThermometer7.Minimum = -30;
 			this.advancedThermometer7.Name = "advancedThermometer7";
-			this.advancedThermometer7.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedThermometer7.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedThermometer7.Size = new System.Drawing.Size(48, 200);
 			this.advancedThermometer7.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedThermometer7.TabIndex = 7;
@@ -1051,10 +1051,10 @@ namespace FeaturesDemo
 			// advancedThermometer6
 			// 
 			this.advancedThermometer6.BarWidth = 20;
-			this.advancedThermometer6.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedThermometer6.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedThermometer6.IndicatorWidth = 30;
 			this.advancedThermometer6.Labels = new string[0];
-			this.advancedThermometer6.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Bottom;
+			this.advancedThermometer6.LabelsPosition = InstrumentationControls.SliderElementsPosition.Bottom;
 			this.advancedThermometer6.Location = new System.Drawing.Point(24, 248);
 			this.advancedThermometer6.Name = "advancedThermometer6";
 			this.advancedThermometer6.Size = new System.Drawing.Size(232, 88);
@@ -1065,21 +1065,21 @@ namespace FeaturesDemo
 			// 
 			// advancedThermometer5
 			// 
-			this.advancedThermometer5.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedThermometer5.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedThermometer5.Labels = new string[0];
-			this.advancedThermometer5.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Outside;
+			this.advancedThermometer5.LabelsPosition = InstrumentationControls.SliderElementsPosition.Outside;
 			this.advancedThermometer5.Location = new System.Drawing.Point(24, 200);
 			this.advancedThermometer5.Name = "advancedThermometer5";
 			this.advancedThermometer5.Size = new System.Drawing.Size(232, 40);
 			this.advancedThermometer5.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedThermometer5.TabIndex = 5;
 			this.advancedThermometer5.Text = "advancedThermometer5";
-			this.advancedThermometer5.TicksPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Outside;
+			this.advancedThermometer5.TicksPosition = InstrumentationControls.SliderElementsPosition.Outside;
 			this.advancedThermometer5.Value = 63;
 			// 
 			// thermometer1
 			// 
-			this.thermometer1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.thermometer1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.thermometer1.Location = new System.Drawing.Point(560, 24);
 			this.thermometer1.Name = "thermometer1";
 			this.thermometer1.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
@@ -1089,15 +1089,15 @@ namespace FeaturesDemo
 			// 
 			// advancedThermometer4
 			// 
-			this.advancedThermometer4.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedThermometer4.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedThermometer4.Labels = new string[] {
 																"Cold",
 																"Normal",
 																"Hot"};
-			this.advancedThermometer4.LabelsPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Top;
+			this.advancedThermometer4.LabelsPosition = InstrumentationControls.SliderElementsPosition.Top;
 			this.advancedThermometer4.Location = new System.Drawing.Point(424, 24);
 			this.advancedThermometer4.Name = "advancedThermometer4";
-			this.advancedThermometer4.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedThermometer4.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedThermometer4.Size = new System.Drawing.Size(128, 200);
 			this.advancedThermometer4.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedThermometer4.TabIndex = 3;
@@ -1106,14 +1106,14 @@ namespace FeaturesDemo
 			// 
 			// advancedThermometer3
 			// 
-			this.advancedThermometer3.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedThermometer3.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedThermometer3.Labels = new string[0];
 			this.advancedThermometer3.LabelsCount = 6;
 			this.advancedThermometer3.Location = new System.Drawing.Point(336, 24);
 			this.advancedThermometer3.Maximum = 30;
 			this.advancedThermometer3.Minimum = -30;
 			this.advancedThermometer3.Name = "advancedThermometer3";
-			this.advancedThermometer3.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedThermometer3.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedThermometer3.Size = new System.Drawing.Size(88, 200);
 			this.advancedThermometer3.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedThermometer3.TabIndex = 2;
@@ -1122,7 +1122,7 @@ namespace FeaturesDemo
 			// 
 			// advancedThermometer2
 			// 
-			this.advancedThermometer2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedThermometer2.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedThermometer2.Labels = new string[0];
 			this.advancedThermometer2.Location = new System.Drawing.Point(16, 104);
 			this.advancedThermometer2.Name = "advancedThermometer2";
@@ -1130,13 +1130,13 @@ namespace FeaturesDemo
 			this.advancedThermometer2.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.advancedThermometer2.TabIndex = 1;
 			this.advancedThermometer2.Text = "advancedThermometer2";
-			this.advancedThermometer2.TicksPosition = PerpetuumSoft.Widgets.SliderElementsPosition.Bottom;
+			this.advancedThermometer2.TicksPosition = InstrumentationControls.SliderElementsPosition.Bottom;
 			this.advancedThermometer2.TicksSubDivisionsCount = 2;
 			this.advancedThermometer2.Value = 63;
 			// 
 			// advancedThermometer1
 			// 
-			this.advancedThermometer1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedThermometer1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedThermometer1.Labels = new string[0];
 			this.advancedThermometer1.Location = new System.Drawing.Point(16, 32);
 			this.advancedThermometer1.Name = "advancedThermometer1";
@@ -1171,9 +1171,9 @@ namespace FeaturesDemo
 			// 
 			// skinButton5
 			// 
-			this.skinButton5.Behaviour = PerpetuumSoft.Widgets.ButtonBehaviour.AlterContent;
-			this.skinButton5.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
-			this.skinButton5.ImageMode = PerpetuumSoft.Widgets.ImageMode.Crop2x;
+			this.skinButton5.Behaviour = InstrumentationControls.ButtonBehaviour.AlterContent;
+			this.skinButton5.Bevel.Style = InstrumentationControls.BevelStyle.None;
+			this.skinButton5.ImageMode = InstrumentationControls.ImageMode.Crop2x;
 			this.skinButton5.Location = new System.Drawing.Point(280, 16);
 			this.skinButton5.Name = "skinButton5";
 			this.skinButton5.NormalImage = ((System.Drawing.Image)(resources.GetObject("skinButton5.NormalImage")));
@@ -1184,9 +1184,9 @@ namespace FeaturesDemo
 			// 
 			// skinButton4
 			// 
-			this.skinButton4.Behaviour = PerpetuumSoft.Widgets.ButtonBehaviour.AlterContent;
-			this.skinButton4.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
-			this.skinButton4.ImageMode = PerpetuumSoft.Widgets.ImageMode.Crop2x;
+			this.skinButton4.Behaviour = InstrumentationControls.ButtonBehaviour.AlterContent;
+			this.skinButton4.Bevel.Style = InstrumentationControls.BevelStyle.None;
+			this.skinButton4.ImageMode = InstrumentationControls.ImageMode.Crop2x;
 			this.skinButton4.Location = new System.Drawing.Point(16, 16);
 			this.skinButton4.Name = "skinButton4";
 			this.skinButton4.NormalImage = ((System.Drawing.Image)(resources.GetObject("skinButton4.NormalImage")));
@@ -1197,9 +1197,9 @@ namespace FeaturesDemo
 			// 
 			// skinButton3
 			// 
-			this.skinButton3.Behaviour = PerpetuumSoft.Widgets.ButtonBehaviour.AlterContent;
-			this.skinButton3.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
-			this.skinButton3.ImageMode = PerpetuumSoft.Widgets.ImageMode.Crop2x;
+			this.skinButton3.Behaviour = InstrumentationControls.ButtonBehaviour.AlterContent;
+			this.skinButton3.Bevel.Style = InstrumentationControls.BevelStyle.None;
+			this.skinButton3.ImageMode = InstrumentationControls.ImageMode.Crop2x;
 			this.skinButton3.Location = new System.Drawing.Point(144, 192);
 			this.skinButton3.Name = "skinButton3";
 			this.skinButton3.NormalImage = ((System.Drawing.Image)(resources.GetObject("skinButton3.NormalImage")));
@@ -1210,8 +1210,8 @@ namespace FeaturesDemo
 			// 
 			// skinButton1
 			// 
-			this.skinButton1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
-			this.skinButton1.ImageMode = PerpetuumSoft.Widgets.ImageMode.Crop2x;
+			this.skinButton1.Bevel.Style = InstrumentationControls.BevelStyle.None;
+			this.skinButton1.ImageMode = InstrumentationControls.ImageMode.Crop2x;
 			this.skinButton1.Location = new System.Drawing.Point(8, 192);
 			this.skinButton1.Name = "skinButton1";
 			this.skinButton1.NormalImage = ((System.Drawing.Image)(resources.GetObject("skinButton1.NormalImage")));
@@ -1233,11 +1233,11 @@ namespace FeaturesDemo
 			// 
 			// advancedSlider9
 			// 
-			this.advancedSlider9.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.advancedSlider9.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.advancedSlider9.Labels = new string[0];
 			this.advancedSlider9.Location = new System.Drawing.Point(120, 24);
 			this.advancedSlider9.Name = "advancedSlider9";
-			this.advancedSlider9.Orientation = PerpetuumSoft.Widgets.Orientation.Vertical;
+			this.advancedSlider9.Orientation = InstrumentationControls.Orientation.Vertical;
 			this.advancedSlider9.Size = new System.Drawing.Size(80, 288);
 			this.advancedSlider9.SliderSize = new System.Drawing.Size(28, 10);
 			this.advancedSlider9.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
@@ -1248,7 +1248,7 @@ namespace FeaturesDemo
 			// 
 			// skinIndicator1
 			// 
-			this.skinIndicator1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.skinIndicator1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.skinIndicator1.Image = ((System.Drawing.Image)(resources.GetObject("skinIndicator1.Image")));
 			this.skinIndicator1.Location = new System.Drawing.Point(8, 24);
 			this.skinIndicator1.Name = "skinIndicator1";
@@ -1299,11 +1299,11 @@ namespace FeaturesDemo
 			// 
 			// multimediaButton12
 			// 
-			this.multimediaButton12.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.multimediaButton12.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.multimediaButton12.FaceColor = System.Drawing.Color.AliceBlue;
 			this.multimediaButton12.Location = new System.Drawing.Point(528, 280);
 			this.multimediaButton12.Name = "multimediaButton12";
-			this.multimediaButton12.Shape = PerpetuumSoft.Widgets.ShapeKinds.DownArrow;
+			this.multimediaButton12.Shape = InstrumentationControls.ShapeKinds.DownArrow;
 			this.multimediaButton12.Size = new System.Drawing.Size(104, 48);
 			this.multimediaButton12.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.multimediaButton12.TabIndex = 47;
@@ -1311,11 +1311,11 @@ namespace FeaturesDemo
 			// 
 			// multimediaButton10
 			// 
-			this.multimediaButton10.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.multimediaButton10.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.multimediaButton10.FaceColor = System.Drawing.Color.AliceBlue;
 			this.multimediaButton10.Location = new System.Drawing.Point(536, 104);
 			this.multimediaButton10.Name = "multimediaButton10";
-			this.multimediaButton10.Shape = PerpetuumSoft.Widgets.ShapeKinds.Round4BarLed;
+			this.multimediaButton10.Shape = InstrumentationControls.ShapeKinds.Round4BarLed;
 			this.multimediaButton10.Size = new System.Drawing.Size(72, 64);
 			this.multimediaButton10.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.multimediaButton10.TabIndex = 45;
@@ -1323,11 +1323,11 @@ namespace FeaturesDemo
 			// 
 			// multimediaButton8
 			// 
-			this.multimediaButton8.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.multimediaButton8.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.multimediaButton8.FaceColor = System.Drawing.Color.AliceBlue;
 			this.multimediaButton8.Location = new System.Drawing.Point(432, 280);
 			this.multimediaButton8.Name = "multimediaButton8";
-			this.multimediaButton8.Shape = PerpetuumSoft.Widgets.ShapeKinds.UpArrow;
+			this.multimediaButton8.Shape = InstrumentationControls.ShapeKinds.UpArrow;
 			this.multimediaButton8.Size = new System.Drawing.Size(88, 48);
 			this.multimediaButton8.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.multimediaButton8.TabIndex = 43;
@@ -1335,11 +1335,11 @@ namespace FeaturesDemo
 			// 
 			// multimediaButton7
 			// 
-			this.multimediaButton7.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.multimediaButton7.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.multimediaButton7.FaceColor = System.Drawing.Color.AliceBlue;
 			this.multimediaButton7.Location = new System.Drawing.Point(344, 264);
 			this.multimediaButton7.Name = "multimediaButton7";
-			this.multimediaButton7.Shape = PerpetuumSoft.Widgets.ShapeKinds.RightTriangleHandle;
+			this.multimediaButton7.Shape = InstrumentationControls.ShapeKinds.RightTriangleHandle;
 			this.multimediaButton7.Size = new System.Drawing.Size(72, 64);
 			this.multimediaButton7.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.multimediaButton7.TabIndex = 42;
@@ -1347,11 +1347,11 @@ namespace FeaturesDemo
 			// 
 			// multimediaButton6
 			// 
-			this.multimediaButton6.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.multimediaButton6.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.multimediaButton6.FaceColor = System.Drawing.Color.AliceBlue;
 			this.multimediaButton6.Location = new System.Drawing.Point(248, 264);
 			this.multimediaButton6.Name = "multimediaButton6";
-			this.multimediaButton6.Shape = PerpetuumSoft.Widgets.ShapeKinds.LeftTriangleHandle;
+			this.multimediaButton6.Shape = InstrumentationControls.ShapeKinds.LeftTriangleHandle;
 			this.multimediaButton6.Size = new System.Drawing.Size(72, 64);
 			this.multimediaButton6.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.multimediaButton6.TabIndex = 41;
@@ -1359,11 +1359,11 @@ namespace FeaturesDemo
 			// 
 			// multimediaButton5
 			// 
-			this.multimediaButton5.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.multimediaButton5.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.multimediaButton5.FaceColor = System.Drawing.Color.AliceBlue;
 			this.multimediaButton5.Location = new System.Drawing.Point(448, 104);
 			this.multimediaButton5.Name = "multimediaButton5";
-			this.multimediaButton5.Shape = PerpetuumSoft.Widgets.ShapeKinds.Rectangle;
+			this.multimediaButton5.Shape = InstrumentationControls.ShapeKinds.Rectangle;
 			this.multimediaButton5.Size = new System.Drawing.Size(72, 64);
 			this.multimediaButton5.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.multimediaButton5.TabIndex = 40;
@@ -1371,7 +1371,7 @@ namespace FeaturesDemo
 			// 
 			// multimediaButton4
 			// 
-			this.multimediaButton4.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.multimediaButton4.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.multimediaButton4.FaceColor = System.Drawing.Color.AliceBlue;
 			this.multimediaButton4.Location = new System.Drawing.Point(536, 32);
 			this.multimediaButton4.Name = "multimediaButton4";
@@ -1382,11 +1382,11 @@ namespace FeaturesDemo
 			// 
 			// multimediaButton3
 			// 
-			this.multimediaButton3.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.multimediaButton3.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.multimediaButton3.FaceColor = System.Drawing.Color.AliceBlue;
 			this.multimediaButton3.Location = new System.Drawing.Point(440, 32);
 			this.multimediaButton3.Name = "multimediaButton3";
-			this.multimediaButton3.Shape = PerpetuumSoft.Widgets.ShapeKinds.Round;
+			this.multimediaButton3.Shape = InstrumentationControls.ShapeKinds.Round;
 			this.multimediaButton3.Size = new System.Drawing.Size(80, 64);
 			this.multimediaButton3.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.multimediaButton3.TabIndex = 38;
@@ -1395,13 +1395,13 @@ namespace FeaturesDemo
 			// multimediaButton2
 			// 
 			this.multimediaButton2.ActiveLedColor = System.Drawing.Color.Red;
-			this.multimediaButton2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.multimediaButton2.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.multimediaButton2.FaceColor = System.Drawing.Color.PowderBlue;
 			this.multimediaButton2.InactiveLedColor = System.Drawing.Color.Maroon;
-			this.multimediaButton2.LedShape = PerpetuumSoft.Widgets.ShapeKinds.Round;
+			this.multimediaButton2.LedShape = InstrumentationControls.ShapeKinds.Round;
 			this.multimediaButton2.Location = new System.Drawing.Point(104, 288);
 			this.multimediaButton2.Name = "multimediaButton2";
-			this.multimediaButton2.Shape = PerpetuumSoft.Widgets.ShapeKinds.Rectangle2;
+			this.multimediaButton2.Shape = InstrumentationControls.ShapeKinds.Rectangle2;
 			this.multimediaButton2.Size = new System.Drawing.Size(80, 32);
 			this.multimediaButton2.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.multimediaButton2.TabIndex = 37;
@@ -1412,8 +1412,8 @@ namespace FeaturesDemo
 			this.toggle10.BackColor = System.Drawing.Color.DarkGray;
 			this.toggle10.Bevel.InnerBorder = true;
 			this.toggle10.Bevel.OutterBorder = true;
-			this.toggle10.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
-			this.toggle10.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.GreenButton1;
+			this.toggle10.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
+			this.toggle10.FaceStyle = InstrumentationControls.FaceStyle.GreenButton1;
 			this.toggle10.Location = new System.Drawing.Point(360, 16);
 			this.toggle10.Name = "toggle10";
 			this.toggle10.Size = new System.Drawing.Size(48, 120);
@@ -1427,8 +1427,8 @@ namespace FeaturesDemo
 			this.toggle7.BackColor = System.Drawing.Color.DarkGray;
 			this.toggle7.Bevel.InnerBorder = true;
 			this.toggle7.Bevel.OutterBorder = true;
-			this.toggle7.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
-			this.toggle7.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.RedButton1;
+			this.toggle7.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
+			this.toggle7.FaceStyle = InstrumentationControls.FaceStyle.RedButton1;
 			this.toggle7.InactiveLedColor = System.Drawing.Color.SaddleBrown;
 			this.toggle7.Location = new System.Drawing.Point(304, 144);
 			this.toggle7.Name = "toggle7";
@@ -1443,8 +1443,8 @@ namespace FeaturesDemo
 			this.toggle8.BackColor = System.Drawing.Color.DarkGray;
 			this.toggle8.Bevel.InnerBorder = true;
 			this.toggle8.Bevel.OutterBorder = true;
-			this.toggle8.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
-			this.toggle8.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.RedButton1;
+			this.toggle8.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
+			this.toggle8.FaceStyle = InstrumentationControls.FaceStyle.RedButton1;
 			this.toggle8.InactiveLedColor = System.Drawing.Color.DarkRed;
 			this.toggle8.Location = new System.Drawing.Point(264, 144);
 			this.toggle8.Name = "toggle8";
@@ -1458,8 +1458,8 @@ namespace FeaturesDemo
 			this.toggle9.BackColor = System.Drawing.Color.DarkGray;
 			this.toggle9.Bevel.InnerBorder = true;
 			this.toggle9.Bevel.OutterBorder = true;
-			this.toggle9.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
-			this.toggle9.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.RedButton1;
+			this.toggle9.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
+			this.toggle9.FaceStyle = InstrumentationControls.FaceStyle.RedButton1;
 			this.toggle9.Location = new System.Drawing.Point(224, 144);
 			this.toggle9.Name = "toggle9";
 			this.toggle9.Size = new System.Drawing.Size(32, 56);
@@ -1473,8 +1473,8 @@ namespace FeaturesDemo
 			this.toggle4.BackColor = System.Drawing.Color.DarkGray;
 			this.toggle4.Bevel.InnerBorder = true;
 			this.toggle4.Bevel.OutterBorder = true;
-			this.toggle4.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
-			this.toggle4.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.GreenButton1;
+			this.toggle4.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
+			this.toggle4.FaceStyle = InstrumentationControls.FaceStyle.GreenButton1;
 			this.toggle4.InactiveLedColor = System.Drawing.Color.SaddleBrown;
 			this.toggle4.Location = new System.Drawing.Point(304, 80);
 			this.toggle4.Name = "toggle4";
@@ -1489,8 +1489,8 @@ namespace FeaturesDemo
 			this.toggle5.BackColor = System.Drawing.Color.DarkGray;
 			this.toggle5.Bevel.InnerBorder = true;
 			this.toggle5.Bevel.OutterBorder = true;
-			this.toggle5.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
-			this.toggle5.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.GreenButton1;
+			this.toggle5.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
+			this.toggle5.FaceStyle = InstrumentationControls.FaceStyle.GreenButton1;
 			this.toggle5.InactiveLedColor = System.Drawing.Color.DarkRed;
 			this.toggle5.Location = new System.Drawing.Point(264, 80);
 			this.toggle5.Name = "toggle5";
@@ -1504,8 +1504,8 @@ namespace FeaturesDemo
 			this.toggle6.BackColor = System.Drawing.Color.DarkGray;
 			this.toggle6.Bevel.InnerBorder = true;
 			this.toggle6.Bevel.OutterBorder = true;
-			this.toggle6.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
-			this.toggle6.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.GreenButton1;
+			this.toggle6.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
+			this.toggle6.FaceStyle = InstrumentationControls.FaceStyle.GreenButton1;
 			this.toggle6.Location = new System.Drawing.Point(224, 80);
 			this.toggle6.Name = "toggle6";
 			this.toggle6.Size = new System.Drawing.Size(32, 56);
@@ -1519,7 +1519,7 @@ namespace FeaturesDemo
 			this.toggle3.BackColor = System.Drawing.Color.DarkGray;
 			this.toggle3.Bevel.InnerBorder = true;
 			this.toggle3.Bevel.OutterBorder = true;
-			this.toggle3.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.toggle3.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.toggle3.InactiveLedColor = System.Drawing.Color.SaddleBrown;
 			this.toggle3.Location = new System.Drawing.Point(304, 16);
 			this.toggle3.Name = "toggle3";
@@ -1534,7 +1534,7 @@ namespace FeaturesDemo
 			this.toggle2.BackColor = System.Drawing.Color.DarkGray;
 			this.toggle2.Bevel.InnerBorder = true;
 			this.toggle2.Bevel.OutterBorder = true;
-			this.toggle2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.toggle2.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.toggle2.InactiveLedColor = System.Drawing.Color.DarkRed;
 			this.toggle2.Location = new System.Drawing.Point(264, 16);
 			this.toggle2.Name = "toggle2";
@@ -1548,9 +1548,9 @@ namespace FeaturesDemo
 			this.switch13.ActiveLedColor = System.Drawing.Color.Red;
 			this.switch13.Bevel.InnerBorder = true;
 			this.switch13.Bevel.OutterBorder = true;
-			this.switch13.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.switch13.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.switch13.Depth = 3;
-			this.switch13.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.RedButton1;
+			this.switch13.FaceStyle = InstrumentationControls.FaceStyle.RedButton1;
 			this.switch13.InactiveLedColor = System.Drawing.Color.Maroon;
 			this.switch13.Location = new System.Drawing.Point(176, 152);
 			this.switch13.Name = "switch13";
@@ -1563,9 +1563,9 @@ namespace FeaturesDemo
 			this.switch14.ActiveLedColor = System.Drawing.Color.Yellow;
 			this.switch14.Bevel.InnerBorder = true;
 			this.switch14.Bevel.OutterBorder = true;
-			this.switch14.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Raised;
+			this.switch14.Bevel.Style = InstrumentationControls.BevelStyle.Raised;
 			this.switch14.Depth = 3;
-			this.switch14.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.RedButton1;
+			this.switch14.FaceStyle = InstrumentationControls.FaceStyle.RedButton1;
 			this.switch14.InactiveLedColor = System.Drawing.Color.DarkKhaki;
 			this.switch14.Location = new System.Drawing.Point(136, 152);
 			this.switch14.Name = "switch14";
@@ -1577,9 +1577,9 @@ namespace FeaturesDemo
 			// 
 			this.switch15.Bevel.InnerBorder = true;
 			this.switch15.Bevel.OutterBorder = true;
-			this.switch15.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Inset;
+			this.switch15.Bevel.Style = InstrumentationControls.BevelStyle.Inset;
 			this.switch15.Depth = 3;
-			this.switch15.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.RedButton1;
+			this.switch15.FaceStyle = InstrumentationControls.FaceStyle.RedButton1;
 			this.switch15.Location = new System.Drawing.Point(96, 152);
 			this.switch15.Name = "switch15";
 			this.switch15.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
@@ -1591,9 +1591,9 @@ namespace FeaturesDemo
 			this.switch10.ActiveLedColor = System.Drawing.Color.Red;
 			this.switch10.Bevel.InnerBorder = true;
 			this.switch10.Bevel.OutterBorder = true;
-			this.switch10.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.switch10.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.switch10.Depth = 3;
-			this.switch10.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.GreenButton1;
+			this.switch10.FaceStyle = InstrumentationControls.FaceStyle.GreenButton1;
 			this.switch10.InactiveLedColor = System.Drawing.Color.Maroon;
 			this.switch10.Location = new System.Drawing.Point(176, 80);
 			this.switch10.Name = "switch10";
@@ -1606,9 +1606,9 @@ namespace FeaturesDemo
 			this.switch11.ActiveLedColor = System.Drawing.Color.Yellow;
 			this.switch11.Bevel.InnerBorder = true;
 			this.switch11.Bevel.OutterBorder = true;
-			this.switch11.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.switch11.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.switch11.Depth = 3;
-			this.switch11.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.GreenButton1;
+			this.switch11.FaceStyle = InstrumentationControls.FaceStyle.GreenButton1;
 			this.switch11.InactiveLedColor = System.Drawing.Color.DarkKhaki;
 			this.switch11.Location = new System.Drawing.Point(136, 80);
 			this.switch11.Name = "switch11";
@@ -1620,9 +1620,9 @@ namespace FeaturesDemo
 			// 
 			this.switch12.Bevel.InnerBorder = true;
 			this.switch12.Bevel.OutterBorder = true;
-			this.switch12.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.switch12.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.switch12.Depth = 3;
-			this.switch12.FaceStyle = PerpetuumSoft.Widgets.FaceStyle.GreenButton1;
+			this.switch12.FaceStyle = InstrumentationControls.FaceStyle.GreenButton1;
 			this.switch12.Location = new System.Drawing.Point(96, 80);
 			this.switch12.Name = "switch12";
 			this.switch12.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
@@ -1634,7 +1634,7 @@ namespace FeaturesDemo
 			this.switch9.ActiveLedColor = System.Drawing.Color.Red;
 			this.switch9.Bevel.InnerBorder = true;
 			this.switch9.Bevel.OutterBorder = true;
-			this.switch9.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.switch9.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.switch9.InactiveLedColor = System.Drawing.Color.Maroon;
 			this.switch9.Location = new System.Drawing.Point(176, 16);
 			this.switch9.Name = "switch9";
@@ -1648,7 +1648,7 @@ namespace FeaturesDemo
 			this.switch8.ActiveLedColor = System.Drawing.Color.Yellow;
 			this.switch8.Bevel.InnerBorder = true;
 			this.switch8.Bevel.OutterBorder = true;
-			this.switch8.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.switch8.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.switch8.InactiveLedColor = System.Drawing.Color.DarkKhaki;
 			this.switch8.Location = new System.Drawing.Point(136, 16);
 			this.switch8.Name = "switch8";
@@ -1659,12 +1659,12 @@ namespace FeaturesDemo
 			// 
 			// multimediaButton1
 			// 
-			this.multimediaButton1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.multimediaButton1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.multimediaButton1.FaceColor = System.Drawing.Color.PowderBlue;
-			this.multimediaButton1.LedShape = PerpetuumSoft.Widgets.ShapeKinds.Round3BarLed;
+			this.multimediaButton1.LedShape = InstrumentationControls.ShapeKinds.Round3BarLed;
 			this.multimediaButton1.Location = new System.Drawing.Point(16, 288);
 			this.multimediaButton1.Name = "multimediaButton1";
-			this.multimediaButton1.Shape = PerpetuumSoft.Widgets.ShapeKinds.Rectangle2;
+			this.multimediaButton1.Shape = InstrumentationControls.ShapeKinds.Rectangle2;
 			this.multimediaButton1.Size = new System.Drawing.Size(80, 32);
 			this.multimediaButton1.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.multimediaButton1.TabIndex = 3;
@@ -1675,7 +1675,7 @@ namespace FeaturesDemo
 			this.toggle1.BackColor = System.Drawing.Color.DarkGray;
 			this.toggle1.Bevel.InnerBorder = true;
 			this.toggle1.Bevel.OutterBorder = true;
-			this.toggle1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.toggle1.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.toggle1.Location = new System.Drawing.Point(224, 16);
 			this.toggle1.Name = "toggle1";
 			this.toggle1.Size = new System.Drawing.Size(32, 56);
@@ -1687,7 +1687,7 @@ namespace FeaturesDemo
 			// 
 			this.switch1.Bevel.InnerBorder = true;
 			this.switch1.Bevel.OutterBorder = true;
-			this.switch1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.switch1.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.switch1.Location = new System.Drawing.Point(96, 16);
 			this.switch1.Name = "switch1";
 			this.switch1.Size = new System.Drawing.Size(32, 56);
@@ -1697,8 +1697,8 @@ namespace FeaturesDemo
 			// 
 			// powerSwitch1
 			// 
-			this.powerSwitch1.Behaviour = PerpetuumSoft.Widgets.ButtonBehaviour.AlterContent;
-			this.powerSwitch1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.powerSwitch1.Behaviour = InstrumentationControls.ButtonBehaviour.AlterContent;
+			this.powerSwitch1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.powerSwitch1.Location = new System.Drawing.Point(16, 16);
 			this.powerSwitch1.Name = "powerSwitch1";
 			this.powerSwitch1.Size = new System.Drawing.Size(48, 152);
@@ -1724,7 +1724,7 @@ namespace FeaturesDemo
 			this.analogClock2.BackColor = System.Drawing.Color.Black;
 			this.analogClock2.Bevel.InnerBorder = true;
 			this.analogClock2.Bevel.OutterBorder = true;
-			this.analogClock2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.analogClock2.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.analogClock2.ForeColor = System.Drawing.Color.WhiteSmoke;
 			this.analogClock2.Location = new System.Drawing.Point(200, 16);
 			this.analogClock2.Name = "analogClock2";
@@ -1737,7 +1737,7 @@ namespace FeaturesDemo
 			// 
 			// compas1
 			// 
-			this.compas1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.compas1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.compas1.Location = new System.Drawing.Point(408, 24);
 			this.compas1.Name = "compas1";
 			this.compas1.Size = new System.Drawing.Size(224, 224);
@@ -1751,7 +1751,7 @@ namespace FeaturesDemo
 			this.digitalClock2.BackColor = System.Drawing.Color.DarkSeaGreen;
 			this.digitalClock2.Bevel.InnerBorder = true;
 			this.digitalClock2.Bevel.OutterBorder = true;
-			this.digitalClock2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.digitalClock2.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.digitalClock2.Digits.ActiveColor = System.Drawing.Color.Black;
 			this.digitalClock2.Digits.DigitHeight = 48;
 			this.digitalClock2.Digits.DigitWidth = 24;
@@ -1768,7 +1768,7 @@ namespace FeaturesDemo
 			// 
 			this.digitalClock1.Bevel.InnerBorder = true;
 			this.digitalClock1.Bevel.OutterBorder = true;
-			this.digitalClock1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.digitalClock1.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.digitalClock1.Location = new System.Drawing.Point(24, 200);
 			this.digitalClock1.Name = "digitalClock1";
 			this.digitalClock1.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
@@ -1778,7 +1778,7 @@ namespace FeaturesDemo
 			// 
 			this.analogClock1.Bevel.InnerBorder = true;
 			this.analogClock1.Bevel.OutterBorder = true;
-			this.analogClock1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.analogClock1.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.analogClock1.Location = new System.Drawing.Point(24, 16);
 			this.analogClock1.Name = "analogClock1";
 			this.analogClock1.Size = new System.Drawing.Size(160, 168);
@@ -1805,7 +1805,7 @@ namespace FeaturesDemo
 			this.meter2.BackColor = System.Drawing.Color.DodgerBlue;
 			this.meter2.Bevel.InnerBorder = true;
 			this.meter2.Bevel.OutterBorder = true;
-			this.meter2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.meter2.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.meter2.ForeColor = System.Drawing.Color.White;
 			this.meter2.Location = new System.Drawing.Point(208, 208);
 			this.meter2.Name = "meter2";
@@ -1816,7 +1816,7 @@ namespace FeaturesDemo
 			// 
 			// circularGauge2
 			// 
-			this.circularGauge2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.circularGauge2.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.circularGauge2.Location = new System.Drawing.Point(208, 8);
 			this.circularGauge2.Name = "circularGauge2";
 			this.circularGauge2.ShowGradient = true;
@@ -1829,7 +1829,7 @@ namespace FeaturesDemo
 			this.slidingGauge2.BackColor = System.Drawing.Color.White;
 			this.slidingGauge2.Bevel.InnerBorder = true;
 			this.slidingGauge2.Bevel.OutterBorder = true;
-			this.slidingGauge2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.slidingGauge2.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.slidingGauge2.Location = new System.Drawing.Point(536, 32);
 			this.slidingGauge2.Name = "slidingGauge2";
 			this.slidingGauge2.ShowGradient = true;
@@ -1842,7 +1842,7 @@ namespace FeaturesDemo
 			// 
 			this.slidingGauge1.Bevel.InnerBorder = true;
 			this.slidingGauge1.Bevel.OutterBorder = true;
-			this.slidingGauge1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Stamped;
+			this.slidingGauge1.Bevel.Style = InstrumentationControls.BevelStyle.Stamped;
 			this.slidingGauge1.Location = new System.Drawing.Point(448, 40);
 			this.slidingGauge1.Name = "slidingGauge1";
 			this.slidingGauge1.Size = new System.Drawing.Size(75, 184);
@@ -1855,7 +1855,7 @@ namespace FeaturesDemo
 			this.meter1.BackColor = System.Drawing.Color.White;
 			this.meter1.Bevel.InnerBorder = true;
 			this.meter1.Bevel.OutterBorder = true;
-			this.meter1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Notch;
+			this.meter1.Bevel.Style = InstrumentationControls.BevelStyle.Notch;
 			this.meter1.Location = new System.Drawing.Point(32, 208);
 			this.meter1.Name = "meter1";
 			this.meter1.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
@@ -1864,7 +1864,7 @@ namespace FeaturesDemo
 			// 
 			// circularGauge1
 			// 
-			this.circularGauge1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+			this.circularGauge1.Bevel.Style = InstrumentationControls.BevelStyle.None;
 			this.circularGauge1.DialColor = System.Drawing.Color.RoyalBlue;
 			this.circularGauge1.ForeColor = System.Drawing.Color.White;
 			this.circularGauge1.Location = new System.Drawing.Point(24, 8);

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using PerpetuumSoft.Widgets;
+using InstrumentationControls;
  
 
 
@@ -10,32 +10,32 @@ namespace WidgetsDemo
 {
 	public class Form1 : System.Windows.Forms.Form
 	{
-		private PerpetuumSoft.Widgets.Matrix matrix1;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton1;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton2;
-		private PerpetuumSoft.Widgets.Dial dial2;
-		private PerpetuumSoft.Widgets.Slider slider1;
-		private PerpetuumSoft.Widgets.LevelSlider levelSlider1;
-		private PerpetuumSoft.Widgets.LevelSlider levelSlider2;
-		private PerpetuumSoft.Widgets.DigitalClock digitalClock1;
-		private PerpetuumSoft.Widgets.Oscilloscope oscilloscope1;
-		private PerpetuumSoft.Widgets.Meter meter1;
-		private PerpetuumSoft.Widgets.LevelBar levelBar1;
-		private PerpetuumSoft.Widgets.LevelBar levelBar2;
-		private PerpetuumSoft.Widgets.Toggle toggle1;
-		private PerpetuumSoft.Widgets.Toggle toggle2;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton3;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton4;
-		private PerpetuumSoft.Widgets.Switch switch4;
-		private PerpetuumSoft.Widgets.Switch switch5;
-		private PerpetuumSoft.Widgets.Switch switch6;
-		private PerpetuumSoft.Widgets.RotarySlider rotarySlider1;
-		private PerpetuumSoft.Widgets.SlidingGauge slidingGauge1;
-		private PerpetuumSoft.Widgets.Knob knob1;
-		private PerpetuumSoft.Widgets.MultiPositionSwitch multiPositionSwitch1;
-		private PerpetuumSoft.Widgets.CircularGauge circularGauge1;
+		private InstrumentationControls.Matrix matrix1;
+		private InstrumentationControls.MultimediaButton multimediaButton1;
+		private InstrumentationControls.MultimediaButton multimediaButton2;
+		private InstrumentationControls.Dial dial2;
+		private InstrumentationControls.Slider slider1;
+		private InstrumentationControls.LevelSlider levelSlider1;
+		private InstrumentationControls.LevelSlider levelSlider2;
+		private InstrumentationControls.DigitalClock digitalClock1;
+		private InstrumentationControls.Oscilloscope oscilloscope1;
+		private InstrumentationControls.Meter meter1;
+		private InstrumentationControls.LevelBar levelBar1;
+		private InstrumentationControls.LevelBar levelBar2;
+		private InstrumentationControls.Toggle toggle1;
+		private InstrumentationControls.Toggle toggle2;
+		private InstrumentationControls.MultimediaButton multimediaButton3;
+		private InstrumentationControls.MultimediaButton multimediaButton4;
+		private InstrumentationControls.Switch switch4;
+		private InstrumentationControls.Switch switch5;
+		private InstrumentationControls.Switch switch6;
+		private InstrumentationControls.RotarySlider rotarySlider1;
+		private InstrumentationControls.SlidingGauge slidingGauge1;
+		private InstrumentationControls.Knob knob1;
+		private InstrumentationControls.MultiPositionSwitch multiPositionSwitch1;
+		private InstrumentationControls.CircularGauge circularGauge1;
 		private System.Windows.Forms.Timer timer1;
-		private PerpetuumSoft.Widgets.MultimediaButton multimediaButton5;
+		private InstrumentationControls.MultimediaButton multimediaButton5;
 		private System.Windows.Forms.ContextMenu contextMenu1;
 		private System.Windows.Forms.MenuItem menuItem1;
 		private System.Windows.Forms.MenuItem menuItem2;
@@ -62,46 +62,46 @@ namespace WidgetsDemo
 		{
             this.components = new System.ComponentModel.Container();
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(Form1));
-            this.matrix1 = new PerpetuumSoft.Widgets.Matrix();
-            this.multimediaButton1 = new PerpetuumSoft.Widgets.MultimediaButton();
-            this.multimediaButton2 = new PerpetuumSoft.Widgets.MultimediaButton();
-            this.dial2 = new PerpetuumSoft.Widgets.Dial();
-            this.slider1 = new PerpetuumSoft.Widgets.Slider();
-            this.levelSlider1 = new PerpetuumSoft.Widgets.LevelSlider();
-            this.levelSlider2 = new PerpetuumSoft.Widgets.LevelSlider();
-            this.digitalClock1 = new PerpetuumSoft.Widgets.DigitalClock();
-            this.oscilloscope1 = new PerpetuumSoft.Widgets.Oscilloscope();
-            this.meter1 = new PerpetuumSoft.Widgets.Meter();
-            this.levelBar1 = new PerpetuumSoft.Widgets.LevelBar();
-            this.levelBar2 = new PerpetuumSoft.Widgets.LevelBar();
-            this.toggle1 = new PerpetuumSoft.Widgets.Toggle();
-            this.toggle2 = new PerpetuumSoft.Widgets.Toggle();
-            this.multimediaButton3 = new PerpetuumSoft.Widgets.MultimediaButton();
-            this.multimediaButton4 = new PerpetuumSoft.Widgets.MultimediaButton();
-            this.switch4 = new PerpetuumSoft.Widgets.Switch();
-            this.switch5 = new PerpetuumSoft.Widgets.Switch();
-            this.switch6 = new PerpetuumSoft.Widgets.Switch();
+            this.matrix1 = new InstrumentationControls.Matrix();
+            this.multimediaButton1 = new InstrumentationControls.MultimediaButton();
+            this.multimediaButton2 = new InstrumentationControls.MultimediaButton();
+            this.dial2 = new InstrumentationControls.Dial();
+            this.slider1 = new InstrumentationControls.Slider();
+            this.levelSlider1 = new InstrumentationControls.LevelSlider();
+            this.levelSlider2 = new InstrumentationControls.LevelSlider();
+            this.digitalClock1 = new InstrumentationControls.DigitalClock();
+            this.oscilloscope1 = new InstrumentationControls.Oscilloscope();
+            this.meter1 = new InstrumentationControls.Meter();
+            this.levelBar1 = new InstrumentationControls.LevelBar();
+            this.levelBar2 = new InstrumentationControls.LevelBar();
+            this.toggle1 = new InstrumentationControls.Toggle();
+            this.toggle2 = new InstrumentationControls.Toggle();
+            this.multimediaButton3 = new InstrumentationControls.MultimediaButton();
+            this.multimediaButton4 = new InstrumentationControls.MultimediaButton();
+            this.switch4 = new InstrumentationControls.Switch();
+            this.switch5 = new InstrumentationControls.Switch();
+            this.switch6 = new InstrumentationControls.Switch();
             this.contextMenu1 = new System.Windows.Forms.ContextMenu();
             this.menuItem1 = new System.Windows.Forms.MenuItem();
             this.menuItem2 = new System.Windows.Forms.MenuItem();
             this.menuItem3 = new System.Windows.Forms.MenuItem();
-            this.rotarySlider1 = new PerpetuumSoft.Widgets.RotarySlider();
-            this.slidingGauge1 = new PerpetuumSoft.Widgets.SlidingGauge();
-            this.knob1 = new PerpetuumSoft.Widgets.Knob();
-            this.multiPositionSwitch1 = new PerpetuumSoft.Widgets.MultiPositionSwitch();
-            this.circularGauge1 = new PerpetuumSoft.Widgets.CircularGauge();
+            this.rotarySlider1 = new InstrumentationControls.RotarySlider();
+            this.slidingGauge1 = new InstrumentationControls.SlidingGauge();
+            this.knob1 = new InstrumentationControls.Knob();
+            this.multiPositionSwitch1 = new InstrumentationControls.MultiPositionSwitch();
+            this.circularGauge1 = new InstrumentationControls.CircularGauge();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.multimediaButton5 = new PerpetuumSoft.Widgets.MultimediaButton();
+            this.multimediaButton5 = new InstrumentationControls.MultimediaButton();
             this.SuspendLayout();
             // 
             // matrix1
             // 
             this.matrix1.Bevel.InnerBorder = true;
             this.matrix1.Bevel.OutterBorder = true;
-            this.matrix1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Mono;
+            this.matrix1.Bevel.Style = InstrumentationControls.BevelStyle.Mono;
             this.matrix1.Location = new System.Drawing.Point(25, 27);
             this.matrix1.Name = "matrix1";
-            this.matrix1.ScrollStyle = PerpetuumSoft.Widgets.TextScrollStyle.Continuous;
+            this.matrix1.ScrollStyle = InstrumentationControls.TextScrollStyle.Continuous;
             this.matrix1.ScrollText = true;
             this.matrix1.Size = new System.Drawing.Size(575, 56);
             this.matrix1.StringRegKey = "{REGISTRATION-KEY-PLACEHOLDER}";
@@ -111,8 +111,8 @@ namespace WidgetsDemo
             // multimediaButton1
             // 
             this.multimediaButton1.BackColor = System.Drawing.Color.Transparent;
-            this.multimediaButton1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
-            this.multimediaButton1.LedShape = PerpetuumSoft.Widgets.ShapeKinds.Diamond;
+            this.multimediaButton1.Bevel.Style = InstrumentationControls.BevelStyle.None;
+            this.multimediaButton1.LedShape = InstrumentationControls.ShapeKinds.Diamond;
             this.multimediaButton1.Location = new System.Drawing.Point(439, 397);
             this.multimediaButton1.Name = "multimediaButton1";
             this.multimediaButton1.PushDepth = 4;
@@ -124,9 +124,9 @@ namespace WidgetsDemo
             // 
             this.multimediaButton2.ActiveLedColor = System.Drawing.Color.Red;
             this.multimediaButton2.BackColor = System.Drawing.Color.Transparent;
-            this.multimediaButton2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+            this.multimediaButton2.Bevel.Style = InstrumentationControls.BevelStyle.None;
             this.multimediaButton2.InactiveLedColor = System.Drawing.Color.DarkRed;
-            this.multimediaButton2.LedShape = PerpetuumSoft.Widgets.ShapeKinds.Rectangle;
+            this.multimediaButton2.LedShape = InstrumentationControls.ShapeKinds.Rectangle;
             this.multimediaButton2.Location = new System.Drawing.Point(538, 396);
             this.multimediaButton2.Name = "multimediaButton2";
             this.multimediaButton2.PushDepth = 4;
@@ -137,7 +137,7 @@ namespace WidgetsDemo
             // dial2
             // 
             this.dial2.BackColor = System.Drawing.Color.Transparent;
-            this.dial2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+            this.dial2.Bevel.Style = InstrumentationControls.BevelStyle.None;
             this.dial2.DialColor = System.Drawing.Color.OldLace;
             this.dial2.Location = new System.Drawing.Point(32, 280);
             this.dial2.Name = "dial2";
@@ -148,7 +148,7 @@ namespace WidgetsDemo
             // slider1
             // 
             this.slider1.BackColor = System.Drawing.Color.Transparent;
-            this.slider1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+            this.slider1.Bevel.Style = InstrumentationControls.BevelStyle.None;
             this.slider1.Location = new System.Drawing.Point(40, 408);
             this.slider1.Name = "slider1";
             this.slider1.ShowNumbers = false;
@@ -160,7 +160,7 @@ namespace WidgetsDemo
             // levelSlider1
             // 
             this.levelSlider1.Bevel.OutterBorder = true;
-            this.levelSlider1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Flat;
+            this.levelSlider1.Bevel.Style = InstrumentationControls.BevelStyle.Flat;
             this.levelSlider1.Location = new System.Drawing.Point(232, 280);
             this.levelSlider1.Name = "levelSlider1";
             this.levelSlider1.Size = new System.Drawing.Size(24, 96);
@@ -170,7 +170,7 @@ namespace WidgetsDemo
             // levelSlider2
             // 
             this.levelSlider2.Bevel.OutterBorder = true;
-            this.levelSlider2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Flat;
+            this.levelSlider2.Bevel.Style = InstrumentationControls.BevelStyle.Flat;
             this.levelSlider2.Location = new System.Drawing.Point(264, 280);
             this.levelSlider2.Name = "levelSlider2";
             this.levelSlider2.Size = new System.Drawing.Size(24, 96);
@@ -181,7 +181,7 @@ namespace WidgetsDemo
             // 
             this.digitalClock1.Bevel.InnerBorder = true;
             this.digitalClock1.Bevel.OutterBorder = true;
-            this.digitalClock1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Mono;
+            this.digitalClock1.Bevel.Style = InstrumentationControls.BevelStyle.Mono;
             this.digitalClock1.Location = new System.Drawing.Point(184, 168);
             this.digitalClock1.Name = "digitalClock1";
             this.digitalClock1.Size = new System.Drawing.Size(144, 40);
@@ -193,7 +193,7 @@ namespace WidgetsDemo
             this.oscilloscope1.BackColor = System.Drawing.Color.Black;
             this.oscilloscope1.Bevel.InnerBorder = true;
             this.oscilloscope1.Bevel.OutterBorder = true;
-            this.oscilloscope1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Mono;
+            this.oscilloscope1.Bevel.Style = InstrumentationControls.BevelStyle.Mono;
             this.oscilloscope1.EnableSecondRay = true;
             this.oscilloscope1.ForeColor = System.Drawing.Color.Green;
             this.oscilloscope1.Location = new System.Drawing.Point(24, 88);
@@ -208,7 +208,7 @@ namespace WidgetsDemo
             this.meter1.BackColor = System.Drawing.Color.MediumAquamarine;
             this.meter1.Bevel.InnerBorder = true;
             this.meter1.Bevel.OutterBorder = true;
-            this.meter1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Mono;
+            this.meter1.Bevel.Style = InstrumentationControls.BevelStyle.Mono;
             this.meter1.ForeColor = System.Drawing.Color.White;
             this.meter1.Location = new System.Drawing.Point(184, 88);
             this.meter1.Name = "meter1";
@@ -222,7 +222,7 @@ namespace WidgetsDemo
             // 
             this.levelBar1.Bevel.InnerBorder = true;
             this.levelBar1.Bevel.OutterBorder = true;
-            this.levelBar1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Mono;
+            this.levelBar1.Bevel.Style = InstrumentationControls.BevelStyle.Mono;
             this.levelBar1.Location = new System.Drawing.Point(544, 96);
             this.levelBar1.Name = "levelBar1";
             this.levelBar1.StringRegKey = "{REGISTRATION-KEY-PLACEHOLDER}";
@@ -233,7 +233,7 @@ namespace WidgetsDemo
             // 
             this.levelBar2.Bevel.InnerBorder = true;
             this.levelBar2.Bevel.OutterBorder = true;
-            this.levelBar2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Mono;
+            this.levelBar2.Bevel.Style = InstrumentationControls.BevelStyle.Mono;
             this.levelBar2.Location = new System.Drawing.Point(576, 96);
             this.levelBar2.Name = "levelBar2";
             this.levelBar2.StringRegKey = "{REGISTRATION-KEY-PLACEHOLDER}";
@@ -244,7 +244,7 @@ namespace WidgetsDemo
             // 
             this.toggle1.BackColor = System.Drawing.Color.LightSlateGray;
             this.toggle1.Bevel.OutterBorder = true;
-            this.toggle1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Monument;
+            this.toggle1.Bevel.Style = InstrumentationControls.BevelStyle.Monument;
             this.toggle1.Location = new System.Drawing.Point(232, 384);
             this.toggle1.Name = "toggle1";
             this.toggle1.Size = new System.Drawing.Size(24, 48);
@@ -256,7 +256,7 @@ namespace WidgetsDemo
             // 
             this.toggle2.BackColor = System.Drawing.Color.LightSlateGray;
             this.toggle2.Bevel.OutterBorder = true;
-            this.toggle2.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Monument;
+            this.toggle2.Bevel.Style = InstrumentationControls.BevelStyle.Monument;
             this.toggle2.Location = new System.Drawing.Point(264, 384);
             this.toggle2.Name = "toggle2";
             this.toggle2.Size = new System.Drawing.Size(24, 48);
@@ -267,13 +267,13 @@ namespace WidgetsDemo
             // multimediaButton3
             // 
             this.multimediaButton3.BackColor = System.Drawing.Color.Transparent;
-            this.multimediaButton3.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+            this.multimediaButton3.Bevel.Style = InstrumentationControls.BevelStyle.None;
             this.multimediaButton3.FaceColor = System.Drawing.Color.Linen;
             this.multimediaButton3.HighlightColor = System.Drawing.Color.White;
-            this.multimediaButton3.LedShape = PerpetuumSoft.Widgets.ShapeKinds.Rectangle;
+            this.multimediaButton3.LedShape = InstrumentationControls.ShapeKinds.Rectangle;
             this.multimediaButton3.Location = new System.Drawing.Point(128, 216);
             this.multimediaButton3.Name = "multimediaButton3";
-            this.multimediaButton3.Shape = PerpetuumSoft.Widgets.ShapeKinds.Ellipse;
+            this.multimediaButton3.Shape = InstrumentationControls.ShapeKinds.Ellipse;
             this.multimediaButton3.Size = new System.Drawing.Size(72, 24);
             this.multimediaButton3.StringRegKey = "{REGISTRATION-KEY-PLACEHOLDER}";
             this.multimediaButton3.TabIndex = 15;
@@ -283,8 +283,8 @@ namespace WidgetsDemo
             // 
             this.multimediaButton4.ActiveLedColor = System.Drawing.Color.Yellow;
             this.multimediaButton4.BackColor = System.Drawing.Color.Transparent;
-            this.multimediaButton4.Behaviour = PerpetuumSoft.Widgets.ButtonBehaviour.Switch;
-            this.multimediaButton4.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+            this.multimediaButton4.Behaviour = InstrumentationControls.ButtonBehaviour.Switch;
+            this.multimediaButton4.Bevel.Style = InstrumentationControls.BevelStyle.None;
             this.multimediaButton4.FaceColor = System.Drawing.Color.Red;
             this.multimediaButton4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
             this.multimediaButton4.ForeColor = System.Drawing.Color.White;
@@ -300,7 +300,7 @@ namespace WidgetsDemo
             // switch4
             // 
             this.switch4.Bevel.OutterBorder = true;
-            this.switch4.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Rect;
+            this.switch4.Bevel.Style = InstrumentationControls.BevelStyle.Rect;
             this.switch4.Location = new System.Drawing.Point(24, 216);
             this.switch4.Name = "switch4";
             this.switch4.Size = new System.Drawing.Size(24, 40);
@@ -312,7 +312,7 @@ namespace WidgetsDemo
             // 
             this.switch5.ActiveLedColor = System.Drawing.Color.Yellow;
             this.switch5.Bevel.OutterBorder = true;
-            this.switch5.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Rect;
+            this.switch5.Bevel.Style = InstrumentationControls.BevelStyle.Rect;
             this.switch5.InactiveLedColor = System.Drawing.Color.Olive;
             this.switch5.Location = new System.Drawing.Point(56, 216);
             this.switch5.Name = "switch5";
@@ -325,7 +325,7 @@ namespace WidgetsDemo
             // 
             this.switch6.ActiveLedColor = System.Drawing.Color.Red;
             this.switch6.Bevel.OutterBorder = true;
-            this.switch6.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Rect;
+            this.switch6.Bevel.Style = InstrumentationControls.BevelStyle.Rect;
             this.switch6.ContextMenu = this.contextMenu1;
             this.switch6.InactiveLedColor = System.Drawing.Color.DarkRed;
             this.switch6.Location = new System.Drawing.Point(88, 216);
@@ -363,7 +363,7 @@ namespace WidgetsDemo
             // 
             this.rotarySlider1.BackColor = System.Drawing.Color.OldLace;
             this.rotarySlider1.Bevel.OutterBorder = true;
-            this.rotarySlider1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Monument;
+            this.rotarySlider1.Bevel.Style = InstrumentationControls.BevelStyle.Monument;
             this.rotarySlider1.ContextMenu = this.contextMenu1;
             this.rotarySlider1.Location = new System.Drawing.Point(296, 328);
             this.rotarySlider1.Name = "rotarySlider1";
@@ -377,7 +377,7 @@ namespace WidgetsDemo
             this.slidingGauge1.BackColor = System.Drawing.Color.White;
             this.slidingGauge1.Bevel.InnerBorder = true;
             this.slidingGauge1.Bevel.OutterBorder = true;
-            this.slidingGauge1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.Emboss;
+            this.slidingGauge1.Bevel.Style = InstrumentationControls.BevelStyle.Emboss;
             this.slidingGauge1.Location = new System.Drawing.Point(336, 88);
             this.slidingGauge1.Name = "slidingGauge1";
             this.slidingGauge1.ShowGradient = true;
@@ -389,7 +389,7 @@ namespace WidgetsDemo
             // knob1
             // 
             this.knob1.BackColor = System.Drawing.Color.Transparent;
-            this.knob1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+            this.knob1.Bevel.Style = InstrumentationControls.BevelStyle.None;
             this.knob1.DialRadius = 16;
             this.knob1.Location = new System.Drawing.Point(184, 392);
             this.knob1.Name = "knob1";
@@ -402,7 +402,7 @@ namespace WidgetsDemo
             // multiPositionSwitch1
             // 
             this.multiPositionSwitch1.BackColor = System.Drawing.Color.Transparent;
-            this.multiPositionSwitch1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+            this.multiPositionSwitch1.Bevel.Style = InstrumentationControls.BevelStyle.None;
             this.multiPositionSwitch1.Cases = new string[] {
                                                                "mode 1",
                                                                "mode 2",
@@ -424,7 +424,7 @@ namespace WidgetsDemo
             // circularGauge1
             // 
             this.circularGauge1.BackColor = System.Drawing.Color.Transparent;
-            this.circularGauge1.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+            this.circularGauge1.Bevel.Style = InstrumentationControls.BevelStyle.None;
             this.circularGauge1.DialColor = System.Drawing.Color.DodgerBlue;
             this.circularGauge1.ForeColor = System.Drawing.Color.White;
             this.circularGauge1.LargeTickFrequency = 20;
@@ -447,15 +447,15 @@ namespace WidgetsDemo
             // 
             this.multimediaButton5.ActiveLedColor = System.Drawing.Color.Red;
             this.multimediaButton5.BackColor = System.Drawing.Color.Transparent;
-            this.multimediaButton5.Bevel.Style = PerpetuumSoft.Widgets.BevelStyle.None;
+            this.multimediaButton5.Bevel.Style = InstrumentationControls.BevelStyle.None;
             this.multimediaButton5.ContextMenu = this.contextMenu1;
             this.multimediaButton5.FaceColor = System.Drawing.Color.Linen;
             this.multimediaButton5.HighlightColor = System.Drawing.Color.White;
             this.multimediaButton5.InactiveLedColor = System.Drawing.Color.DeepSkyBlue;
-            this.multimediaButton5.LedShape = PerpetuumSoft.Widgets.ShapeKinds.Rectangle;
+            this.multimediaButton5.LedShape = InstrumentationControls.ShapeKinds.Rectangle;
             this.multimediaButton5.Location = new System.Drawing.Point(208, 216);
             this.multimediaButton5.Name = "multimediaButton5";
-            this.multimediaButton5.Shape = PerpetuumSoft.Widgets.ShapeKinds.Ellipse;
+            this.multimediaButton5.Shape = InstrumentationControls.ShapeKinds.Ellipse;
             this.multimediaButton5.Size = new System.Drawing.Size(72, 24);
             this.multimediaButton5.StringRegKey = "{REGISTRATION-KEY-PLACEHOLDER}";
             this.multimediaButton5.TabIndex = 16;

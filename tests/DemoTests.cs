@@ -1,0 +1,84 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using InstrumentationControls;
+using Xunit;
+
+namespace Tests
+{
+    public class DemoTests
+    {
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static Bitmap Snap(Control c)
+        {
+            var bmp = new Bitmap(c.Width, c.Height);
+            c.DrawToBitmap(bmp, new Rectangle(Point.Empty, c.Size));
+            return bmp;
+        }
+
+        [Fact]
+        public void FeaturesDemo_SliderMovesSkinIndicator()
+        {
+            using (var form = new FeaturesDemo.Form1())
+            {
+                var slider = Field<AdvancedSlider>(form, "advancedSlider9");
+                var indicator = Field<SkinIndicator>(form, "skinIndicator1");
+                Assert.Equal(60, indicator.Value);
+                slider.Value = 25;
+                Assert.Equal(25, indicator.Value);
+            }
+        }
+
+        [Fact]
+        public void Oscilloscope_MoveRays_DrawsNewestSampleAtItsHeight()
+        {
+            using (var scope = new Oscilloscope { Size = new Size(100, 61), BackColor = Color.Black, ForeColor = Color.Lime, EnableSecondRay = false })
+            {
+                scope.MoveRays(80, 10);
+                scope.MoveRays(25, 10);
+                using (Bitmap bmp = Snap(scope))
+                {
+                    // Percent of the height from the bottom row: 25% of 60 rows above row 60 is row 45.
+                    Assert.Equal(Color.Lime.ToArgb(), bmp.GetPixel(99, 45).ToArgb());
+                    Assert.Equal(Color.Lime.ToArgb(), bmp.GetPixel(98, 12).ToArgb());
+                    Assert.NotEqual(Color.Lime.ToArgb(), bmp.GetPixel(99, 12).ToArgb());
+                }
+            }
+        }
+
+        static int RightmostLit(Bitmap bmp, Color color)
+        {
+            for (int x = bmp.Width - 1; x >= 0; x--)
+                for (int y = 0; y < bmp.Height; y++)
+                    if (bmp.GetPixel(x, y).ToArgb() == color.ToArgb())
+                        return x;
+            return -1;
+        }
+
+        [Fact]
+        public void Matrix_ScrollsTextLeftOnTimerTicks()
+        {
+            using (var matrix = new Matrix { Size = new Size(300, 40), Text = "Hi", BackColor = Color.Black, ForeColor = Color.Red, ScrollText = true })
+            {
+                var timer = Field<Timer>(matrix, "timer");
+                Assert.True(timer.Enabled);
+                int before;
+                using (Bitmap bmp = Snap(matrix))
+                    before = RightmostLit(bmp, Color.Red);
+                MethodInfo onTick = typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance);
+                for (int i = 0; i < 3; i++)
+                    onTick.Invoke(timer, new object[] { EventArgs.Empty });
+                using (Bitmap bmp = Snap(matrix))
+                {
+                    Assert.True(before > 0);
+                    Assert.InRange(RightmostLit(bmp, Color.Red), 0, before - 3);
+                }
+            }
+        }
+    }
+}
