@@ -106,7 +106,8 @@ namespace LinkSupport
 
         public virtual void Open()
         {
-            WriteThread = new Thread( WriteThreadProc );
+            // A background writer does not keep the program alive when it exits with the port open.
+            WriteThread = new Thread( WriteThreadProc ) { IsBackground = true };
             WriteThread.Start();
         }
 

@@ -30,8 +30,6 @@ namespace LinkSupport
             Port.DataBits               = 8;
             Port.Parity                 = Parity.None;              
             Port.StopBits               = StopBits.One;
-            // Raises the receive event as soon as a single byte arrives.
-            Port.ReceivedBytesThreshold = 1;
             // A Read or Write blocked for more than 5000 ms throws a timeout instead of hanging
             // the caller.
             Port.ReadTimeout            = 5000;
@@ -40,7 +38,6 @@ namespace LinkSupport
             Port.WriteBufferSize        = 16384;
             Port.RtsEnable              = true;
             Port.DtrEnable              = true;
-            Port.DiscardNull            = false;
             Port.Handshake              = Handshake.None;
 
             Port.ErrorReceived          += new SerialErrorReceivedEventHandler( Port_ErrorReceived );

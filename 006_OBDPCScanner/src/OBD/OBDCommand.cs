@@ -199,14 +199,14 @@ namespace OBD
                         //разобрать значения ошибок
                         if (newAnsItem.AnsType == OBDAnswerItemType.Errors)
                         {
-                            // Each error byte gives two flags, low nibble first. Flag index = item
-                            // offset - 0x40 + 2*i, so offset 0x50 with byte 0x11 sets flags 16 and
-                            // 17. The 64-slot array assumes the error offsets lie at 0x40..0x5F.
+                            // Each error byte gives two flags, low nibble first. Flag index =
+                            // 2*(item offset - 0x40 + i), so offset 0x50 with byte 0x11 sets flags 32 and
+                            // 33. The 64-slot array assumes the error offsets lie at 0x40..0x5F.
                             newAnsItem.ParsedErrorsArray = new bool[64];
                             for (int i = 0; i < newAnsItem.ValuesArray.Length; i++)
                             {
                                 //например: 0x00=нет ошибки, 0x11,0x01-есть ; 0x00, 0x44-есть
-                                byte h = (byte)((byte)newAnsItem.Offset - 0x40 + i * 2);
+                                byte h = (byte)(((byte)newAnsItem.Offset - 0x40 + i) * 2);
                                 newAnsItem.ParsedErrorsArray[h] = (newAnsItem.ValuesArray[i] & 0x0F) == 0 ? false : true;
                                 newAnsItem.ParsedErrorsArray[h + 1] = (newAnsItem.ValuesArray[i] & 0xF0) == 0 ? false : true;
                             }

@@ -105,7 +105,8 @@ namespace OBD
         /// <summary>
         /// Moves bytes from data into the current command: first the header byte, then the length
         /// byte, then bytes until ReceivedBytes reaches that length. Bytes left over stay in data
-        /// for the caller to handle.
+        /// for the caller to handle. A length byte under 3 cannot start a frame: the header byte is
+        /// dropped and the length byte is taken as the next header, so every call consumes data.
         /// </summary>
         private void Decode(ref byte[] data)
         {
@@ -126,13 +127,13 @@ namespace OBD
                             Array.Resize<byte>(ref CurrCommand.ReceivedBytes, 2);
                             CurrCommand.ReceivedBytes[1] = (byte)data[0];
                             data = OBDHelper.DecLenDataArr(data);
+                            if (CurrCommand.ReceivedBytes[1] < 3) { CurrCommand.ReceivedBytes = new byte[] { CurrCommand.ReceivedBytes[1] }; return; }
                         }
                     }
                     if (data.Length > 0)
                     {
                         // The length counts every byte of the frame, header and checksum included.
                         // Example: length 5 gives 3 data bytes, the last of which is the checksum.
-                        // A length of 2 or less takes no body.
                         int len = CurrCommand.ReceivedBytes[1];
                         while (CurrCommand.ReceivedBytes.Length < len && data.Length > 0)
                         {
@@ -296,11 +297,11 @@ namespace OBD
                     {
                         if (CurrCommand.IsTimeout())
                         {
-                            // Only 0x20 and 0x15 requests are logged on timeout; the others are
-                            // dropped without a log entry.
+                            // Only 0x20 and 0x21 (clear) requests are logged on timeout; the others
+                            // are dropped without a log entry.
                             if (CurrCommand.SendBytes[0] == 0x20)
                                 Log.ErrorString = "Timeout: " + CurrCommand.StartTableOffset;
-                            else if (CurrCommand.SendBytes[0] == 0x15)
+                            else if (CurrCommand.SendBytes[0] == 0x21)
                                 Log.ErrorString = "Timeout: CLEAR ERRORS";
                             CurrCommand = null;
                         }
@@ -514,7 +515,7 @@ namespace OBD
         }
 
         /// <summary>
-        /// Отправить запрос на удаление ошибок и стереть ошибки ЭБУ: 0x15 B0=0x04, B1=0x03, B2=0x03,B3=0xD8 + 0x21 (Clear ECU Errors) 0x10 0x40 0x10 0x50 0x21 0x10 0x10 0x50 0x20 0xea 0x14 0
+        /// Отправить запрос на удаление ошибок и стереть ошибки ЭБУ: 0x21 B0=0x04, B1=0x03, B2=0x03,B3=0xD8 + 0x21 (Clear ECU Errors) 0x10 0x40 0x10 0x50 0x21 0x10 0x10 0x50 0x20 0xea 0x14 0
         /// </summary>
         public void SendClearECURequest()
         {

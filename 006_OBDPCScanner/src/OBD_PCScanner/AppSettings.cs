@@ -28,11 +28,11 @@ namespace OBD_PCScanner
         }
         /// <summary>
         /// Hides the base Load so callers get AppSettings back; the file must hold an AppSettings
-        /// root element or deserializing fails.
+        /// root element or deserializing fails. A missing file gives null.
         /// </summary>
         public new static AppSettings Load(string FName)
         {
-            return (AppSettings)LoadSettings(FName, typeof(AppSettings));
+            return System.IO.File.Exists(FName) ? (AppSettings)LoadSettings(FName, typeof(AppSettings)) : null;
         }
 
         #endregion

@@ -57,7 +57,7 @@ namespace OBD_PCScanner
             FGridFlagsLamps.Refresh();
         }
 
-        private void FGridFlagsLamps_OnGetCellInfo(FastCell FastCell, object sender)
+        private void FGridFlagsLamps_OnGetCellInfo(FastCell FastCell)
         {
             if (FastCell == null) return;
             int col = FastCell.Col;

@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using BaseSensorsInfo;
 using OBD;
-using OBD.Infos;
 using Steema.TeeChart;
 using Steema.TeeChart.Styles;
 using ThreadSafe;
 
 using System.Xml.Serialization;
-using OBD.OBDHelper;
 
 
 

@@ -4,15 +4,11 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using OBD;
 using ThreadSafe;
-using ufodev.InstrumentationControls;
 using CustomForms;
 using Steema.TeeChart;
 using Steema.TeeChart.Drawing;
 using Steema.TeeChart.Styles;
-using Steema.TeeChart.Axis;
 using Steema.TeeChart.Tools;
-using PWDSCompPC;
-using PluginInterface;
 using TD.SandDock;
 using TD.SandDock.Rendering;
 
@@ -39,7 +35,7 @@ namespace OBD_PCScanner
             this.OBD.Load();
 
             // Создаем объект для отображения сообщений поверх других окон
-		    NF = new NotifyForm("", this, 10);
+		    NF = new CustomFormsPDA.NotifyForm(BtnImageList);
 
             // SandDock's built-in captions are replaced with Russian text before any dock window
             // is shown, so menus and tooltips match the rest of the interface.

@@ -15,6 +15,7 @@ namespace OBD_PCScanner
     using TD.SandDock;
     using Label = System.Windows.Forms.Label;
     using View = System.Windows.Forms.View;
+    using GroupBox = System.Windows.Forms.GroupBox;
 
     #endregion
 
@@ -1011,6 +1012,7 @@ namespace OBD_PCScanner
             // 
             // SeriesVSS
             // 
+            this.SeriesVSS.ColorEach = true;
             this.SeriesVSS.CustomVertAxis = this.VSSAxis;
             this.SeriesVSS.DrawAllPoints = false;
             this.SeriesVSS.LinePen.Color = System.Drawing.Color.Navy;

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using OBD;
 using InstrumentationControls;
 using CustomForms;
-using PWCompsPC;
 using ThreadSafe;
 using Steema.TeeChart;
 using Steema.TeeChart.Styles;
@@ -22,168 +21,12 @@ namespace OBD_PCScanner {
         AppSettings FS = null;
         readonly string ProgramDir, LogsDir;
         readonly string AppSettingsFName;
-        NotifyForm NF;
+        CustomFormsPDA.NotifyForm NF;
         InputForm IF;
         double ZoomSpan = 0;
         LampsForm FrmLamps;
         private int LastVisualUpdateTime;
 
-        private System.Windows.Forms.StatusStrip StatusBar;
-        private System.Windows.Forms.ToolStripStatusLabel LblStatus;
-        private System.Windows.Forms.GroupBox GBoxConnectionSettings;
-        private System.Windows.Forms.ComboBox ComboCOMPort;
-        private System.Windows.Forms.Label LblComPort;
-        private System.Windows.Forms.Timer timer;
-        private System.Windows.Forms.ToolStripMenuItem SaveToExcelItem;
-        private System.Windows.Forms.ToolStripMenuItem SaveToTextItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem8;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem9;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem10;
-        private ExControls.RVSToolStrip toolStrip;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
-        private System.Windows.Forms.ToolStripButton ConnectBtn;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripButton SettingsBtn;
-        private System.Windows.Forms.ToolStripButton BtnClearStat;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripDropDownButton BtnLoadSave;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-        private System.Windows.Forms.ToolStripButton ExitBtn;
-        private System.Windows.Forms.ToolStripLabel GPSLbl;
-        private EvmeNex.tScrollGrid LogGrid;
-        private EvmeNex.tScrollPage LogPage;
-        private System.Windows.Forms.GroupBox GBoxSensors;
-        private Steema.TeeChart.TChart SensorsChart;
-        private Steema.TeeChart.Axis OxygenAxis;
-        private Steema.TeeChart.Styles.FastLine SeriesOxygen;
-        private System.Windows.Forms.ImageList BtnImageList;
-        private Steema.TeeChart.Styles.FastLine SeriesRPM;
-        private System.Windows.Forms.GroupBox GBoxChartsSettings;
-        private System.Windows.Forms.GroupBox GBoxLogMode;
-        private System.Windows.Forms.RadioButton RBtnLogCustom;
-        private System.Windows.Forms.RadioButton RBtnLogFast;
-        private System.Windows.Forms.RadioButton RBtnLogAllData;
-        private System.Windows.Forms.TextBox TBoxOBDCustomModeText;
-        private Steema.TeeChart.Axis RPMAxis;
-        private System.Windows.Forms.GroupBox GBoxECUSettings;
-        private System.Windows.Forms.ComboBox ComboECUSettingsRPM;
-        private System.Windows.Forms.Label LblECUSettingsRPM;
-        private System.Windows.Forms.ComboBox ComboECUSettingsO2;
-        private System.Windows.Forms.Label LblECUSettingsO2;
-        private InstrumentationControls.AdvancedLevel SensorECT;
-        private InstrumentationControls.AdvancedLevel SensorIAT;
-        private InstrumentationControls.MultimediaButton IndicatorVTEC;
-        private InstrumentationControls.MultimediaButton IndicatorAirCondition;
-        private InstrumentationControls.MultimediaButton IndicatorStarter;
-        private InstrumentationControls.MultimediaButton IndicatorPASPressure;
-        private InstrumentationControls.MultimediaButton IndicatorVtecPressure;
-        private InstrumentationControls.MultimediaButton IndicatorBrake;
-        private InstrumentationControls.MultimediaButton IndicatorO2Heater;
-        private InstrumentationControls.MultimediaButton IndicatorMainRelay;
-        private InstrumentationControls.MultimediaButton IndicatorCEL;
-        private InstrumentationControls.MultimediaButton IndicatorEngine;
-        private InstrumentationControls.MultimediaButton IndicatorEVTEC;
-        private InstrumentationControls.MultimediaButton IndicatorEcono;
-        private InstrumentationControls.MultimediaButton IndicatorSCS;
-        private System.Windows.Forms.ToolTip toolTip;
-        private InstrumentationControls.MultimediaButton IndicatorFAN;
-        private InstrumentationControls.MultimediaButton IndicatorACClutch;
-        private System.Windows.Forms.Button BtnClearErrors;
-        private System.Windows.Forms.Button BtnReadErrors;
-        private ExControls.RVSListView LVErrorCodes;
-        private System.Windows.Forms.ColumnHeader columnHeader1;
-        private InstrumentationControls.AdvancedLevel SensorMAP;
-        private System.Windows.Forms.Label LblSensorECT;
-        private System.Windows.Forms.Label LblSensorMapValue;
-        private System.Windows.Forms.Label LblSensorMap;
-        private System.Windows.Forms.Label LblSensorIATValue;
-        private System.Windows.Forms.Label LblSensorIAT;
-        private System.Windows.Forms.Label LblSensorECTValue;
-        private System.Windows.Forms.Label LblIngForward;
-        private System.Windows.Forms.Label LblBATValue;
-        private System.Windows.Forms.Label LblBAT;
-        private System.Windows.Forms.Label LblInjTimeValue;
-        private System.Windows.Forms.Label LblInjTime;
-        private System.Windows.Forms.Label LblCorrCT;
-        private System.Windows.Forms.Label LblO2Value;
-        private System.Windows.Forms.Label LblO2;
-        private System.Windows.Forms.Label LblCorrLT;
-        private TD.SandDock.DockableWindow dockableWindow1;
-        private TD.SandDock.DockableWindow dockableWindow2;
-        private TD.SandDock.DockableWindow dockableWindow3;
-        private TD.SandDock.DockableWindow dockableWindow4;
-        private TD.SandDock.SandDockManager DockManager;
-        private TD.SandDock.DockableWindow WindowLog;
-        private TD.SandDock.DockableWindow WindowSettings;
-        private TD.SandDock.DockableWindow WindowSeries;
-        private TD.SandDock.DockableWindow WindowErrors;
-        private TD.SandDock.DockableWindow WindowSensors;
-        private TD.SandDock.DocumentContainer documentContainer1;
-        private System.Windows.Forms.HScrollBar ScrollBarSeries;
-        private System.Windows.Forms.CheckBox ChBoxScrollIfZoomed;
-        private System.Windows.Forms.Label LblDutyCycleValue;
-        private System.Windows.Forms.Label LblDutyCycle;
-        private Steema.TeeChart.Styles.FastLine SeriesECT;
-        private Steema.TeeChart.Styles.FastLine SeriesIAT;
-        private Steema.TeeChart.Axis TemperatureAxis;
-        private System.Windows.Forms.Label LblTPSValue;
-        private System.Windows.Forms.Label LblTPS;
-        private Steema.TeeChart.Axis AbsPressureAxis;
-        private Steema.TeeChart.Axis InjTimeAxis;
-        private Steema.TeeChart.Axis CorrLT_CTAxis;
-        private Steema.TeeChart.Styles.FastLine SeriesMAP;
-        private Steema.TeeChart.Styles.FastLine SeriesInjTime;
-        private Steema.TeeChart.Styles.FastLine SeriesCorrCT;
-        private Steema.TeeChart.Styles.FastLine SeriesCorrLT;
-        private System.Windows.Forms.CheckBox ChBoxECUSettingsHILOBytesOrder;
-        private System.Windows.Forms.TrackBar TrackBarReadHistorySpeed;
-        private System.Windows.Forms.Label LblReadHistorySpeedMax;
-        private System.Windows.Forms.Label LblReadHistorySpeedMin;
-        private System.Windows.Forms.ToolStripStatusLabel LblLoadHistory;
-        private System.Windows.Forms.ToolStripProgressBar StripProgressBarLoadHistory;
-        private System.Windows.Forms.Button BtnFileOperationCancel;
-        private System.Windows.Forms.GroupBox GBoxFileOperations;
-        private System.Windows.Forms.CheckBox ChBoxAutoLoadOnEnter;
-        private System.Windows.Forms.CheckBox ChBoxAutoSaveOnExit;
-        private System.Windows.Forms.ToolStripMenuItem MenuItemSaveLog;
-        private System.Windows.Forms.ToolStripMenuItem MenuItemLoadLog;
-        private System.Windows.Forms.ToolStripLabel LblAbout;
-        private InstrumentationControls.LevelBar SensorTPS;
-        private InstrumentationControls.CircularGauge SensorVSS;
-        private InstrumentationControls.CircularGauge SensorRPM;
-        private InstrumentationControls.Odometer SensorOdometr;
-        private InstrumentationControls.Meter SensorCorrCT;
-        private InstrumentationControls.Meter SensorCorrLT;
-        private InstrumentationControls.Meter SensorIngForward;
-        private System.Windows.Forms.Label LblESLitersPer100Momentum;
-        private System.Windows.Forms.Label LblESLitersPerHour;
-        private System.Windows.Forms.Button BtnESCorrCoeffEdit;
-        private System.Windows.Forms.GroupBox GroupPathFuelSettings;
-        private System.Windows.Forms.ComboBox ComboInjFlowRate;
-        private System.Windows.Forms.Label LblInjFlowRate;
-        private System.Windows.Forms.Label LblESLitersPer100Average;
-        private System.Windows.Forms.Label LblESLitersTotal;
-        private System.Windows.Forms.Label LblESCorrVSSPercent;
-        private System.Windows.Forms.Label LblESCorrInjPercent;
-        private InstrumentationControls.MultimediaButton BtnClearEngineState;
-        private System.Windows.Forms.ToolStripStatusLabel BtnFileOperationPlay;
-        private System.Windows.Forms.ToolStripStatusLabel BtnFileOperationStop;
-        private System.Windows.Forms.ToolStripStatusLabel BtnFileOperationPause;
-        private System.Windows.Forms.CheckBox ChBoxPaintCharts;
-        private System.Windows.Forms.GroupBox GBoxAdditionalSettings;
-        private System.Windows.Forms.CheckBox ChBoxLampsFormVisible;
-        private Steema.TeeChart.Axis VSSAxis;
-        private Steema.TeeChart.Styles.FastLine SeriesVSS;
-        private Steema.TeeChart.Tools.ColorLine ColorLineCursor;
-        private System.ComponentModel.IContainer components = null;
 
         public MainFormPCScanner() {
             // Sets the decimal separator to "." for the whole UI culture, so every ToString("0.0")
@@ -193,13 +36,11 @@ namespace OBD_PCScanner {
             uiCulture.NumberFormat.NumberDecimalSeparator = ".";
             System.Windows.Forms.Application.CurrentCulture = uiCulture;
             
-            // ProgramDir always ends with a backslash, and the file and folder paths below are
+            // ProgramDir always ends with a directory separator, and the file and folder paths below are
             // built by plain string joining on that basis.
-            ProgramDir = System.Windows.Forms.Application.StartupPath + @"\";
+            ProgramDir = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar;
             AppSettingsFName = ProgramDir + @"AppSettings.xml";
-            // ProgramDir already ends in a backslash, so this path has a doubled separator.
-            // Windows file APIs treat a doubled separator inside a path as a single one.
-            LogsDir = ProgramDir + @"\LogStorage\";
+            LogsDir = Path.Combine(ProgramDir, "LogStorage") + Path.DirectorySeparatorChar;
 
             // Designer controls exist only after InitializeComponent, so the series colours and
             // image lists must be set after this call.
@@ -268,10 +109,10 @@ namespace OBD_PCScanner {
         /// segment drawn into it is invisible, so a pause in the stream shows as a gap and not as a
         /// long sloped line. For example, with a last X of 10000 and a new X of 14000 the gap is
         /// 4000, which is 3000 or more, so the gap is hidden. AnsTime values are therefore expected
-        /// to be milliseconds. A null series is ignored.
+        /// to be milliseconds. A null series is ignored, and nothing is added while chart painting is off.
         /// </summary>
-        static void AddValueToSeries(Series s, double xx, double yy, Color c) {
-            if (s==null) return;
+        void AddValueToSeries(Series s, double xx, double yy, Color c) {
+            if (s==null || !OBD.Params.PaintCharts) return;
             if (s.XValues.Count > 0) {
                 double last = s.XValues[s.XValues.Count - 1];
                 // The check uses Math.Abs, so a time that jumps backwards by 3000 or more also
@@ -288,8 +129,6 @@ namespace OBD_PCScanner {
         /// </summary>
         void UpdateSeries() {
             if (OBD == null) return;
-            if (!OBD.Params.PaintCharts)
-                return;
 
             if (OBD.Status.CountStatItems == 0)
                 return;

@@ -167,7 +167,7 @@ namespace CustomFormsPDA
             this.BlackPanel.Location        = new System.Drawing.Point(0, 0);
             this.BlackPanel.Name            = "BlackPanel";
             this.BlackPanel.Size            = new System.Drawing.Size(400, 260);
-            this.AutoScaleDimensions        = new System.Drawing.SizeF(192F, 192F);
+            this.AutoScaleDimensions        = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode              = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize                 = new System.Drawing.Size(400, 260);
             this.ControlBox                 = false;
