@@ -6,12 +6,53 @@ using System.ComponentModel;
 namespace InstrumentationControls
 {
 	/// <summary>
+	/// Base of CircularGauge and Meter: a round scale with small and large ticks, and Text drawn
+	/// on the face.
+	/// </summary>
+	public abstract class RoundGaugeBase : ValuePresenter
+	{
+		private int largeTickFrequency = 10;
+		private int smallTickFrequency = 5;
+
+		[Category("Appearance")]
+		[DefaultValue(10)]
+		public int LargeTickFrequency
+		{
+			get { return largeTickFrequency; }
+			set { largeTickFrequency = value; Invalidate(); }
+		}
+
+		[Category("Appearance")]
+		[DefaultValue(5)]
+		public int SmallTickFrequency
+		{
+			get { return smallTickFrequency; }
+			set { smallTickFrequency = value; Invalidate(); }
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			Invalidate();
+			base.OnTextChanged(e);
+		}
+
+		/// <summary>
+		/// The small and then the large ticks, reaching in from radius by small and large.
+		/// </summary>
+		protected void DrawTicks(Graphics g, Pen pen, PointF c, float radius, float small, float large, float center, float total)
+		{
+			RoundScale.DrawTicks(g, pen, c, radius, small, Minimum, Maximum, smallTickFrequency, center, total);
+			RoundScale.DrawTicks(g, pen, c, radius, large, Minimum, Maximum, largeTickFrequency, center, total);
+		}
+	}
+
+	/// <summary>
 	/// A round gauge: a dial with a ring, ticks, numbers and a red danger arc from DangerValue to
 	/// Maximum, a pointer at Value, Text as the caption above the centre and TextFooter as the
 	/// readout below it. The scale spans TotalAngle degrees centred on CenterOrientation (degrees
 	/// clockwise from 12 o'clock); ReverseScale runs it counter-clockwise.
 	/// </summary>
-	public class CircularGauge : ValuePresenter
+	public class CircularGauge : RoundGaugeBase
 	{
 		private Color borderColor = Color.Black;
 		private Color dialColor = Color.Gray;
@@ -20,8 +61,6 @@ namespace InstrumentationControls
 		private int totalAngle = 270;
 		private bool reverseScale = false;
 		private int ticksWidth = 1;
-		private int largeTickFrequency = 10;
-		private int smallTickFrequency = 5;
 		private int numberFrequency = 10;
 		private int dangerValue = 80;
 		private string textFooter = "";
@@ -97,22 +136,6 @@ namespace InstrumentationControls
 
 		[Category("Appearance")]
 		[DefaultValue(10)]
-		public int LargeTickFrequency
-		{
-			get { return largeTickFrequency; }
-			set { largeTickFrequency = value; Invalidate(); }
-		}
-
-		[Category("Appearance")]
-		[DefaultValue(5)]
-		public int SmallTickFrequency
-		{
-			get { return smallTickFrequency; }
-			set { smallTickFrequency = value; Invalidate(); }
-		}
-
-		[Category("Appearance")]
-		[DefaultValue(10)]
 		public int NumberFrequency
 		{
 			get { return numberFrequency; }
@@ -152,12 +175,6 @@ namespace InstrumentationControls
 			set { textFooterForeColor = value; Invalidate(); }
 		}
 
-		protected override void OnTextChanged(EventArgs e)
-		{
-			Invalidate();
-			base.OnTextChanged(e);
-		}
-
 		protected override void Draw(Graphics g, Rectangle r)
 		{
 			base.Draw(g, r);
@@ -165,7 +182,7 @@ namespace InstrumentationControls
 			float radius = Math.Min(w.Width, w.Height) / 2f - 1;
 			if (radius < 8)
 				return;
-			PointF c = new PointF(w.X + w.Width / 2f, w.Y + w.Height / 2f);
+			PointF c = RoundScale.Center(w);
 			float ring = Math.Max(2f, radius / 25), total = reverseScale ? -totalAngle : totalAngle;
 			float scale = radius - ring - 3, large = radius / 8, small = radius / 16;
 			g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -180,19 +197,10 @@ namespace InstrumentationControls
 						RoundScale.ValueToAngle(Maximum, Minimum, Maximum, centerOrientation, total));
 			}
 			using (Pen p = new Pen(ForeColor, ticksWidth))
-			{
-				RoundScale.DrawTicks(g, p, c, scale, small, Minimum, Maximum, smallTickFrequency, centerOrientation, total);
-				RoundScale.DrawTicks(g, p, c, scale, large, Minimum, Maximum, largeTickFrequency, centerOrientation, total);
-			}
+				DrawTicks(g, p, c, scale, small, large, centerOrientation, total);
 			RoundScale.DrawNumbers(g, Font, ForeColor, c, scale - large - Font.Height * 0.8f, Minimum, Maximum, numberFrequency, centerOrientation, total);
-			using (Brush b = new SolidBrush(ForeColor))
-			using (Brush f = new SolidBrush(textFooterForeColor))
-			using (StringFormat sf = new StringFormat())
-			{
-				sf.Alignment = sf.LineAlignment = StringAlignment.Center;
-				g.DrawString(Text, Font, b, c.X, c.Y - radius * 0.35f, sf);
-				g.DrawString(textFooter, textFooterFont, f, c.X, c.Y + radius * 0.8f, sf);
-			}
+			RoundScale.DrawText(g, Text, Font, ForeColor, new PointF(c.X, c.Y - radius * 0.35f));
+			RoundScale.DrawText(g, textFooter, textFooterFont, textFooterForeColor, new PointF(c.X, c.Y + radius * 0.8f));
 			RoundScale.DrawNeedle(g, pointerColor, c, scale - small, Math.Max(4f, radius / 12),
 				RoundScale.ValueToAngle(Value, Minimum, Maximum, centerOrientation, total));
 			float hub = Math.Max(3f, radius / 14);

@@ -76,7 +76,7 @@ namespace InstrumentationControls
 			float radius = Math.Min(work.Width, work.Height) / 2f - 4;
 			if (radius < 4)
 				return;
-			PointF c = new PointF(work.X + work.Width / 2f, work.Y + work.Height / 2f);
+			PointF c = RoundScale.Center(work);
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			using (Pen face = new Pen(ForeColor, Math.Max(1f, radius / 40)))
 			{
@@ -110,9 +110,7 @@ namespace InstrumentationControls
 		/// </summary>
 		private static void DrawRay(Graphics g, Pen pen, PointF c, float angle, float r1, float r2)
 		{
-			double a = angle * Math.PI / 180;
-			float dx = (float)Math.Sin(a), dy = -(float)Math.Cos(a);
-			g.DrawLine(pen, c.X + dx * r1, c.Y + dy * r1, c.X + dx * r2, c.Y + dy * r2);
+			g.DrawLine(pen, RoundScale.PointAt(c, r1, angle), RoundScale.PointAt(c, r2, angle));
 		}
 	}
 

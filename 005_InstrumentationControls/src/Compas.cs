@@ -24,7 +24,7 @@ namespace InstrumentationControls
 			float radius = Math.Min(w.Width, w.Height) / 2f - 2;
 			if (radius < 8)
 				return;
-			PointF c = new PointF(w.X + w.Width / 2f, w.Y + w.Height / 2f);
+			PointF c = RoundScale.Center(w);
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			GraphicsUtils.FillShape3D(g, Rectangle.Round(new RectangleF(c.X - radius, c.Y - radius, 2 * radius, 2 * radius)), ShapeKinds.Ellipse, Color.Silver, false);
 			float card = radius * 0.92f;
@@ -39,13 +39,8 @@ namespace InstrumentationControls
 			}
 			RoundScale.DrawNumbers(g, Font, ForeColor, c, card * 0.75f, 0, 360, 30, 180, 360);
 			using (Font bold = new Font(Font, FontStyle.Bold))
-			using (StringFormat sf = new StringFormat())
-			{
-				sf.Alignment = sf.LineAlignment = StringAlignment.Center;
 				for (int i = 0; i < 4; i++)
-					using (Brush b = new SolidBrush(i == 0 ? Color.Red : ForeColor))
-						g.DrawString("NESW".Substring(i, 1), bold, b, RoundScale.PointAt(c, card * 0.55f, i * 90), sf);
-			}
+					RoundScale.DrawText(g, "NESW".Substring(i, 1), bold, i == 0 ? Color.Red : ForeColor, RoundScale.PointAt(c, card * 0.55f, i * 90));
 			RoundScale.DrawNeedle(g, Color.Silver, c, card * 0.45f, card / 8, Value + 180);
 			RoundScale.DrawNeedle(g, Color.Red, c, card * 0.45f, card / 8, Value);
 			g.FillEllipse(Brushes.DimGray, c.X - 3, c.Y - 3, 6, 6);

@@ -7,26 +7,17 @@ using System.ComponentModel;
 namespace InstrumentationControls
 {
 	/// <summary>
-	/// A turning dial: a raised round face of DialColor with a mark at Value, ticks every
-	/// LargeTickFrequency and numbers around it, and Text as a caption at the bottom. The scale
-	/// spans Span degrees centred at 12 o'clock; a click or drag turns the dial to the mouse's
-	/// angle.
+	/// Base of Dial and Knob: a raised face of DialColor with a mark at Value, ticks and numbers
+	/// around it. The scales of Dial, Knob and MultiPositionSwitch span Span degrees centred at
+	/// 12 o'clock, the gap at the bottom; a click or drag turns them to the mouse's angle.
 	/// </summary>
-	[DefaultProperty("Value")]
-	[DefaultEvent("ValueChanged")]
-	[ToolboxBitmap(typeof(Dial))]
-	public class Dial : ValuePresenter
+	public abstract class DialBase : ValuePresenter
 	{
-		/// <summary>
-		/// Degrees spanned by the scales of Dial, Knob and MultiPositionSwitch; the gap is at the
-		/// bottom.
-		/// </summary>
 		internal const float Span = 270f;
 
 		private Color dialColor = Color.Gainsboro;
 		private bool showNumbers = true;
 		private bool showTicks = true;
-		private int largeTickFrequency = 10;
 
 		protected override Size DefaultSize
 		{
@@ -81,22 +72,6 @@ namespace InstrumentationControls
 			}
 		}
 
-		[Category("Appearance")]
-		[DefaultValue(10)]
-		[Description("Value step between ticks")]
-		public int LargeTickFrequency
-		{
-			get { return largeTickFrequency; }
-			set
-			{
-				if (largeTickFrequency != value)
-				{
-					largeTickFrequency = value;
-					Invalidate();
-				}
-			}
-		}
-
 		protected override bool Editable
 		{
 			get { return true; }
@@ -107,39 +82,14 @@ namespace InstrumentationControls
 			return AngleToValue(p, WorkRectangle, Minimum, Maximum);
 		}
 
-		protected override void Draw(Graphics g, Rectangle r)
-		{
-			base.Draw(g, r);
-			Rectangle wr = WorkRectangle;
-			PointF c = new PointF(wr.X + wr.Width / 2f, wr.Y + wr.Height / 2f);
-			float radius = Math.Min(wr.Width, wr.Height) / 2f - 1, outer = radius;
-			g.SmoothingMode = SmoothingMode.AntiAlias;
-			if (showNumbers)
-			{
-				// Numbers on every large tick, or on every n-th one so that about ten are shown.
-				float half = Math.Max(g.MeasureString(Minimum.ToString(), Font).Width, g.MeasureString(Maximum.ToString(), Font).Width) / 2;
-				int ticks = largeTickFrequency > 0 ? (Maximum - Minimum) / largeTickFrequency : 0;
-				RoundScale.DrawNumbers(g, Font, ForeColor, c, radius - half, Minimum, Maximum, largeTickFrequency * Math.Max(1, (ticks + 9) / 10), 0, Span);
-				radius -= half * 2 + 1;
-			}
-			if (showTicks)
-			{
-				using (Pen pen = new Pen(ForeColor))
-					RoundScale.DrawTicks(g, pen, c, radius, 5, Minimum, Maximum, largeTickFrequency, 0, Span);
-				radius -= 8;
-			}
-			DrawFace(g, c, radius, dialColor, RoundScale.ValueToAngle(Value, Minimum, Maximum, 0, Span));
-			g.SmoothingMode = SmoothingMode.Default;
-			DrawCaption(g, this, c, outer * 0.8f);
-		}
-
 		/// <summary>
 		/// The value at the angle of p around the centre of r, rounded to the nearest; a point in
 		/// the gap at the bottom gives the nearer end.
 		/// </summary>
 		internal static int AngleToValue(Point p, Rectangle r, int minimum, int maximum)
 		{
-			double a = Math.Atan2(p.X - (r.X + r.Width / 2f), (r.Y + r.Height / 2f) - p.Y) * 180 / Math.PI;
+			PointF c = RoundScale.Center(r);
+			double a = Math.Atan2(p.X - c.X, c.Y - p.Y) * 180 / Math.PI;
 			double k = Math.Max(0, Math.Min(1, (a + Span / 2) / Span));
 			return minimum + (int)Math.Round(k * (maximum - minimum));
 		}
@@ -161,45 +111,76 @@ namespace InstrumentationControls
 				g.DrawLine(mark, RoundScale.PointAt(c, radius * 0.4f, angle), RoundScale.PointAt(c, radius * 0.75f, angle));
 			}
 		}
+	}
 
-		/// <summary>
-		/// The control's Text centred below c by dy.
-		/// </summary>
-		internal static void DrawCaption(Graphics g, Control control, PointF c, float dy)
+	/// <summary>
+	/// A turning dial: the face with ticks every LargeTickFrequency and numbers around it, and Text
+	/// as a caption at the bottom.
+	/// </summary>
+	[DefaultProperty("Value")]
+	[DefaultEvent("ValueChanged")]
+	[ToolboxBitmap(typeof(Dial))]
+	public class Dial : DialBase
+	{
+		private int largeTickFrequency = 10;
+
+		[Category("Appearance")]
+		[DefaultValue(10)]
+		[Description("Value step between ticks")]
+		public int LargeTickFrequency
 		{
-			if (string.IsNullOrEmpty(control.Text))
-				return;
-			using (Brush b = new SolidBrush(control.ForeColor))
-			using (StringFormat sf = new StringFormat())
+			get { return largeTickFrequency; }
+			set
 			{
-				sf.Alignment = sf.LineAlignment = StringAlignment.Center;
-				g.DrawString(control.Text, control.Font, b, c.X, c.Y + dy, sf);
+				if (largeTickFrequency != value)
+				{
+					largeTickFrequency = value;
+					Invalidate();
+				}
 			}
+		}
+
+		protected override void Draw(Graphics g, Rectangle r)
+		{
+			base.Draw(g, r);
+			Rectangle wr = WorkRectangle;
+			PointF c = RoundScale.Center(wr);
+			float radius = Math.Min(wr.Width, wr.Height) / 2f - 1, outer = radius;
+			g.SmoothingMode = SmoothingMode.AntiAlias;
+			if (ShowNumbers)
+			{
+				// Numbers on every large tick, or on every n-th one so that about ten are shown.
+				float half = Math.Max(g.MeasureString(Minimum.ToString(), Font).Width, g.MeasureString(Maximum.ToString(), Font).Width) / 2;
+				int ticks = largeTickFrequency > 0 ? (Maximum - Minimum) / largeTickFrequency : 0;
+				RoundScale.DrawNumbers(g, Font, ForeColor, c, radius - half, Minimum, Maximum, largeTickFrequency * Math.Max(1, (ticks + 9) / 10), 0, Span);
+				radius -= half * 2 + 1;
+			}
+			if (ShowTicks)
+			{
+				using (Pen pen = new Pen(ForeColor))
+					RoundScale.DrawTicks(g, pen, c, radius, 5, Minimum, Maximum, largeTickFrequency, 0, Span);
+				radius -= 8;
+			}
+			DrawFace(g, c, radius, DialColor, RoundScale.ValueToAngle(Value, Minimum, Maximum, 0, Span));
+			g.SmoothingMode = SmoothingMode.Default;
+			RoundScale.DrawText(g, Text, Font, ForeColor, new PointF(c.X, c.Y + outer * 0.8f));
 		}
 	}
 
 	/// <summary>
 	/// A knob of DialRadius with a ring of eleven LEDs lit up to Value, ticks and numbers at every
 	/// tenth and fifth of the range outside them, and Value itself on the knob when ShowValue is
-	/// set. Turned like the Dial.
+	/// set.
 	/// </summary>
 	[DefaultProperty("Value")]
 	[DefaultEvent("ValueChanged")]
 	[ToolboxBitmap(typeof(Knob))]
-	public class Knob : ValuePresenter
+	public class Knob : DialBase
 	{
 		private Color activeLedColor = Color.LightGreen;
 		private Color inactiveLedColor = Color.Green;
-		private Color dialColor = Color.Gainsboro;
 		private int dialRadius = 28;
-		private bool showNumbers = true;
-		private bool showTicks = true;
 		private bool showValue = false;
-
-		protected override Size DefaultSize
-		{
-			get { return new Size(128, 128); }
-		}
 
 		[Category("Appearance")]
 		[DefaultValue(typeof(Color), "LightGreen")]
@@ -234,22 +215,6 @@ namespace InstrumentationControls
 		}
 
 		[Category("Appearance")]
-		[DefaultValue(typeof(Color), "Gainsboro")]
-		[Description("Color of the knob")]
-		public Color DialColor
-		{
-			get { return dialColor; }
-			set
-			{
-				if (dialColor != value)
-				{
-					dialColor = value;
-					Invalidate();
-				}
-			}
-		}
-
-		[Category("Appearance")]
 		[DefaultValue(28)]
 		[Description("Radius of the knob")]
 		public int DialRadius
@@ -260,38 +225,6 @@ namespace InstrumentationControls
 				if (dialRadius != value)
 				{
 					dialRadius = value;
-					Invalidate();
-				}
-			}
-		}
-
-		[Category("Appearance")]
-		[DefaultValue(true)]
-		[Description("Numbers around the knob")]
-		public bool ShowNumbers
-		{
-			get { return showNumbers; }
-			set
-			{
-				if (showNumbers != value)
-				{
-					showNumbers = value;
-					Invalidate();
-				}
-			}
-		}
-
-		[Category("Appearance")]
-		[DefaultValue(true)]
-		[Description("Ticks around the knob")]
-		public bool ShowTicks
-		{
-			get { return showTicks; }
-			set
-			{
-				if (showTicks != value)
-				{
-					showTicks = value;
 					Invalidate();
 				}
 			}
@@ -313,21 +246,10 @@ namespace InstrumentationControls
 			}
 		}
 
-		protected override bool Editable
-		{
-			get { return true; }
-		}
-
-		protected override int PointToValue(Point p)
-		{
-			return Dial.AngleToValue(p, WorkRectangle, Minimum, Maximum);
-		}
-
 		protected override void Draw(Graphics g, Rectangle r)
 		{
 			base.Draw(g, r);
-			Rectangle wr = WorkRectangle;
-			PointF c = new PointF(wr.X + wr.Width / 2f, wr.Y + wr.Height / 2f);
+			PointF c = RoundScale.Center(WorkRectangle);
 			int range = Maximum - Minimum;
 			float led = Math.Max(3f, dialRadius / 5f), ring = dialRadius + led / 2 + 2;
 			g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -336,30 +258,23 @@ namespace InstrumentationControls
 			{
 				for (int i = 0; i <= 10; i++)
 				{
-					PointF p = RoundScale.PointAt(c, ring, -Dial.Span / 2 + Dial.Span * i / 10);
+					PointF p = RoundScale.PointAt(c, ring, -Span / 2 + Span * i / 10);
 					g.FillEllipse((Value - Minimum) * 10 >= range * i ? on : off, p.X - led / 2, p.Y - led / 2, led, led);
 				}
 			}
 			float outer = ring + led / 2 + 2;
-			if (showTicks)
+			if (ShowTicks)
 			{
 				using (Pen pen = new Pen(ForeColor))
-					RoundScale.DrawTicks(g, pen, c, outer + 4, 4, Minimum, Maximum, Math.Max(1, range / 10), 0, Dial.Span);
+					RoundScale.DrawTicks(g, pen, c, outer + 4, 4, Minimum, Maximum, Math.Max(1, range / 10), 0, Span);
 				outer += 5;
 			}
-			if (showNumbers)
-				RoundScale.DrawNumbers(g, Font, ForeColor, c, outer + Font.Height * 0.8f, Minimum, Maximum, Math.Max(1, range / 5), 0, Dial.Span);
-			Dial.DrawFace(g, c, dialRadius, dialColor, RoundScale.ValueToAngle(Value, Minimum, Maximum, 0, Dial.Span));
+			if (ShowNumbers)
+				RoundScale.DrawNumbers(g, Font, ForeColor, c, outer + Font.Height * 0.8f, Minimum, Maximum, Math.Max(1, range / 5), 0, Span);
+			DrawFace(g, c, dialRadius, DialColor, RoundScale.ValueToAngle(Value, Minimum, Maximum, 0, Span));
 			g.SmoothingMode = SmoothingMode.Default;
 			if (showValue)
-			{
-				using (Brush b = new SolidBrush(ForeColor))
-				using (StringFormat sf = new StringFormat())
-				{
-					sf.Alignment = sf.LineAlignment = StringAlignment.Center;
-					g.DrawString(FormatValue(Value), Font, b, c, sf);
-				}
-			}
+				RoundScale.DrawText(g, FormatValue(Value), Font, ForeColor, c);
 		}
 	}
 
@@ -407,37 +322,32 @@ namespace InstrumentationControls
 
 		protected override int PointToValue(Point p)
 		{
-			return Dial.AngleToValue(p, WorkRectangle, Minimum, Maximum);
+			return DialBase.AngleToValue(p, WorkRectangle, Minimum, Maximum);
 		}
 
 		protected override void Draw(Graphics g, Rectangle r)
 		{
 			base.Draw(g, r);
 			Rectangle wr = WorkRectangle;
-			PointF c = new PointF(wr.X + wr.Width / 2f, wr.Y + wr.Height / 2f);
+			PointF c = RoundScale.Center(wr);
 			float knob = Math.Min(wr.Width, wr.Height) * 0.22f, dots = knob + 5;
 			g.SmoothingMode = SmoothingMode.AntiAlias;
-			using (Brush text = new SolidBrush(ForeColor))
-			using (StringFormat sf = new StringFormat())
+			for (int v = Minimum; v <= Maximum; v++)
 			{
-				sf.Alignment = sf.LineAlignment = StringAlignment.Center;
-				for (int v = Minimum; v <= Maximum; v++)
-				{
-					float a = RoundScale.ValueToAngle(v, Minimum, Maximum, 0, Dial.Span);
-					PointF p = RoundScale.PointAt(c, dots, a);
-					g.FillEllipse(v == Value ? Brushes.Red : Brushes.DimGray, p.X - 2, p.Y - 2, 4, 4);
-					int i = v - Minimum;
-					string s = cases != null && i < cases.Length ? cases[i] : v.ToString();
-					// The label's centre is moved out until its box clears the ring of dots.
-					SizeF size = g.MeasureString(s, Font);
-					double rad = a * Math.PI / 180;
-					float dist = dots + 4 + Math.Abs((float)Math.Sin(rad)) * size.Width / 2 + Math.Abs((float)Math.Cos(rad)) * size.Height / 2;
-					g.DrawString(s, Font, text, RoundScale.PointAt(c, dist, a), sf);
-				}
+				float a = RoundScale.ValueToAngle(v, Minimum, Maximum, 0, DialBase.Span);
+				PointF p = RoundScale.PointAt(c, dots, a);
+				g.FillEllipse(v == Value ? Brushes.Red : Brushes.DimGray, p.X - 2, p.Y - 2, 4, 4);
+				int i = v - Minimum;
+				string s = cases != null && i < cases.Length ? cases[i] : v.ToString();
+				// The label's centre is moved out until its box clears the ring of dots.
+				SizeF size = g.MeasureString(s, Font);
+				double rad = a * Math.PI / 180;
+				float dist = dots + 4 + Math.Abs((float)Math.Sin(rad)) * size.Width / 2 + Math.Abs((float)Math.Cos(rad)) * size.Height / 2;
+				RoundScale.DrawText(g, s, Font, ForeColor, RoundScale.PointAt(c, dist, a));
 			}
-			Dial.DrawFace(g, c, knob, Color.Gainsboro, RoundScale.ValueToAngle(Value, Minimum, Maximum, 0, Dial.Span));
+			DialBase.DrawFace(g, c, knob, Color.Gainsboro, RoundScale.ValueToAngle(Value, Minimum, Maximum, 0, DialBase.Span));
 			g.SmoothingMode = SmoothingMode.Default;
-			Dial.DrawCaption(g, this, c, dots + 4 + Font.Height / 2f);
+			RoundScale.DrawText(g, Text, Font, ForeColor, new PointF(c.X, c.Y + dots + 4 + Font.Height / 2f));
 		}
 	}
 }

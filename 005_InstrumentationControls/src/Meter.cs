@@ -10,12 +10,10 @@ namespace InstrumentationControls
 	/// ForeColor, its last fifth marked in DangerColor, a needle pivoting below the centre and Text
 	/// as the readout at the bottom.
 	/// </summary>
-	public class Meter : ValuePresenter
+	public class Meter : RoundGaugeBase
 	{
 		private const float halfAngle = 50;
 		private Color dangerColor = Color.Red;
-		private int largeTickFrequency = 10;
-		private int smallTickFrequency = 5;
 		private int numberFrequency = 50;
 
 		protected override Size DefaultSize
@@ -33,33 +31,11 @@ namespace InstrumentationControls
 		}
 
 		[Category("Appearance")]
-		[DefaultValue(10)]
-		public int LargeTickFrequency
-		{
-			get { return largeTickFrequency; }
-			set { largeTickFrequency = value; Invalidate(); }
-		}
-
-		[Category("Appearance")]
-		[DefaultValue(5)]
-		public int SmallTickFrequency
-		{
-			get { return smallTickFrequency; }
-			set { smallTickFrequency = value; Invalidate(); }
-		}
-
-		[Category("Appearance")]
 		[DefaultValue(50)]
 		public int NumberFrequency
 		{
 			get { return numberFrequency; }
 			set { numberFrequency = value; Invalidate(); }
-		}
-
-		protected override void OnTextChanged(EventArgs e)
-		{
-			Invalidate();
-			base.OnTextChanged(e);
 		}
 
 		/// <summary>
@@ -82,8 +58,7 @@ namespace InstrumentationControls
 			using (Pen p = new Pen(ForeColor))
 			{
 				RoundScale.DrawArc(g, p, c, radius, -halfAngle, halfAngle);
-				RoundScale.DrawTicks(g, p, c, radius, large / 2, Minimum, Maximum, smallTickFrequency, 0, 2 * halfAngle);
-				RoundScale.DrawTicks(g, p, c, radius, large, Minimum, Maximum, largeTickFrequency, 0, 2 * halfAngle);
+				DrawTicks(g, p, c, radius, large / 2, large, 0, 2 * halfAngle);
 			}
 			using (Pen p = new Pen(dangerColor, 3))
 				RoundScale.DrawArc(g, p, c, radius - 1, RoundScale.ValueToAngle(danger, Minimum, Maximum, 0, 2 * halfAngle), halfAngle);

@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 namespace InstrumentationControls
 {
 	/// <summary>
-	/// Round-scale drawing shared by the dial widgets. Angles are in degrees, clockwise from
+	/// Round-scale drawing shared by the round widgets. Angles are in degrees, clockwise from
 	/// 12 o'clock. A scale spans total degrees centred on center, Minimum at the start; a negative
 	/// total runs the scale counter-clockwise.
 	/// </summary>
@@ -18,6 +18,14 @@ namespace InstrumentationControls
 		{
 			float k = maximum > minimum ? (float)(value - minimum) / (maximum - minimum) : 0f;
 			return center - total / 2 + total * k;
+		}
+
+		/// <summary>
+		/// The centre of r.
+		/// </summary>
+		internal static PointF Center(Rectangle r)
+		{
+			return new PointF(r.X + r.Width / 2f, r.Y + r.Height / 2f);
 		}
 
 		/// <summary>
@@ -58,16 +66,24 @@ namespace InstrumentationControls
 		internal static void DrawNumbers(Graphics g, Font font, Color color, PointF c, float radius,
 			int minimum, int maximum, int step, float center, float total)
 		{
+			for (int v = minimum; step > 0 && v <= maximum; v += step)
+			{
+				if (v == maximum && v != minimum && Math.Abs(total) >= 360)
+					break;
+				DrawText(g, v.ToString(), font, color, PointAt(c, radius, ValueToAngle(v, minimum, maximum, center, total)));
+			}
+		}
+
+		/// <summary>
+		/// s centred on p.
+		/// </summary>
+		internal static void DrawText(Graphics g, string s, Font font, Color color, PointF p)
+		{
 			using (Brush b = new SolidBrush(color))
 			using (StringFormat sf = new StringFormat())
 			{
 				sf.Alignment = sf.LineAlignment = StringAlignment.Center;
-				for (int v = minimum; step > 0 && v <= maximum; v += step)
-				{
-					if (v == maximum && v != minimum && Math.Abs(total) >= 360)
-						break;
-					g.DrawString(v.ToString(), font, b, PointAt(c, radius, ValueToAngle(v, minimum, maximum, center, total)), sf);
-				}
+				g.DrawString(s, font, b, p, sf);
 			}
 		}
 
