@@ -260,6 +260,25 @@ namespace Tests
         }
 
         [Fact]
+        public void AutoSaveOnExit_IsReplayedByAutoLoadOnStart()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, History(3, 1000, "EE 02 3C 00 00 00 00 00 00 00 00 00 00 00 00 00", "00 00 00 00 80 03 00 00 00 00 00 00 00 00 00 00"));
+            string dir = NewDir();
+            HOBD h = new HOBD(dir);
+            h.Params.SpeedLoadingHistory = 11;
+            h.LoadHistory(file);
+            Assert.True(WaitFor(() => !h.Status.FileOperationActive));
+            h.Params.AutoSaveLogDataOnExit = h.Params.AutoLoadLogDataOnStartApp = true;
+            h.Save();
+
+            HOBD l = new HOBD(dir);
+            l.Load();
+            Assert.True(WaitFor(() => !l.Status.FileOperationActive));
+            Assert.Equal(6, l.CommandsAnswersHistory.list.Count);
+        }
+
+        [Fact]
         public void Replay_PauseHoldsIt_CancelEndsIt_ClearHistoryEmptiesIt()
         {
             // 40 answers 100 ms apart, replayed at the recorded pace.

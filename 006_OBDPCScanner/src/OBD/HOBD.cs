@@ -16,7 +16,7 @@ namespace OBD
     /// </summary>
     public class HOBD
     {
-        private readonly string SettingsFName;
+        private readonly string SettingsFName, AutoLogFName;
         private Thread PollThread;
         private volatile OBDLinker Linker;
         private volatile bool StopPolling;
@@ -35,6 +35,7 @@ namespace OBD
         public HOBD(string programDir)
         {
             SettingsFName = programDir + "HOBDSettings.xml";
+            AutoLogFName = programDir + "AutoSave.log";
             Params = new HOBDParams();
         }
 
@@ -56,7 +57,8 @@ namespace OBD
 
         #region settings
         /// <summary>
-        /// Reads Params and the engine totals back; with no settings file the defaults stay.
+        /// Reads Params and the engine totals back; with no settings file the defaults stay. With
+        /// AutoLoadLogDataOnStartApp the data saved on the last exit is replayed.
         /// </summary>
         public void Load()
         {
@@ -67,6 +69,7 @@ namespace OBD
             es.Liters = Params.TotalLiters;
             es.CorrectionLiters = Params.CorrectionLiters;
             es.CorrectionVSS = Params.CorrectionVSS;
+            if (Params.AutoLoadLogDataOnStartApp && File.Exists(AutoLogFName)) LoadHistory(AutoLogFName);
         }
 
         public void Save()
@@ -77,6 +80,7 @@ namespace OBD
             Params.CorrectionLiters = es.CorrectionLiters;
             Params.CorrectionVSS = es.CorrectionVSS;
             Params.SaveSettings(SettingsFName);
+            if (Params.AutoSaveLogDataOnExit) SaveHistory(AutoLogFName);
         }
         #endregion
 
