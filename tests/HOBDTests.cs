@@ -109,14 +109,16 @@ namespace Tests
         }
 
         [Fact]
-        public void Connect_ToAMissingPort_EndsDisconnectedWithTheError()
+        public void Connect_ToAMissingPort_KeepsTheErrorUntilDisconnect()
         {
             HOBD h = NewHOBD(69);
             h.Connect();
 
-            Assert.True(WaitFor(() => h.Status.State == HOBDState.Disconnected));
+            Assert.True(WaitFor(() => h.FatalError != ""));
             Assert.Equal("ОШИБКА ОТКРЫТИЯ ПОРТА COM69", h.FatalError);
             Assert.Contains(h.Log.GetAllItems, i => i.LogMessage == h.FatalError);
+            h.Disconnect();
+            Assert.Equal(HOBDState.Disconnected, h.Status.State);
         }
 
         [Fact]

@@ -86,9 +86,9 @@ namespace OBD
 
         #region link
         /// <summary>
-        /// Opens the link on a background thread: Connecting until the port is open, then
-        /// Connected while it polls. A port that fails to open ends in Disconnected with the
-        /// failure in FatalError and the log.
+        /// Opens the link on a background thread: Connecting until the port is opened, then
+        /// Connected while it polls. A port that fails to open leaves the failure in FatalError
+        /// and the log; as for any link failure, the form disconnects.
         /// </summary>
         public void Connect()
         {
@@ -116,14 +116,6 @@ namespace OBD
         private void PollThreadProc(ThreadSafeList<byte[]> custom)
         {
             OBDLinker linker = new OBDLinker(Params.PortNumber) { Log = Log, OnAnswer = OnAnswer };
-            if (!linker.Connected)
-            {
-                // The linker has closed the port itself.
-                fFatalError = linker.FatalError;
-                Log.ErrorString = fFatalError;
-                Status.State = HOBDState.Disconnected;
-                return;
-            }
             Linker = linker;
             Status.State = HOBDState.Connected;
             linker.SendIdECUReq();
@@ -131,8 +123,8 @@ namespace OBD
             // on every pass keeps the link busy without piling up requests.
             while (!StopPolling)
             {
-                // A failure on an open link is reported once; the state stays Connected until
-                // Disconnect.
+                // A failure, also of the port's opening, is reported once; the state stays
+                // Connected until the form calls Disconnect.
                 if (fFatalError == "" && linker.FatalError != "")
                 {
                     fFatalError = linker.FatalError;

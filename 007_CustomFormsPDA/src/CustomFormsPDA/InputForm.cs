@@ -144,7 +144,7 @@ namespace CustomFormsPDA
 			// 
 			// InputForm
 			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(192F, 192F);
+			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
 			this.ClientSize = new System.Drawing.Size(399, 260);
 			this.ControlBox = false;

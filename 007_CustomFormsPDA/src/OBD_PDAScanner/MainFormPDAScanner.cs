@@ -53,9 +53,9 @@ namespace OBD_PDAScanner
             // Runs after InitializeComponent because the chart is added to ChartPanel, which only
             // exists from then on.
             InitChart();
-            // CodeBase is the path of the executing assembly, so ProgramDir is its folder with a
-            // trailing backslash, passed to HOBD.
-            ProgramDir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\";
+            // Location is the file path of the executing assembly (CodeBase is a URI), so ProgramDir
+            // is its folder with a trailing separator, passed to HOBD.
+            ProgramDir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + System.IO.Path.DirectorySeparatorChar;
             EventList = new LogEventList();
             OBD = new HOBD(ProgramDir);
             OBD.Log = Log;
@@ -285,6 +285,8 @@ namespace OBD_PDAScanner
 
         private void MainForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // An open link's threads would keep the process alive after the form closes.
+            Disconnect();
             OBD.Save();
         }
 

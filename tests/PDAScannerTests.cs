@@ -1,0 +1,105 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using OBD;
+using OBD_PDAScanner;
+using Xunit;
+
+namespace Tests
+{
+    // The PDA scanner's form driven as the user drives it: its connect button and its UI timer.
+    // The live case talks to the stand-in ECU through a socat pty pair linked as COMn in the
+    // working folder (the pty shim must be in LD_PRELOAD, as for HOBDTests).
+    public class PDAScannerTests
+    {
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static MainFormPDAScanner ShowForm(int port)
+        {
+            var form = new MainFormPDAScanner();
+            form.Show();
+            form.PortUpDown.Value = port;
+            return form;
+        }
+
+        // A click on the connect button, as the mouse gives it.
+        static void Click(MainFormPDAScanner form)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Field<Control>(form, "ConnectBtn"), new object[] { EventArgs.Empty });
+        }
+
+        // Runs the form's timer handler, as its 100 ms timer would, until done() holds.
+        static bool TickUntil(MainFormPDAScanner form, Func<bool> done)
+        {
+            MethodInfo tick = typeof(MainFormPDAScanner).GetMethod("timer_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                tick.Invoke(form, new object[] { form, EventArgs.Empty });
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return done();
+        }
+
+        [Fact]
+        public void ConnectButton_ConnectsToTheEcu_StatusAndLogShowIt()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs/ecu/ecu.py"))) dir = Path.GetDirectoryName(dir);
+            string com = Path.Combine(Directory.GetCurrentDirectory(), "COM12"), line = Path.Combine(Path.GetTempPath(), "pda-ecu-line12");
+            Process socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={com} pty,raw,echo=0,link={line}") { UseShellExecute = false });
+            for (int i = 0; i < 100 && !File.Exists(line); i++) Thread.Sleep(20);
+            Process ecu = Process.Start(new ProcessStartInfo("python3", $"\"{dir}/stubs/ecu/ecu.py\" {line} \"{dir}/stubs/ecu/table.txt\"") { UseShellExecute = false });
+            try
+            {
+                using (var form = ShowForm(12))
+                {
+                    HOBD obd = Field<HOBD>(form, "OBD");
+                    LogEventList events = Field<LogEventList>(form, "EventList");
+                    Click(form);
+
+                    // The log shows the ECU's answers once the timer has drained them into the grid.
+                    Assert.True(TickUntil(form, () => Array.Exists(events.list.ToArray, e => e.LogStrings[1].StartsWith("ECU-->PC"))), obd.FatalError);
+                    Assert.Equal("Состояние: подключено", Field<Label>(form, "StatusLbl").Text);
+                    Assert.Equal(events.Count + 1, Field<EvmeNex.FastGrid>(form, "EventsGrid").RowCount);
+                    Assert.False(form.PortUpDown.Enabled);
+
+                    Click(form);
+                    Assert.True(TickUntil(form, () => form.PortUpDown.Enabled));
+                    Assert.Equal(HOBDState.Disconnected, obd.Status.State);
+                }
+            }
+            finally
+            {
+                ecu.Kill();
+                socat.Kill();
+                File.Delete(com);
+                File.Delete(line);
+            }
+        }
+
+        [Fact]
+        public void FatalLinkError_ShowsTheNotificationAndDisconnects()
+        {
+            File.Delete(Path.Combine(Directory.GetCurrentDirectory(), "COM14"));
+            using (var form = ShowForm(14))
+            {
+                Click(form);
+                Form nf = Field<Form>(form, "NF");
+
+                Assert.True(TickUntil(form, () => nf.Visible));
+                Assert.Equal("ОШИБКА ОТКРЫТИЯ ПОРТА COM14", Field<Label>(nf, "PromptLbl").Text);
+                Assert.Equal(HOBDState.Disconnected, Field<HOBD>(form, "OBD").Status.State);
+                Assert.True(form.PortUpDown.Enabled);
+                nf.Dispose();
+            }
+        }
+    }
+}
