@@ -1,26 +1,14 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using InstrumentationControls;
 using Xunit;
+using static Tests.UI;
 
 namespace Tests
 {
     public class DemoTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static Bitmap Snap(Control c)
-        {
-            var bmp = new Bitmap(c.Width, c.Height);
-            c.DrawToBitmap(bmp, new Rectangle(Point.Empty, c.Size));
-            return bmp;
-        }
-
         [Fact]
         public void FeaturesDemo_SliderMovesSkinIndicator()
         {
@@ -41,7 +29,7 @@ namespace Tests
             {
                 scope.MoveRays(80, 10);
                 scope.MoveRays(25, 10);
-                using (Bitmap bmp = Snap(scope))
+                using (Bitmap bmp = Draw(scope))
                 {
                     // Percent of the height from the bottom row: 25% of 60 rows above row 60 is row 45.
                     Assert.Equal(Color.Lime.ToArgb(), bmp.GetPixel(99, 45).ToArgb());
@@ -68,12 +56,11 @@ namespace Tests
                 var timer = Field<Timer>(matrix, "timer");
                 Assert.True(timer.Enabled);
                 int before;
-                using (Bitmap bmp = Snap(matrix))
+                using (Bitmap bmp = Draw(matrix))
                     before = RightmostLit(bmp, Color.Red);
-                MethodInfo onTick = typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance);
                 for (int i = 0; i < 3; i++)
-                    onTick.Invoke(timer, new object[] { EventArgs.Empty });
-                using (Bitmap bmp = Snap(matrix))
+                    Call(timer, "OnTick", EventArgs.Empty);
+                using (Bitmap bmp = Draw(matrix))
                 {
                     Assert.True(before > 0);
                     Assert.InRange(RightmostLit(bmp, Color.Red), 0, before - 3);

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using EvmeNex;
 using OBD;
@@ -12,44 +11,45 @@ using Steema.TeeChart.Styles;
 using TD.SandDock;
 using ThreadSafe;
 using Xunit;
+using static Tests.UI;
 
 public class PCScannerFormTests
 {
-    static T Get<T>(MainFormPCScanner f, string field) =>
-        (T)typeof(MainFormPCScanner).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+    // The form keeps its settings in the program's folder, here the test host's: each test starts from none.
+    public PCScannerFormTests()
+    {
+        foreach (string name in new[] { "AppSettings.xml", "HOBDSettings.xml" })
+            File.Delete(Path.Combine(Application.StartupPath, name));
+    }
 
     [Fact]
     public void DockLayoutAndSeriesVisibilitySurviveRestart()
     {
-        string settings = Path.Combine(Application.StartupPath, "AppSettings.xml");
-        File.Delete(settings);
         string layout;
         using (var f = new MainFormPCScanner())
         {
             f.Show();
-            DockControl log = Get<DockControl>(f, "WindowLog"), sensors = Get<DockControl>(f, "WindowSensors");
-            DockControl[] rest = { sensors, Get<DockControl>(f, "WindowSettings"), Get<DockControl>(f, "WindowSeries"), Get<DockControl>(f, "WindowErrors") };
-            Get<DocumentContainer>(f, "documentContainer1").LayoutSystem = new SplitLayoutSystem(new SizeF(250, 400), Orientation.Vertical, new LayoutSystemBase[] {
+            DockControl log = Field<DockControl>(f, "WindowLog"), sensors = Field<DockControl>(f, "WindowSensors");
+            DockControl[] rest = { sensors, Field<DockControl>(f, "WindowSettings"), Field<DockControl>(f, "WindowSeries"), Field<DockControl>(f, "WindowErrors") };
+            Field<DocumentContainer>(f, "documentContainer1").LayoutSystem = new SplitLayoutSystem(new SizeF(250, 400), Orientation.Vertical, new LayoutSystemBase[] {
                 new DocumentLayoutSystem(new SizeF(100, 400), new[] { log }, log),
                 new DocumentLayoutSystem(new SizeF(150, 400), rest, sensors) });
-            Get<FastLine>(f, "SeriesRPM").Visible = false;
-            layout = Get<SandDockManager>(f, "DockManager").GetLayout();
+            Field<FastLine>(f, "SeriesRPM").Visible = false;
+            layout = Field<SandDockManager>(f, "DockManager").GetLayout();
             f.Close();
         }
         using (var f = new MainFormPCScanner())
         {
             f.Show();
-            Assert.Equal(layout, Get<SandDockManager>(f, "DockManager").GetLayout());
-            Assert.False(Get<FastLine>(f, "SeriesRPM").Visible);
-            Assert.False(Get<Axis>(f, "RPMAxis").Visible);
-            Assert.True(Get<FastLine>(f, "SeriesMAP").Visible);
+            Assert.Equal(layout, Field<SandDockManager>(f, "DockManager").GetLayout());
+            Assert.False(Field<FastLine>(f, "SeriesRPM").Visible);
+            Assert.False(Field<Axis>(f, "RPMAxis").Visible);
+            Assert.True(Field<FastLine>(f, "SeriesMAP").Visible);
             f.Close();
         }
-        File.Delete(settings);
     }
 
-    static void Tick(MainFormPCScanner f) =>
-        typeof(MainFormPCScanner).GetMethod("timer_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+    static void Tick(MainFormPCScanner f) => Call(f, "timer_Tick", null, EventArgs.Empty);
 
     [Fact]
     public void RecordedAnswersShowOnGaugesLampsAndErrorList()
@@ -65,21 +65,21 @@ public class PCScannerFormTests
         using (var f = new MainFormPCScanner())
         {
             f.Show();
-            HOBD obd = Get<HOBD>(f, "OBD");
+            HOBD obd = Field<HOBD>(f, "OBD");
             obd.Params.SpeedLoadingHistory = 11;
             obd.LoadHistory(file);
             for (int i = 0; i < 100 && obd.Status.FileOperationActive; i++) System.Threading.Thread.Sleep(20);
             Tick(f);
 
-            Assert.Equal(25, Get<InstrumentationControls.CircularGauge>(f, "SensorRPM").Value);
-            Assert.Equal("2500", Get<InstrumentationControls.CircularGauge>(f, "SensorRPM").TextFooter);
-            Assert.Equal(60, Get<InstrumentationControls.CircularGauge>(f, "SensorVSS").Value);
-            Assert.Equal("2.3", Get<InstrumentationControls.Meter>(f, "SensorCorrCT").Text);
+            Assert.Equal(25, Field<InstrumentationControls.CircularGauge>(f, "SensorRPM").Value);
+            Assert.Equal("2500", Field<InstrumentationControls.CircularGauge>(f, "SensorRPM").TextFooter);
+            Assert.Equal(60, Field<InstrumentationControls.CircularGauge>(f, "SensorVSS").Value);
+            Assert.Equal("2.3", Field<InstrumentationControls.Meter>(f, "SensorCorrCT").Text);
             foreach (string lit in new[] { "IndicatorAirCondition", "IndicatorVTEC", "IndicatorMainRelay", "IndicatorFAN", "IndicatorCEL" })
-                Assert.False(Get<InstrumentationControls.MultimediaButton>(f, lit).Grayed, lit);
+                Assert.False(Field<InstrumentationControls.MultimediaButton>(f, lit).Grayed, lit);
             foreach (string off in new[] { "IndicatorStarter", "IndicatorBrake", "IndicatorSCS" })
-                Assert.True(Get<InstrumentationControls.MultimediaButton>(f, off).Grayed, off);
-            Assert.Equal(new[] { "03", "12", "43", "61" }, Get<ListView>(f, "LVErrorCodes").Items.Cast<ListViewItem>().Select(i => i.Text.Substring(0, 2)));
+                Assert.True(Field<InstrumentationControls.MultimediaButton>(f, off).Grayed, off);
+            Assert.Equal(new[] { "03", "12", "43", "61" }, Field<ListView>(f, "LVErrorCodes").Items.Cast<ListViewItem>().Select(i => i.Text.Substring(0, 2)));
             f.Close();
         }
     }
@@ -89,9 +89,9 @@ public class PCScannerFormTests
     {
         using (var f = new MainFormPCScanner())
         {
-            Get<LogStorage>(f, "Log").LogString = "ECU test line";
+            Field<LogStorage>(f, "Log").LogString = "ECU test line";
             Tick(f);
-            ListView rows = Get<tScrollPage>(f, "LogPage").Controls.OfType<ListView>().Single();
+            ListView rows = Field<tScrollPage>(f, "LogPage").Controls.OfType<ListView>().Single();
             Assert.Equal("ECU test line", rows.Items[rows.Items.Count - 1].SubItems[1].Text);
         }
     }

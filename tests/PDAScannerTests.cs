@@ -1,12 +1,12 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using OBD;
 using OBD_PDAScanner;
 using Xunit;
+using static Tests.UI;
 
 namespace Tests
 {
@@ -15,11 +15,6 @@ namespace Tests
     // working folder (the pty shim must be in LD_PRELOAD, as for HOBDTests).
     public class PDAScannerTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         static MainFormPDAScanner ShowForm(int port)
         {
             var form = new MainFormPDAScanner();
@@ -31,17 +26,15 @@ namespace Tests
         // A click on the connect button, as the mouse gives it.
         static void Click(MainFormPDAScanner form)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Field<Control>(form, "ConnectBtn"), new object[] { EventArgs.Empty });
+            Call(Field<Control>(form, "ConnectBtn"), "OnClick", EventArgs.Empty);
         }
 
         // Runs the form's timer handler, as its 100 ms timer would, until done() holds.
         static bool TickUntil(MainFormPDAScanner form, Func<bool> done)
         {
-            MethodInfo tick = typeof(MainFormPDAScanner).GetMethod("timer_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
             for (int i = 0; i < 100 && !done(); i++)
             {
-                tick.Invoke(form, new object[] { form, EventArgs.Empty });
+                Call(form, "timer_Tick", form, EventArgs.Empty);
                 Application.DoEvents();
                 Thread.Sleep(50);
             }

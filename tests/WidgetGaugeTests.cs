@@ -1,30 +1,13 @@
 using System;
 using System.Drawing;
-using System.Windows.Forms;
 using InstrumentationControls;
 using Xunit;
+using static Tests.UI;
 
 namespace Tests
 {
     public class WidgetGaugeTests
     {
-        // The mouse handlers are protected; this subclass only passes them on.
-        class UserSlider : LevelSlider
-        {
-            public void Drag(int x, int y)
-            {
-                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
-                OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
-            }
-        }
-
-        static Bitmap Draw(Control c)
-        {
-            var bmp = new Bitmap(c.Width, c.Height);
-            c.DrawToBitmap(bmp, new Rectangle(0, 0, c.Width, c.Height));
-            return bmp;
-        }
-
         static bool Same(Bitmap a, Bitmap b, int x0, int x1)
         {
             for (int x = x0; x < x1; x++)
@@ -57,17 +40,17 @@ namespace Tests
         public void LevelSlider_DragSetsValue_FromTheMinimumEnd()
         {
             // Thumb 8 px: the scale runs 4 px inside each end.
-            var slider = new UserSlider { Orientation = InstrumentationControls.Orientation.Horizontal, Size = new Size(136, 24) };
-            slider.Drag(68, 12);
+            var slider = new LevelSlider { Orientation = InstrumentationControls.Orientation.Horizontal, Size = new Size(136, 24) };
+            Press(slider, 68, 12);
             Assert.Equal(50, slider.Value);
-            slider.Drag(300, 12);
+            Press(slider, 300, 12);
             Assert.Equal(100, slider.Value);
             slider.Orientation = InstrumentationControls.Orientation.RightToLeft;
-            slider.Drag(36, 12);
+            Press(slider, 36, 12);
             Assert.Equal(75, slider.Value);
             // Vertical (the default) has Minimum at the bottom: 112 high, scale y 108 .. 4.
-            slider = new UserSlider { Size = new Size(24, 112) };
-            slider.Drag(12, 82);
+            slider = new LevelSlider { Size = new Size(24, 112) };
+            Press(slider, 12, 82);
             Assert.Equal(25, slider.Value);
         }
 

@@ -3,57 +3,34 @@ using System.Drawing;
 using System.Windows.Forms;
 using InstrumentationControls;
 using Xunit;
+using static Tests.UI;
 
 namespace Tests
 {
     public class WidgetTestBenchTests
     {
-        // The mouse handlers are protected; these subclasses only pass them on.
-        class UserSlider : Slider
-        {
-            public void Drag(int x1, int x2)
-            {
-                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x1, 10, 0));
-                OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, x2, 10, 0));
-                OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, x2, 10, 0));
-            }
-        }
-
-        class UserRotarySlider : RotarySlider
-        {
-            public void Drag(int y1, int y2)
-            {
-                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 16, y1, 0));
-                OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, 16, y2, 0));
-                OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, 16, y2, 0));
-            }
-        }
-
         static Color Pixel(Control c, int x, int y)
         {
-            using (var bmp = new Bitmap(c.Width, c.Height))
-            {
-                c.DrawToBitmap(bmp, new Rectangle(0, 0, c.Width, c.Height));
+            using (var bmp = Draw(c))
                 return bmp.GetPixel(x, y);
-            }
         }
 
         [Fact]
         public void EditableSliders_TakeAMouseDragToAValue()
         {
             // 002's slider1 is 118 wide: the thumb travels from x 6 (0) to x 112 (100).
-            var slider = new UserSlider { Size = new Size(118, 62) };
-            slider.Drag(6, 59);
+            var slider = new Slider { Size = new Size(118, 62) };
+            Drag(slider, new Point(6, 10), new Point(59, 10));
             Assert.Equal(50, slider.Value);
-            slider.Drag(59, 500);
+            Drag(slider, new Point(59, 10), new Point(500, 10));
             Assert.Equal(100, slider.Value);
 
             // 002's rotarySlider1 is 32x62: the drum spans y 2..60, its bottom edge is Minimum, its
             // middle half the range and its top edge Maximum.
-            var wheel = new UserRotarySlider { Size = new Size(32, 62), Minimum = -100 };
-            wheel.Drag(60, 31);
+            var wheel = new RotarySlider { Size = new Size(32, 62), Minimum = -100 };
+            Drag(wheel, new Point(16, 60), new Point(16, 31));
             Assert.Equal(0, wheel.Value);
-            wheel.Drag(31, -20);
+            Drag(wheel, new Point(16, 31), new Point(16, -20));
             Assert.Equal(100, wheel.Value);
         }
 
