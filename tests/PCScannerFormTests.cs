@@ -85,6 +85,53 @@ public class PCScannerFormTests
     }
 
     [Fact]
+    public void LampsWindowLightsTheFlagBitsAndTakesClicks()
+    {
+        // Flag bytes 0x08..0x0F: 02 00 04 25 02 00 00 00, bits 1, 18, 24, 26, 29 and 33.
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "1000~20 05 00 10 CB~EE 02 3C 00 00 00 00 00 02 00 04 25 02 00 00 00~\n");
+        using (var f = new MainFormPCScanner())
+        {
+            f.Show();
+            Call(Field<CheckBox>(f, "ChBoxLampsFormVisible"), "OnClick", EventArgs.Empty);
+            LampsForm lamps = Field<LampsForm>(f, "FrmLamps");
+            FastGrid grid = Field<FastGrid>(lamps, "FGridFlagsLamps");
+            HOBD obd = Field<HOBD>(f, "OBD");
+            obd.Params.SpeedLoadingHistory = 11;
+            obd.LoadHistory(file);
+            for (int i = 0; i < 100 && obd.Status.FileOperationActive; i++) System.Threading.Thread.Sleep(20);
+            Tick(f);
+            Call(lamps, "timer_Tick", null, EventArgs.Empty);
+            // The grid puts off a repaint that comes within MinRefreshInterval (100 ms) of the last.
+            Action paint = () => { System.Threading.Thread.Sleep(150); Application.DoEvents(); };
+            paint();
+
+            // Bit n is row n / 8 + 1, column n % 8 + 1; the header row and the label column come first.
+            int[] lit = { 1, 18, 24, 26, 29, 33 };
+            Bitmap bmp = Field<Bitmap>(grid, "m_bmpOffscreen");
+            for (int bit = 0; bit < 64; bit++)
+            {
+                int x = 0;
+                for (int c = 0; c < bit % 8 + 1; c++) x += grid.Columns[c].Width;
+                Color px = bmp.GetPixel(x + 4, (bit / 8 + 1) * 20 + 4);
+                Assert.True(lit.Contains(bit) == (px.ToArgb() == Color.Green.ToArgb()), "bit " + bit + ": " + px);
+            }
+
+            // A data cell, a header cell, then a drag of the second column's right edge.
+            int edge = grid.Columns[0].Width + grid.Columns[1].Width;
+            Press(grid, edge - 10, 50);
+            paint();
+            Press(grid, edge - 30, 5);
+            paint();
+            Drag(grid, new Point(edge - 2, 5), new Point(edge + 20, 5));
+            paint();
+            Assert.Equal(edge + 22, grid.Columns[0].Width + grid.Columns[1].Width);
+            Assert.True(lamps.Visible);
+            f.Close();
+        }
+    }
+
+    [Fact]
     public void LogLineShowsInLogPaneAfterTimerTick()
     {
         using (var f = new MainFormPCScanner())

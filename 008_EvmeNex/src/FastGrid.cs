@@ -1123,7 +1123,8 @@ namespace EvmeNex
                 }
                 else
                 {
-                    NeedSeletedRow = oldSelectedIndex + 1;
+                    // An old index below -1 (LampsForm's designer sets -2) has no row to repaint.
+                    NeedSeletedRow = Math.Max(oldSelectedIndex, -1) + 1;
                     NewSeletedRow = oldSelectedIndex + 1;
                 }
                 // Never repaints below the last row that fits on screen.
