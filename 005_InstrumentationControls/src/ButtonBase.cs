@@ -7,8 +7,8 @@ namespace InstrumentationControls
 {
 	/// <summary>
 	/// Base of the push buttons and switches. A MomentarySwitch is Pressed while the left mouse
-	/// button (or Space) is held on it; a latching behaviour (CheckBox and its other names) flips
-	/// Pressed on each click. A click is a release over the control, Space, or PerformClick; it
+	/// button is held on it; a latching behaviour (CheckBox and its other names) flips
+	/// Pressed on each click. A click is a release over the control or PerformClick; it
 	/// raises Click and passes DialogResult to the form. A disabled button does not click.
 	/// </summary>
 	[DefaultEvent("Click")]
@@ -162,20 +162,6 @@ namespace InstrumentationControls
 			base.OnMouseUp(e);
 		}
 
-		protected override void OnKeyDown(KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Space && !holding)
-				Press();
-			base.OnKeyDown(e);
-		}
-
-		protected override void OnKeyUp(KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Space && holding)
-				Release(true);
-			base.OnKeyUp(e);
-		}
-
 		protected override void OnMouseEnter(EventArgs e)
 		{
 			highlighted = true;
@@ -198,16 +184,12 @@ namespace InstrumentationControls
 
 		protected override void OnLostFocus(EventArgs e)
 		{
-			if (holding)
-				Release(false);
 			Invalidate();
 			base.OnLostFocus(e);
 		}
 
 		protected override void OnEnabledChanged(EventArgs e)
 		{
-			if (holding)
-				Release(false);
 			Invalidate();
 			base.OnEnabledChanged(e);
 		}

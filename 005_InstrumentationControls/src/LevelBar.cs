@@ -109,6 +109,9 @@ namespace InstrumentationControls
 			blend.Colors = new Color[] { (reversed ? endColor : startColor).ScaleColor(k), middleColor.ScaleColor(k),
 				(reversed ? startColor : endColor).ScaleColor(k) };
 			br.InterpolationColors = blend;
+			// Past the Minimum and Maximum ends (the half thumb of a slider) the gradient is mirrored,
+			// so each end strip keeps its own end's colour.
+			br.WrapMode = WrapMode.TileFlipXY;
 			return br;
 		}
 

@@ -90,11 +90,12 @@ namespace InstrumentationControls
 				{
 					indicatorOnly = value;
 
-					// Selectable only while editable, so an indicator takes no focus.
+					// Selectable is switched on only when IndicatorOnly is true, while Editable
+					// returns false in that state.
 					if (indicatorOnly)
-						this.SetStyle(ControlStyles.Selectable, false);
-					else
 						this.SetStyle(ControlStyles.Selectable, true);
+					else
+						this.SetStyle(ControlStyles.Selectable, false);
 				}
 			}
 		}

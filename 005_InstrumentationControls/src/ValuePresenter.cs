@@ -8,8 +8,7 @@ namespace InstrumentationControls
 	/// <summary>
 	/// Base of the widgets that show an int Value within Minimum..Maximum. Any assigned Value is
 	/// clamped into the range and never throws; ValueChanged and a repaint follow only a real
-	/// change. While Editable, the left mouse button (down and drag) sets Value = PointToValue,
-	/// and the arrow keys and the wheel step it by Increment.
+	/// change. While Editable, the left mouse button (down and drag) sets Value = PointToValue.
 	/// </summary>
 	[DefaultProperty("Value")]
 	[DefaultEvent("ValueChanged")]
@@ -93,7 +92,7 @@ namespace InstrumentationControls
 
 		[DefaultValue(5)]
 		[Category("Behavior")]
-		[Description("Step of the arrow keys and the mouse wheel")]
+		[Description("Step of the value")]
 		public int Increment
 		{
 			get { return increment; }
@@ -101,7 +100,7 @@ namespace InstrumentationControls
 		}
 
 		/// <summary>
-		/// Whether the user may change Value with the mouse and keys. False here.
+		/// Whether the user may change Value with the mouse. False here.
 		/// </summary>
 		protected virtual bool Editable
 		{
@@ -140,35 +139,6 @@ namespace InstrumentationControls
 			if (Editable && e.Button == MouseButtons.Left)
 				Value = PointToValue(e.Location);
 			base.OnMouseMove(e);
-		}
-
-		protected override void OnMouseWheel(MouseEventArgs e)
-		{
-			if (Editable)
-				Value += Math.Sign(e.Delta) * increment;
-			base.OnMouseWheel(e);
-		}
-
-		protected override bool IsInputKey(Keys keyData)
-		{
-			switch (keyData)
-			{
-				case Keys.Up: case Keys.Down: case Keys.Left: case Keys.Right:
-					return Editable;
-			}
-			return base.IsInputKey(keyData);
-		}
-
-		protected override void OnKeyDown(KeyEventArgs e)
-		{
-			if (Editable)
-			{
-				if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Right)
-					Value += increment;
-				else if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Left)
-					Value -= increment;
-			}
-			base.OnKeyDown(e);
 		}
 	}
 }

@@ -10,7 +10,12 @@ namespace EvmeNex
     /// </summary>
     public class VertHeaders
     {
-        public int Height { get; set; } = 30;
+        private int hHeight = 30;
+        public int Height
+        {
+            get { return hHeight; }
+            set { hHeight = value; }
+        }
     }
 
     /// <summary>
@@ -39,15 +44,40 @@ namespace EvmeNex
             Sunken = 10
         }
 
-        public EdgeStyles CellStyle { get; set; }
-        public EdgeStyles HCellStyle { get; set; }
-        public EdgeStyles VCellStyle { get; set; }
+        private EdgeStyles hCellStyle;
+        private EdgeStyles hHCellStyle;
+        private EdgeStyles hVCellStyle;
+        public EdgeStyles CellStyle
+        {
+            get { return hCellStyle; }
+            set { hCellStyle = value; }
+        }
+        public EdgeStyles HCellStyle
+        {
+            get { return hHCellStyle; }
+            set { hHCellStyle = value; }
+        }
+        public EdgeStyles VCellStyle
+        {
+            get { return hVCellStyle; }
+            set { hVCellStyle = value; }
+        }
 
         /// <summary>
         /// Every ordinary cell gets these colours before OnGetCellInfo, which may change them.
         /// </summary>
-        public Color CellBackColor { get; set; } = Color.White;
-        public Color CellColor { get; set; } = Color.Black;
+        private Color hCellBackColor = Color.White;
+        private Color hCellColor = Color.Black;
+        public Color CellBackColor
+        {
+            get { return hCellBackColor; }
+            set { hCellBackColor = value; }
+        }
+        public Color CellColor
+        {
+            get { return hCellColor; }
+            set { hCellColor = value; }
+        }
 
         /// <summary>
         /// The font of the ordinary cells: the same as Font.
@@ -58,12 +88,42 @@ namespace EvmeNex
             set { Font = value; }
         }
 
-        public Color FixedHBackColor { get; set; }
-        public Color FixedVBackColor { get; set; }
-        public Color HorColor { get; set; }
-        public Color VertColor { get; set; }
-        public Font HorFixedFont { get; set; }
-        public Font VertFixedFont { get; set; }
+        private Color hFixedHBackColor;
+        private Color hFixedVBackColor;
+        private Color hHorColor;
+        private Color hVertColor;
+        private Font hHorFixedFont;
+        private Font hVertFixedFont;
+        public Color FixedHBackColor
+        {
+            get { return hFixedHBackColor; }
+            set { hFixedHBackColor = value; }
+        }
+        public Color FixedVBackColor
+        {
+            get { return hFixedVBackColor; }
+            set { hFixedVBackColor = value; }
+        }
+        public Color HorColor
+        {
+            get { return hHorColor; }
+            set { hHorColor = value; }
+        }
+        public Color VertColor
+        {
+            get { return hVertColor; }
+            set { hVertColor = value; }
+        }
+        public Font HorFixedFont
+        {
+            get { return hHorFixedFont; }
+            set { hHorFixedFont = value; }
+        }
+        public Font VertFixedFont
+        {
+            get { return hVertFixedFont; }
+            set { hVertFixedFont = value; }
+        }
 
         /// <summary>
         /// This grid has one fixed row, row 0, drawn as the header band; other counts are ignored.
@@ -86,14 +146,28 @@ namespace EvmeNex
         /// Row heights as the designer lists them. This grid draws every row DefaultCellHeight high,
         /// so only the list is kept.
         /// </summary>
-        public List<VertHeaders> ColumnsHeight { get; } = new List<VertHeaders>();
+        private readonly List<VertHeaders> hColumnsHeight = new List<VertHeaders>();
+        public List<VertHeaders> ColumnsHeight
+        {
+            get { return hColumnsHeight; }
+        }
 
         /// <summary>
         /// Horizontal resize: dragging a header's right edge changes the column width. Rows all
         /// have one height here, so there is no row edge to drag and the vertical flag is only kept.
         /// </summary>
-        public bool EnableHorizontalResize { get; set; } = true;
-        public bool EnableVerticalResize { get; set; } = true;
+        private bool hEnableHorizontalResize = true;
+        private bool hEnableVerticalResize = true;
+        public bool EnableHorizontalResize
+        {
+            get { return hEnableHorizontalResize; }
+            set { hEnableHorizontalResize = value; }
+        }
+        public bool EnableVerticalResize
+        {
+            get { return hEnableVerticalResize; }
+            set { hEnableVerticalResize = value; }
+        }
 
         /// <summary>
         /// The selection index the last paint was made for. A paint whose SelectedIndex differs
@@ -109,7 +183,12 @@ namespace EvmeNex
         /// Milliseconds between two repaints. A Refresh that comes sooner is put off until the
         /// interval is over, so a burst of refreshes paints once. 0 paints at once.
         /// </summary>
-        public int MinRefreshInterval { get; set; }
+        private int hMinRefreshInterval;
+        public int MinRefreshInterval
+        {
+            get { return hMinRefreshInterval; }
+            set { hMinRefreshInterval = value; }
+        }
         private int LastRefresh;
         private Timer RefreshTimer;
 
@@ -126,13 +205,19 @@ namespace EvmeNex
             if (RefreshTimer == null)
             {
                 RefreshTimer = new Timer();
-                RefreshTimer.Tick += delegate { RefreshTimer.Stop(); Refresh(); };
+                RefreshTimer.Tick += new EventHandler(RefreshTimer_Tick);
             }
             if (!RefreshTimer.Enabled)
             {
                 RefreshTimer.Interval = wait;
                 RefreshTimer.Start();
             }
+        }
+
+        private void RefreshTimer_Tick(object sender, EventArgs e)
+        {
+            RefreshTimer.Stop();
+            Refresh();
         }
 
         private readonly Dictionary<Color, Brush> BrushCache = new Dictionary<Color, Brush>();
@@ -167,10 +252,12 @@ namespace EvmeNex
                 return GetFixedFont(fs);
             if (f.Style == fs)
                 return f;
-            Font s = AxisFontList.Find(x => x.Name == f.Name && x.Size == f.Size && x.Style == fs);
-            if (s == null)
-                AxisFontList.Add(s = new Font(f, fs));
-            return s;
+            foreach (Font s in AxisFontList)
+                if (s.Name == f.Name && s.Size == f.Size && s.Style == fs)
+                    return s;
+            Font n = new Font(f, fs);
+            AxisFontList.Add(n);
+            return n;
         }
 
         private void DrawEdge(Graphics e, Pen pen, Rectangle r, EdgeStyles style)

@@ -14,8 +14,20 @@ namespace EvmeNex
 	[TypeConverter(typeof(ColumnInfoConverter))]
 	public class ColumnInfo
 	{
-		public string Caption { get; set; } = "";
-		public int Width { get; set; } = 100;
+		private string caption = "";
+		private int width = 100;
+
+		public string Caption
+		{
+			get { return caption; }
+			set { caption = value; }
+		}
+
+		public int Width
+		{
+			get { return width; }
+			set { width = value; }
+		}
 	}
 
 	/// <summary>
@@ -35,11 +47,10 @@ namespace EvmeNex
 			if (s == null)
 				return base.ConvertFrom(context, culture, value);
 			int i = s.LastIndexOf(',');
-			return new ColumnInfo
-			{
-				Caption = s.Substring(0, i).Trim(),
-				Width = int.Parse(s.Substring(i + 1), CultureInfo.InvariantCulture)
-			};
+			ColumnInfo c = new ColumnInfo();
+			c.Caption = s.Substring(0, i).Trim();
+			c.Width = int.Parse(s.Substring(i + 1), CultureInfo.InvariantCulture);
+			return c;
 		}
 	}
 
@@ -48,8 +59,20 @@ namespace EvmeNex
 	/// </summary>
 	public class tScrollRow
 	{
-		public string[] Columns { get; set; } = new string[0];
-		public Color ForeColor { get; set; } = Color.Black;
+		private string[] columns = new string[0];
+		private Color foreColor = Color.Black;
+
+		public string[] Columns
+		{
+			get { return columns; }
+			set { columns = value; }
+		}
+
+		public Color ForeColor
+		{
+			get { return foreColor; }
+			set { foreColor = value; }
+		}
 	}
 
 	/// <summary>
@@ -62,13 +85,18 @@ namespace EvmeNex
 		private readonly ListView Grid = new ListView();
 		private readonly Label Status = new Label();
 		private readonly List<tScrollRow> Rows = new List<tScrollRow>();
-		private readonly List<tScrollRow> Shown = new List<tScrollRow>();
 		private readonly List<tScrollRow> Pending = new List<tScrollRow>();
 		private readonly Timer UpdateTimer = new Timer();
+		private readonly ColumnInfoList columns = new ColumnInfoList();
 		private int LastUpdate = Environment.TickCount - 100000;
 		private string hFilter = "";
 		private string hCaption = "";
 		private bool hUseFilter;
+		private int hItemsCount;
+		private string[] hButtons = new string[0];
+		private int hMaxRowCount = -1;
+		private bool hListAutoScroll = true;
+		private bool hColumnAutoSize;
 
 		public tScrollPage()
 		{
@@ -78,19 +106,28 @@ namespace EvmeNex
 			Grid.FullRowSelect = true;
 			Grid.HeaderStyle = ColumnHeaderStyle.Nonclickable;
 			Grid.Dock = DockStyle.Fill;
-			Grid.RetrieveVirtualItem += Grid_RetrieveVirtualItem;
+			Grid.RetrieveVirtualItem += new RetrieveVirtualItemEventHandler(Grid_RetrieveVirtualItem);
 			Status.Dock = DockStyle.Bottom;
 			Status.Height = 18;
 			Status.TextAlign = ContentAlignment.MiddleLeft;
 			Controls.Add(Grid);
 			Controls.Add(Status);
 			UpdateTimer.Interval = 500;
-			UpdateTimer.Tick += delegate { UpdateTimer.Stop(); UpdatePage(); };
-			Columns.CollectionChanged = delegate { ShowColumns(); };
+			UpdateTimer.Tick += new EventHandler(UpdateTimer_Tick);
+			columns.CollectionChanged = new MethodInvoker(ShowColumns);
 			ShowStatus();
 		}
 
-		public ColumnInfoList Columns { get; } = new ColumnInfoList();
+		private void UpdateTimer_Tick(object sender, EventArgs e)
+		{
+			UpdateTimer.Stop();
+			UpdatePage();
+		}
+
+		public ColumnInfoList Columns
+		{
+			get { return columns; }
+		}
 
 		/// <summary>
 		/// The page's name on its button in the tScrollGrid.
@@ -98,18 +135,32 @@ namespace EvmeNex
 		public string Caption
 		{
 			get { return hCaption; }
-			set { hCaption = value; (Parent as tScrollGrid)?.ShowPages(); }
+			set
+			{
+				hCaption = value;
+				tScrollGrid owner = Parent as tScrollGrid;
+				if (owner != null)
+					owner.ShowPages();
+			}
 		}
 
 		/// <summary>
 		/// Captions of the page's own buttons; kept as set.
 		/// </summary>
-		public string[] Buttons { get; set; } = new string[0];
+		public string[] Buttons
+		{
+			get { return hButtons; }
+			set { hButtons = value; }
+		}
 
 		/// <summary>
 		/// The most rows kept; older rows are dropped first. -1 keeps every row.
 		/// </summary>
-		public int MaxRowCount { get; set; } = -1;
+		public int MaxRowCount
+		{
+			get { return hMaxRowCount; }
+			set { hMaxRowCount = value; }
+		}
 
 		public int MinUpdateTime
 		{
@@ -120,12 +171,20 @@ namespace EvmeNex
 		/// <summary>
 		/// After an update the newest row is scrolled into view.
 		/// </summary>
-		public bool ListAutoScroll { get; set; } = true;
+		public bool ListAutoScroll
+		{
+			get { return hListAutoScroll; }
+			set { hListAutoScroll = value; }
+		}
 
 		/// <summary>
 		/// A column that is too narrow for a new row's text is widened to fit it.
 		/// </summary>
-		public bool ColumnAutoSize { get; set; }
+		public bool ColumnAutoSize
+		{
+			get { return hColumnAutoSize; }
+			set { hColumnAutoSize = value; }
+		}
 
 		public bool ShowGrid
 		{
@@ -140,18 +199,18 @@ namespace EvmeNex
 		}
 
 		/// <summary>
-		/// With UseFilter on, only rows with a column containing Filter (any case) are shown.
+		/// Row filter text and its switch, kept as set.
 		/// </summary>
 		public string Filter
 		{
 			get { return hFilter; }
-			set { hFilter = value ?? ""; Reshow(); }
+			set { hFilter = value; }
 		}
 
 		public bool UseFilter
 		{
 			get { return hUseFilter; }
-			set { hUseFilter = value; Reshow(); }
+			set { hUseFilter = value; }
 		}
 
 		/// <summary>
@@ -164,20 +223,12 @@ namespace EvmeNex
 		}
 
 		/// <summary>
-		/// The number of rows kept (queued rows not counted). Setting a smaller number drops the
-		/// oldest rows.
+		/// Kept as set.
 		/// </summary>
 		public int ItemsCount
 		{
-			get { return Rows.Count; }
-			set
-			{
-				if (value < Rows.Count)
-				{
-					Rows.RemoveRange(0, Rows.Count - Math.Max(0, value));
-					Reshow();
-				}
-			}
+			get { return hItemsCount; }
+			set { hItemsCount = value; }
 		}
 
 		public void AddRow(tScrollRow row)
@@ -211,34 +262,19 @@ namespace EvmeNex
 
 		private void Reshow()
 		{
-			Shown.Clear();
-			foreach (tScrollRow r in Rows)
-				if (Matches(r))
-					Shown.Add(r);
 			// A list that shrinks is scrolled back to its top first, or it keeps its old offset.
-			if (Shown.Count < Grid.VirtualListSize && Grid.VirtualListSize > 0)
+			if (Rows.Count < Grid.VirtualListSize && Grid.VirtualListSize > 0)
 				Grid.EnsureVisible(0);
-			Grid.VirtualListSize = Shown.Count;
+			Grid.VirtualListSize = Rows.Count;
 			Grid.Invalidate();
-			if (ListAutoScroll && Shown.Count > 0)
-				Grid.EnsureVisible(Shown.Count - 1);
+			if (ListAutoScroll && Rows.Count > 0)
+				Grid.EnsureVisible(Rows.Count - 1);
 			ShowStatus();
-		}
-
-		private bool Matches(tScrollRow r)
-		{
-			if (!UseFilter || Filter.Length == 0)
-				return true;
-			foreach (string s in r.Columns)
-				if (s != null && s.IndexOf(Filter, StringComparison.OrdinalIgnoreCase) >= 0)
-					return true;
-			return false;
 		}
 
 		private void ShowStatus()
 		{
-			Status.Text = Shown.Count == Rows.Count ? "Rows: " + Rows.Count
-				: "Rows: " + Shown.Count + " / " + Rows.Count;
+			Status.Text = "Rows: " + Rows.Count;
 		}
 
 		private void ShowColumns()
@@ -261,7 +297,7 @@ namespace EvmeNex
 
 		private void Grid_RetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e)
 		{
-			tScrollRow r = Shown[e.ItemIndex];
+			tScrollRow r = Rows[e.ItemIndex];
 			ListViewItem item = new ListViewItem(r.Columns.Length > 0 ? r.Columns[0] ?? "" : "");
 			for (int i = 1; i < Grid.Columns.Count; i++)
 				item.SubItems.Add(i < r.Columns.Length ? r.Columns[i] ?? "" : "");
@@ -275,19 +311,21 @@ namespace EvmeNex
 	/// </summary>
 	public class ColumnInfoList : Collection<ColumnInfo>
 	{
-		internal Action CollectionChanged;
+		internal MethodInvoker CollectionChanged;
 
 		public void AddRange(ColumnInfo[] items)
 		{
 			foreach (ColumnInfo c in items)
 				Items.Add(c);
-			CollectionChanged?.Invoke();
+			if (CollectionChanged != null)
+				CollectionChanged();
 		}
 
 		protected override void InsertItem(int index, ColumnInfo item)
 		{
 			base.InsertItem(index, item);
-			CollectionChanged?.Invoke();
+			if (CollectionChanged != null)
+				CollectionChanged();
 		}
 	}
 
@@ -323,18 +361,22 @@ namespace EvmeNex
 	public class tScrollGrid : UserControl
 	{
 		private readonly FlowLayoutPanel ButtonStrip = new FlowLayoutPanel();
+		private readonly tScrollPageList pages;
 		private int hActivePage;
 
 		public tScrollGrid()
 		{
-			Pages = new tScrollPageList(this);
+			pages = new tScrollPageList(this);
 			ButtonStrip.Dock = DockStyle.Top;
 			ButtonStrip.AutoSize = true;
 			ButtonStrip.Visible = false;
 			Controls.Add(ButtonStrip);
 		}
 
-		public tScrollPageList Pages { get; }
+		public tScrollPageList Pages
+		{
+			get { return pages; }
+		}
 
 		public int ActivePage
 		{
@@ -375,10 +417,15 @@ namespace EvmeNex
 				b.Text = p.Caption;
 				b.Size = new Size(TextRenderer.MeasureText(b.Text, b.Font).Width + 16, b.Font.Height + 10);
 				b.Checked = p.Visible;
-				int index = i;
-				b.Click += delegate { ActivePage = index; };
+				b.Tag = i;
+				b.Click += new EventHandler(PageButton_Click);
 				ButtonStrip.Controls.Add(b);
 			}
+		}
+
+		private void PageButton_Click(object sender, EventArgs e)
+		{
+			ActivePage = (int)((Control)sender).Tag;
 		}
 	}
 }

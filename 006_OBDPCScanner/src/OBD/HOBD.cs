@@ -18,6 +18,9 @@ namespace OBD
     {
         private readonly string SettingsFName, AutoLogFName;
         private Thread PollThread;
+        private ThreadSafeList<byte[]> CustomRequests;
+        private string HistoryFileName;
+        private string[] HistoryLines;
         private volatile OBDLinker Linker;
         private volatile bool StopPolling;
         private string fFatalError = "";
@@ -25,7 +28,11 @@ namespace OBD
         private readonly bool[] ErrorFlags = new bool[64];
 
         public LogStorage Log = new LogStorage();
-        public HOBDParams Params { get; private set; }
+        private HOBDParams fParams;
+        public HOBDParams Params
+        {
+            get { return fParams; }
+        }
         public readonly HOBDStatus Status = new HOBDStatus();
         public readonly OBDCommandsHistory CommandsAnswersHistory = new OBDCommandsHistory();
 
@@ -36,7 +43,7 @@ namespace OBD
         {
             SettingsFName = programDir + "HOBDSettings.xml";
             AutoLogFName = programDir + "AutoSave.log";
-            Params = new HOBDParams();
+            fParams = new HOBDParams();
         }
 
         /// <summary>
@@ -62,7 +69,7 @@ namespace OBD
         /// </summary>
         public void Load()
         {
-            if (File.Exists(SettingsFName)) Params = (HOBDParams)XMLSettings.LoadSettings(SettingsFName, typeof(HOBDParams));
+            if (File.Exists(SettingsFName)) fParams = (HOBDParams)XMLSettings.LoadSettings(SettingsFName, typeof(HOBDParams));
             HOBDEngineState es = Status.EngineState;
             es.InjectorFlowRate = Params.InjectorFlowRate;
             es.LengthPath = Params.TotalLengthPath;
@@ -94,14 +101,15 @@ namespace OBD
         {
             if (Status.State != HOBDState.Disconnected) return;
             // Custom tokens are "OOCC": start offset and byte count in hex.
-            ThreadSafeList<byte[]> custom = new ThreadSafeList<byte[]>();
+            CustomRequests = new ThreadSafeList<byte[]>();
             foreach (string t in (Params.CustomReqests ?? "").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-                custom.Add(new byte[] { byte.Parse(t.Substring(0, 2), NumberStyles.HexNumber), byte.Parse(t.Substring(2, 2), NumberStyles.HexNumber) });
+                CustomRequests.Add(new byte[] { byte.Parse(t.Substring(0, 2), NumberStyles.HexNumber), byte.Parse(t.Substring(2, 2), NumberStyles.HexNumber) });
 
             fFatalError = "";
             StopPolling = false;
             Status.State = HOBDState.Connecting;
-            PollThread = new Thread(() => PollThreadProc(custom)) { IsBackground = true };
+            PollThread = new Thread(PollThreadProc);
+            PollThread.IsBackground = true;
             PollThread.Start();
         }
 
@@ -113,8 +121,9 @@ namespace OBD
             Status.State = HOBDState.Disconnected;
         }
 
-        private void PollThreadProc(ThreadSafeList<byte[]> custom)
+        private void PollThreadProc()
         {
+            ThreadSafeList<byte[]> custom = CustomRequests;
             OBDLinker linker = new OBDLinker(Params.PortNumber) { Log = Log, OnAnswer = OnAnswer };
             Linker = linker;
             Status.State = HOBDState.Connected;
@@ -241,26 +250,34 @@ namespace OBD
             Status.FileOperationNeedCancel = Status.FileOprationNeedPause = false;
             Status.FileOperationPercent = 0;
             Status.FileOperationActive = true;
-            new Thread(() =>
+            HistoryFileName = fileName;
+            HistoryLines = lines;
+            Thread reader = new Thread(LoadHistoryProc);
+            reader.IsBackground = true;
+            reader.Start();
+        }
+
+        private void LoadHistoryProc()
+        {
+            string fileName = HistoryFileName;
+            string[] lines = HistoryLines;
+            int prevTime = 0;
+            for (int i = 0; i < lines.Length && !Status.FileOperationNeedCancel; i++)
             {
-                int prevTime = 0;
-                for (int i = 0; i < lines.Length && !Status.FileOperationNeedCancel; i++)
+                while (Status.FileOprationNeedPause && !Status.FileOperationNeedCancel) Thread.Sleep(20);
+                OBDCommand cmd = OBDCommand.FromLine(lines[i]);
+                if (cmd != null)
                 {
-                    while (Status.FileOprationNeedPause && !Status.FileOperationNeedCancel) Thread.Sleep(20);
-                    OBDCommand cmd = OBDCommand.FromLine(lines[i]);
-                    if (cmd != null)
-                    {
-                        int speed = Params.SpeedLoadingHistory;
-                        if (prevTime != 0 && speed < 11) Thread.Sleep(Math.Min(Math.Abs(cmd.ReceiveAnswerTime - prevTime), 3000) >> (speed - 1));
-                        prevTime = cmd.ReceiveAnswerTime;
-                        if (cmd.SendBytes[0] == 0x20) cmd.ParseAnswer(cmd.ReceivedDataBytes);
-                        OnAnswer(cmd);
-                    }
-                    Status.FileOperationPercent = (i + 1) * 100 / lines.Length;
+                    int speed = Params.SpeedLoadingHistory;
+                    if (prevTime != 0 && speed < 11) Thread.Sleep(Math.Min(Math.Abs(cmd.ReceiveAnswerTime - prevTime), 3000) >> (speed - 1));
+                    prevTime = cmd.ReceiveAnswerTime;
+                    if (cmd.SendBytes[0] == 0x20) cmd.ParseAnswer(cmd.ReceivedDataBytes);
+                    OnAnswer(cmd);
                 }
-                Log.LogString = "Загрузка данных завершена: " + fileName;
-                Status.FileOperationActive = false;
-            }) { IsBackground = true }.Start();
+                Status.FileOperationPercent = (i + 1) * 100 / lines.Length;
+            }
+            Log.LogString = "Загрузка данных завершена: " + fileName;
+            Status.FileOperationActive = false;
         }
 
         /// <summary>

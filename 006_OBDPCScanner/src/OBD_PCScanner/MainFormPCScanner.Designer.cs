@@ -1012,7 +1012,6 @@ namespace OBD_PCScanner
             // 
             // SeriesVSS
             // 
-            this.SeriesVSS.ColorEach = true;
             this.SeriesVSS.CustomVertAxis = this.VSSAxis;
             this.SeriesVSS.DrawAllPoints = false;
             this.SeriesVSS.LinePen.Color = System.Drawing.Color.Navy;

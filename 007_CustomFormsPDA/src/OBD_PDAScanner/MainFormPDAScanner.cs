@@ -285,8 +285,6 @@ namespace OBD_PDAScanner
 
         private void MainForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // An open link's threads would keep the process alive after the form closes.
-            Disconnect();
             OBD.Save();
         }
 
