@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using InstrumentationControls;
@@ -20,6 +21,24 @@ namespace Tests
                 slider.Value = 25;
                 Assert.Equal(25, indicator.Value);
             }
+        }
+
+        [Fact]
+        public void WidgetsDemo_TimerMovesScopeAndLevelBars_CloseButtonEndsIt()
+        {
+            var form = new WidgetsDemo.Form1();
+            form.Show();
+            Assert.True(Field<Timer>(Field<Matrix>(form, "matrix1"), "timer").Enabled);
+            for (int i = 0; i < 10; i++)
+                Call(form, "timer1_Tick", null, EventArgs.Empty);
+            // Phase 10 * 2pi/100: x = sin(0.628) * 45 + 50 = 76.4, y = cos(0.628 / 1.7) * 35 + 50 = 82.6.
+            Assert.Equal(76, Field<LevelBar>(form, "levelBar1").Value);
+            Assert.Equal(82, Field<LevelBar>(form, "levelBar2").Value);
+            var scope = Field<Oscilloscope>(form, "oscilloscope1");
+            Assert.Equal(new[] { 10, 76, 82 }, new[] { Field<List<int>>(scope, "ray1").Count, Field<List<int>>(scope, "ray1")[9], Field<List<int>>(scope, "ray2")[9] });
+
+            Press(Field<MultimediaButton>(form, "multimediaButton5"), 36, 12);
+            Assert.True(form.IsDisposed);
         }
 
         [Fact]

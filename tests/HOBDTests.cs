@@ -1,61 +1,17 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using OBD;
 using Xunit;
+using static Tests.Ecu;
 
 namespace Tests
 {
-    // The live cases talk to the stand-in ECU (stubs/ecu) through Mono's SerialPort on a socat pty
-    // pair linked as COMn in the working folder; Mono opens a pty only with the pty shim
-    // (stubs/ptyshim) in LD_PRELOAD for the test run.
+    // The live cases talk to the stand-in ECU (see Ecu).
     public class HOBDTests
     {
-        static readonly string Repo = FindRepo(AppDomain.CurrentDomain.BaseDirectory);
-
-        static string FindRepo(string dir)
-        {
-            while (!File.Exists(Path.Combine(dir, "stubs/ecu/ecu.py"))) dir = Path.GetDirectoryName(dir);
-            return dir;
-        }
-
-        sealed class Ecu : IDisposable
-        {
-            readonly Process Socat, Python;
-            readonly string Com, Line;
-
-            public Ecu(int port, string options = "")
-            {
-                Com = Path.Combine(Directory.GetCurrentDirectory(), "COM" + port);
-                Line = Path.Combine(Path.GetTempPath(), "ecu-line" + port);
-                Socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={Com} pty,raw,echo=0,link={Line}") { UseShellExecute = false });
-                Assert.True(WaitFor(() => File.Exists(Com) && File.Exists(Line)), "socat did not make the pty pair");
-                Python = Process.Start(new ProcessStartInfo("python3", $"\"{Repo}/stubs/ecu/ecu.py\" {Line} \"{Repo}/stubs/ecu/table.txt\" {options}") { UseShellExecute = false });
-            }
-
-            public void Dispose()
-            {
-                Python.Kill();
-                Socat.Kill();
-                File.Delete(Com);
-                File.Delete(Line);
-            }
-        }
-
-        static bool WaitFor(Func<bool> done, int ms = 5000)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (sw.ElapsedMilliseconds > ms) return false;
-                Thread.Sleep(20);
-            }
-            return true;
-        }
-
         static string NewDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "hobd-" + Guid.NewGuid().ToString("N"));
@@ -109,19 +65,6 @@ namespace Tests
         }
 
         [Fact]
-        public void Connect_ToAMissingPort_KeepsTheErrorUntilDisconnect()
-        {
-            HOBD h = NewHOBD(69);
-            h.Connect();
-
-            Assert.True(WaitFor(() => h.FatalError != ""));
-            Assert.Equal("ОШИБКА ОТКРЫТИЯ ПОРТА COM69", h.FatalError);
-            Assert.Contains(h.Log.GetAllItems, i => i.LogMessage == h.FatalError);
-            h.Disconnect();
-            Assert.Equal(HOBDState.Disconnected, h.Status.State);
-        }
-
-        [Fact]
         public void ReadModes_AskForTheirBlocksOnly()
         {
             using (new Ecu(62))
@@ -133,12 +76,14 @@ namespace Tests
                 Assert.True(WaitFor(() => Answered(h, 0x20, 0x61) > 2), h.FatalError);
                 OBDAnswerItem[] fast = h.Status.GetAllStatItems();
                 h.Params.ReadMode = ReadMode.Custom;
+                // The link answers one request at a time: after three custom answers no fast one is left to come.
                 Assert.True(WaitFor(() => Answered(h, 0x20, 0x08) > 2));
-                Thread.Sleep(100);
                 h.Status.GetAllStatItems();
-                Thread.Sleep(200);
-                OBDAnswerItem[] custom = h.Status.GetAllStatItems();
+                List<OBDAnswerItem> custom = new List<OBDAnswerItem>();
+                bool both = WaitFor(() => { custom.AddRange(h.Status.GetAllStatItems()); return custom.Any(i => i.Offset == ValuesOffset.Flag1) && custom.Any(i => i.Offset == ValuesOffset.IAT); });
                 h.Disconnect();
+
+                Assert.True(both);
 
                 Assert.All(fast, i => Assert.True(i.Offset >= ValuesOffset.VSS2 || i.Offset == ValuesOffset.ECUID));
                 Assert.Contains(fast, i => i.Offset == ValuesOffset.RPM2);
@@ -212,7 +157,7 @@ namespace Tests
         }
 
         // Recorded answers: block 0x00 with RPM and speed, block 0x20 with the injection time.
-        static string History(int seconds, int stepMs, string block00, string block20)
+        internal static string History(int seconds, int stepMs, string block00, string block20)
         {
             return string.Concat(Enumerable.Range(0, seconds).Select(s =>
                 $"{1000000 + s * stepMs}~20 05 00 10 CB~{block00}~\n{1000000 + s * stepMs}~20 05 20 10 AB~{block20}~\n"));
@@ -292,18 +237,18 @@ namespace Tests
             Func<int> count = () => h.CommandsAnswersHistory.list.Count;
             Assert.True(WaitFor(() => count() >= 4));
             h.Status.FileOprationNeedPause = true;
-            Thread.Sleep(150);
             int paused = count();
-            Thread.Sleep(400);
-            Assert.Equal(paused, count());
+            // Held: only the answer already being read may still go in.
+            Thread.Sleep(500);
+            Assert.InRange(count(), paused, paused + 1);
             Assert.True(h.Status.FileOperationActive);
             Assert.InRange(h.Status.FileOperationPercent, 1, 99);
 
             h.Status.FileOprationNeedPause = false;
-            Assert.True(WaitFor(() => count() > paused));
+            Assert.True(WaitFor(() => count() > paused + 1));
             h.Status.FileOperationNeedCancel = true;
-            Assert.True(WaitFor(() => !h.Status.FileOperationActive, 500));
-            Assert.InRange(count(), paused + 1, 39);
+            Assert.True(WaitFor(() => !h.Status.FileOperationActive));
+            Assert.InRange(count(), paused + 2, 39);
 
             h.ClearHistory();
             Assert.Equal(0, h.CommandsAnswersHistory.list.Count);

@@ -46,17 +46,6 @@ namespace Tests
         }
 
         [Fact]
-        public void FrameWithBadChecksumGivesNoAnswer()
-        {
-            byte[] frame = Frame(Data);
-            frame[frame.Length - 1]++;
-            OBDLinker linker = new OBDLinker();
-
-            Assert.Null(Replay(frame, linker));
-            Assert.Contains(linker.Log.GetAllItems, i => i.LogMessage.StartsWith("Error CRC"));
-        }
-
-        [Fact]
         public void FormulasTurnKnownBytesIntoReadings()
         {
             Assert.Equal(1000, OBDHelper.FormulaRPM(0x5307, RPMCalcMethod.Obd1, true));

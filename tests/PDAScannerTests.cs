@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -11,8 +10,7 @@ using static Tests.UI;
 namespace Tests
 {
     // The PDA scanner's form driven as the user drives it: its connect button and its UI timer.
-    // The live case talks to the stand-in ECU through a socat pty pair linked as COMn in the
-    // working folder (the pty shim must be in LD_PRELOAD, as for HOBDTests).
+    // The live case talks to the stand-in ECU (see Ecu).
     public class PDAScannerTests
     {
         static MainFormPDAScanner ShowForm(int port)
@@ -44,37 +42,22 @@ namespace Tests
         [Fact]
         public void ConnectButton_ConnectsToTheEcu_StatusAndLogShowIt()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs/ecu/ecu.py"))) dir = Path.GetDirectoryName(dir);
-            string com = Path.Combine(Directory.GetCurrentDirectory(), "COM12"), line = Path.Combine(Path.GetTempPath(), "pda-ecu-line12");
-            Process socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={com} pty,raw,echo=0,link={line}") { UseShellExecute = false });
-            for (int i = 0; i < 100 && !File.Exists(line); i++) Thread.Sleep(20);
-            Process ecu = Process.Start(new ProcessStartInfo("python3", $"\"{dir}/stubs/ecu/ecu.py\" {line} \"{dir}/stubs/ecu/table.txt\"") { UseShellExecute = false });
-            try
+            using (new Ecu(12))
+            using (var form = ShowForm(12))
             {
-                using (var form = ShowForm(12))
-                {
-                    HOBD obd = Field<HOBD>(form, "OBD");
-                    LogEventList events = Field<LogEventList>(form, "EventList");
-                    Click(form);
+                HOBD obd = Field<HOBD>(form, "OBD");
+                LogEventList events = Field<LogEventList>(form, "EventList");
+                Click(form);
 
-                    // The log shows the ECU's answers once the timer has drained them into the grid.
-                    Assert.True(TickUntil(form, () => Array.Exists(events.list.ToArray, e => e.LogStrings[1].StartsWith("ECU-->PC"))), obd.FatalError);
-                    Assert.Equal("Состояние: подключено", Field<Label>(form, "StatusLbl").Text);
-                    Assert.Equal(events.Count + 1, Field<EvmeNex.FastGrid>(form, "EventsGrid").RowCount);
-                    Assert.False(form.PortUpDown.Enabled);
+                // The log shows the ECU's answers once the timer has drained them into the grid.
+                Assert.True(TickUntil(form, () => Array.Exists(events.list.ToArray, e => e.LogStrings[1].StartsWith("ECU-->PC"))), obd.FatalError);
+                Assert.Equal("Состояние: подключено", Field<Label>(form, "StatusLbl").Text);
+                Assert.Equal(events.Count + 1, Field<EvmeNex.FastGrid>(form, "EventsGrid").RowCount);
+                Assert.False(form.PortUpDown.Enabled);
 
-                    Click(form);
-                    Assert.True(TickUntil(form, () => form.PortUpDown.Enabled));
-                    Assert.Equal(HOBDState.Disconnected, obd.Status.State);
-                }
-            }
-            finally
-            {
-                ecu.Kill();
-                socat.Kill();
-                File.Delete(com);
-                File.Delete(line);
+                Click(form);
+                Assert.True(TickUntil(form, () => form.PortUpDown.Enabled));
+                Assert.Equal(HOBDState.Disconnected, obd.Status.State);
             }
         }
 

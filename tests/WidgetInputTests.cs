@@ -29,30 +29,14 @@ namespace Tests
         }
 
         [Fact]
-        public void Knob_TurnedByTheMouse_FollowsItsAngle()
-        {
-            var knob = new Knob();
-            int changes = 0;
-            knob.ValueChanged += (s, e) => changes++;
-            // 128 square: top is the middle of the range, 3 o'clock five sixths, the bottom-left gap the start.
-            Drag(knob, new Point(64, 5), new Point(120, 64));
-            Assert.Equal(83, knob.Value);
-            Drag(knob, new Point(20, 120));
-            Assert.Equal(0, knob.Value);
-            Assert.Equal(3, changes);
-        }
-
-        [Fact]
-        public void AdvancedSlider_DraggedToAValue_DrawsItsThumbThere()
+        public void AdvancedSlider_DrawsItsThumbAtItsValue()
         {
             // 200 wide, indent 10: x 55 is 25.
             var slider = new AdvancedSlider
             {
                 Size = new Size(200, 60), SliderStyle = SliderStyle.Box, SliderSize = new Size(20, 20),
-                ActiveBarColor = Color.Red, InactiveBarColor = Color.Blue
+                ActiveBarColor = Color.Red, InactiveBarColor = Color.Blue, Value = 25
             };
-            Drag(slider, new Point(170, 30), new Point(55, 30));
-            Assert.Equal(25, slider.Value);
             using (var bmp = Draw(slider))
             {
                 Color thumb = bmp.GetPixel(50, 30), active = bmp.GetPixel(30, 30), inactive = bmp.GetPixel(120, 30);

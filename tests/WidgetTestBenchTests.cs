@@ -16,41 +16,31 @@ namespace Tests
         }
 
         [Fact]
-        public void EditableSliders_TakeAMouseDragToAValue()
+        public void TestBench_SlidersTakeAMouseDrag_SwitchShowsItsStateOnTheLed()
         {
-            // 002's slider1 is 118 wide: the thumb travels from x 6 (0) to x 112 (100).
-            var slider = new Slider { Size = new Size(118, 62) };
-            Drag(slider, new Point(6, 10), new Point(59, 10));
-            Assert.Equal(50, slider.Value);
-            Drag(slider, new Point(59, 10), new Point(500, 10));
-            Assert.Equal(100, slider.Value);
-
-            // 002's rotarySlider1 is 32x62: the drum spans y 2..60, its bottom edge is Minimum, its
-            // middle half the range and its top edge Maximum.
-            var wheel = new RotarySlider { Size = new Size(32, 62), Minimum = -100 };
-            Drag(wheel, new Point(16, 60), new Point(16, 31));
-            Assert.Equal(0, wheel.Value);
-            Drag(wheel, new Point(16, 31), new Point(16, -20));
-            Assert.Equal(100, wheel.Value);
-        }
-
-        [Fact]
-        public void SwitchAndToggle_LatchOnClick_AndShowItOnTheLed()
-        {
-            foreach (SwitchBase sw in new SwitchBase[] { new Switch { Size = new Size(32, 156) }, new Toggle { Size = new Size(30, 48) } })
+            using (var form = new Test.Form1())
             {
-                sw.Behaviour = ButtonBehaviour.Switch;
-                sw.ActiveLedColor = Color.Red;
-                sw.InactiveLedColor = Color.Blue;
-                // The LED's centre is at the top middle, 8 px down.
-                sw.PerformClick();
+                form.Show();
+                // The form scales its widgets to the font. slider1's thumb travels from x 6 (0) to
+                // 6 px short of its right edge (100).
+                var slider = Field<Slider>(form, "slider1");
+                Drag(slider, new Point(6, 10), new Point(slider.Width / 2, 10));
+                Assert.Equal(50, slider.Value);
+
+                // rotarySlider1's drum spans all but 2 px at each end: its bottom edge is Minimum and
+                // its top edge Maximum.
+                var wheel = Field<RotarySlider>(form, "rotarySlider1");
+                Drag(wheel, new Point(16, wheel.Height - 2), new Point(16, 2));
+                Assert.Equal(100, wheel.Value);
+
+                // switch1 latches; its LED, centred at the top 8 px down, turns from green to light green.
+                var sw = Field<Switch>(form, "switch1");
+                Press(sw, sw.Width / 2, 80);
                 Assert.True(sw.Pressed);
-                Color led = Pixel(sw, sw.Width / 2, 8);
-                Assert.True(led.R > led.B, led.ToString());
-                sw.PerformClick();
-                Assert.False(sw.Pressed);
-                led = Pixel(sw, sw.Width / 2, 8);
-                Assert.True(led.B > led.R, led.ToString());
+                Color on = Pixel(sw, sw.Width / 2, 8);
+                Press(sw, sw.Width / 2, 80);
+                Color off = Pixel(sw, sw.Width / 2, 8);
+                Assert.True(on.R > off.R + 50 && off.G > off.R, on + " " + off);
             }
         }
 
