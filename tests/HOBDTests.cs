@@ -157,7 +157,7 @@ namespace Tests
         }
 
         // Recorded answers: block 0x00 with RPM and speed, block 0x20 with the injection time.
-        internal static string History(int seconds, int stepMs, string block00, string block20)
+        static string History(int seconds, int stepMs, string block00, string block20)
         {
             return string.Concat(Enumerable.Range(0, seconds).Select(s =>
                 $"{1000000 + s * stepMs}~20 05 00 10 CB~{block00}~\n{1000000 + s * stepMs}~20 05 20 10 AB~{block20}~\n"));
