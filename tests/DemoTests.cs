@@ -17,9 +17,16 @@ namespace Tests
             {
                 var slider = Field<AdvancedSlider>(form, "advancedSlider9");
                 var indicator = Field<SkinIndicator>(form, "skinIndicator1");
-                Assert.Equal(60, indicator.Value);
+                Assert.Equal(slider.Value, indicator.Value);
                 slider.Value = 25;
                 Assert.Equal(25, indicator.Value);
+
+                // A still image, with no time frames, is drawn as it is.
+                var still = new Bitmap(20, 20);
+                using (Graphics g = Graphics.FromImage(still)) g.Clear(Color.Red);
+                indicator.Image = still;
+                using (Bitmap shown = Draw(indicator))
+                    Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(indicator.Width / 2, indicator.Height / 2).ToArgb());
             }
         }
 

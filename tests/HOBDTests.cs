@@ -174,16 +174,18 @@ namespace Tests
             h.Params.SpeedLoadingHistory = 11;
             h.Status.EngineState.CorrectionVSS = 0.1;
             h.Status.EngineState.CorrectionLiters = -0.5;
+            h.Status.EngineState.InjectorFlowRate = FuelInjFlowRate.FR275cc;
             h.LoadHistory(file);
             Assert.True(WaitFor(() => !h.Status.FileOperationActive));
 
-            // 72 km/h for 10 s = 0.2 km; 2 * 3000 injections a minute of 5 ms at 240 cc/min = 7.2 l/h, for 10 s = 0.02 l.
+            // 72 km/h for 10 s = 0.2 km; 2 * 3000 injections a minute of 5 ms at 275 cc/min = 8.25 l/h, for 10 s = 0.0229 l.
             HOBDEngineState es = h.Status.EngineState;
+            double liters = 8.25 / 360 * 0.5;
             Assert.Equal(0.22, es.GetTotalLengthPath(), 6);
-            Assert.Equal(0.01, es.GetTotalLiters(), 6);
-            Assert.Equal(3.6, es.MomentumLitersHour, 6);
-            Assert.Equal(3.6 / 79.2 * 100, es.MomentumLiters100, 6);
-            Assert.Equal(0.01 / 0.22 * 100, es.GetAverageLitersPer100(), 6);
+            Assert.Equal(liters, es.GetTotalLiters(), 6);
+            Assert.Equal(4.125, es.MomentumLitersHour, 6);
+            Assert.Equal(4.125 / 79.2 * 100, es.MomentumLiters100, 6);
+            Assert.Equal(liters / 0.22 * 100, es.GetAverageLitersPer100(), 6);
 
             h.Params.PortNumber = 7;
             h.Params.ReadMode = ReadMode.Custom;
@@ -201,7 +203,7 @@ namespace Tests
                 (l.Params.PortNumber, l.Params.ReadMode, l.Params.CustomReqests, l.Params.RMPMethod, l.Params.InverseHiLoOrder,
                  l.Params.SpeedLoadingHistory, l.Params.AutoSaveLogDataOnExit, l.Status.EngineState.InjectorFlowRate));
             Assert.Equal(0.22, l.Status.EngineState.GetTotalLengthPath(), 6);
-            Assert.Equal(0.01, l.Status.EngineState.GetTotalLiters(), 6);
+            Assert.Equal(liters, l.Status.EngineState.GetTotalLiters(), 6);
             l.Status.EngineState.ClearTotalState();
             Assert.Equal(0, l.Status.EngineState.GetTotalLengthPath() + l.Status.EngineState.GetTotalLiters());
         }

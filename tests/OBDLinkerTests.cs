@@ -59,6 +59,8 @@ namespace Tests
             Assert.Equal(0.0, OBDHelper.FormulaTPS(25));
             Assert.True(OBDHelper.FormulaTPS(20) < 0);
             Assert.Equal(10.0, OBDHelper.FormulaIngAdv1FAngle(64));
+            // Byte 20 is 0.39 V: one range applies, 14.7 - 0.39 / 0.749 * 0.1.
+            Assert.Equal(14.65, OBDHelper.FormulaO2StockAFR(20));
             Assert.Equal(140.13, OBDHelper.FormulaTempInCelsius(0));
         }
     }

@@ -176,6 +176,16 @@ namespace Tests
                 paint();
                 Assert.Equal(edge + 22, grid.Columns[0].Width + grid.Columns[1].Width);
                 Assert.True(lamps.Visible);
+
+                // A column appended through the list interface, every column fixed, then the window shrunk to nothing.
+                int columns = grid.Columns.Count;
+                ((System.Collections.IList)grid.Columns).Insert(columns, new Header());
+                Assert.Equal(columns + 1, grid.Columns.Count);
+                grid.FixedColCount = grid.ColCount;
+                Assert.Equal(grid.ColCount, grid.FixedColCount);
+                Draw(grid).Dispose();
+                lamps.ClientSize = Size.Empty;
+                paint();
                 f.Close();
             }
         }

@@ -62,6 +62,19 @@ namespace Tests
         }
 
         [Fact]
+        public void LambdaChart_IsDrawnAtItsNewSizeAfterAResize()
+        {
+            using (var form = ShowForm(15))
+            {
+                Control chart = Field<Control>(form, "Chart");
+                Draw(chart).Dispose();
+                Field<Control>(form, "ChartPanel").Size += new System.Drawing.Size(40, 30);
+                Draw(chart).Dispose();
+                Assert.Equal(chart.Size, Field<System.Drawing.Bitmap>(chart, "bmp").Size);
+            }
+        }
+
+        [Fact]
         public void FatalLinkError_ShowsTheNotificationAndDisconnects()
         {
             File.Delete(Path.Combine(Directory.GetCurrentDirectory(), "COM14"));

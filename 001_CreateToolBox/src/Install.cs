@@ -105,9 +105,10 @@ namespace CreateToolBox
         {
             try
             {
-                // Deleting from the end leaves the indices of unvisited items unchanged. A failed
-                // item is skipped so the tab itself still gets deleted.
-                for (int i = toolBoxTab.ToolBoxItems.Count - 1; i >= 0; i--)
+                // The items are numbered from 1. Deleting from the end leaves the indices of
+                // unvisited items unchanged. A failed item is skipped so the tab itself still gets
+                // deleted.
+                for (int i = toolBoxTab.ToolBoxItems.Count; i >= 1; i--)
                 {
                     try
                     {

@@ -1256,7 +1256,7 @@ namespace FeaturesDemo
 			this.skinIndicator1.StringRegKey = "{CNAADCAAC9AADCAADDAADLAADCAAAKAACFAAB3AACBAACGAA}";
 			this.skinIndicator1.TabIndex = 0;
 			this.skinIndicator1.Text = "skinIndicator1";
-			this.skinIndicator1.Value = 60;
+			this.skinIndicator1.Value = 59;
 			// 
 			// tabPage9
 			// 
@@ -1919,8 +1919,7 @@ namespace FeaturesDemo
 		{
 			// Both controls keep their default Minimum and Maximum, so the slider value can be
 			// copied straight across only while the two ranges match. If either range changes, the
-			// value must be mapped here. Until the first change, the indicator shows its designer
-			// value of 60 while the slider starts at 59.
+			// value must be mapped here. Both start at 59 in the designer.
 			this.skinIndicator1.Value = this.advancedSlider9.Value;
 		}
 

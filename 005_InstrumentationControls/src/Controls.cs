@@ -207,6 +207,7 @@ namespace InstrumentationControls
 			Rectangle gr= new Rectangle(center.X - m1, center.Y - m1, (m1 * 2) + 0, (m1 * 2) + 0);
 			g.FillEllipse(br, gr);
 			g.FillPolygon(br, pol);
+			br.Dispose();
 			
 			Brush br1;
 			// The knob takes the opposite gray to the lever, so it stands out from the lever in
@@ -218,6 +219,7 @@ namespace InstrumentationControls
 
 			Rectangle gr2= new Rectangle(center.X - halfHeight, ybase - halfHeight, (halfHeight * 2) + 0, (halfHeight * 2) + 0);
 			g.FillEllipse(br1, gr2);
+			br1.Dispose();
 			g.SmoothingMode=SmoothingMode.Default;
 
 		}

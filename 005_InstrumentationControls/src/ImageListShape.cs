@@ -60,12 +60,16 @@ namespace InstrumentationControls
 					ledBrush=new SolidBrush(inactiveLedColor);
 				
 				g.FillPath(ledBrush,gp);
+				ledBrush.Dispose();
+				gp.Dispose();
 				x+=ledSize.Width/2+2;
 			}
 			// Rectangle is a struct, so this shift does not move the caller's rectangle.
 			captionRect.X+=x;
 			g.SmoothingMode=SmoothingMode.HighSpeed;
 			g.DrawString(this.Text,this.Font,brush,captionRect,sf);
+			brush.Dispose();
+			sf.Dispose();
 			g.SmoothingMode=SmoothingMode.AntiAlias;
 		}
 
@@ -339,6 +343,7 @@ namespace InstrumentationControls
 					GraphicsUtils.FillShape(g,o,shape,Color.DimGray);
 					GraphicsPath gp=ShapeGenerator.GenerateShape(shape,o);
 					g.SetClip(gp);
+					gp.Dispose();
 					o.X=o.X+this.pushDepth;
                     o.Y=o.Y+this.pushDepth;
 					inner.X=inner.X+this.pushDepth;

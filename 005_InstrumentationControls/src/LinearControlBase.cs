@@ -326,18 +326,20 @@ namespace InstrumentationControls
                     double liveValue = Minimum + (Maximum - Minimum) * ((double)i / (double)ticksCount);
                     int p = ir.X + (int)(((double)i / (double)ticksCount) * ir.Width);
                     Color valueColor = GetValueColor((int)liveValue);
+                    Pen pen = new Pen(valueColor);
                     if (ticksPosition == SliderElementsPosition.TopLeft || ticksPosition == SliderElementsPosition.Both)
                     {
-                        g.DrawLine(new Pen(valueColor), p, ir.Y, p, ir.Y - ticksLenght);
+                        g.DrawLine(pen, p, ir.Y, p, ir.Y - ticksLenght);
                     }
                     if (ticksPosition == SliderElementsPosition.BottomRight || ticksPosition == SliderElementsPosition.Both)
                     {
-                        g.DrawLine(new Pen(valueColor), p, ir.Y + ir.Height, p, ir.Y + ir.Height + ticksLenght);
+                        g.DrawLine(pen, p, ir.Y + ir.Height, p, ir.Y + ir.Height + ticksLenght);
                     }
                     if (ticksPosition == SliderElementsPosition.Internal)
                     {
-                        g.DrawLine(new Pen(valueColor), p, ir.Y + ir.Height, p, ir.Y);
+                        g.DrawLine(pen, p, ir.Y + ir.Height, p, ir.Y);
                     }
+                    pen.Dispose();
                     // The last major tick has no following gap, so no subdivisions are drawn after
                     // it.
                     if (i != ticksCount)
@@ -347,18 +349,20 @@ namespace InstrumentationControls
                             double subLiveValue = liveValue + (Maximum - Minimum) * ((double)k / (double)ticksCount / ticksSubDivisionsCount);
                             int subP = p + (int)((double)(k * ir.Width) / (double)ticksCount / ticksSubDivisionsCount);
                             valueColor = GetValueColor((int)subLiveValue);
+                            pen = new Pen(valueColor);
                             if (ticksPosition == SliderElementsPosition.TopLeft || ticksPosition == SliderElementsPosition.Both)
                             {
-                                g.DrawLine(new Pen(valueColor), subP, ir.Y, subP, ir.Y - ticksLenght / 2);
+                                g.DrawLine(pen, subP, ir.Y, subP, ir.Y - ticksLenght / 2);
                             }
                             if (ticksPosition == SliderElementsPosition.BottomRight || ticksPosition == SliderElementsPosition.Both)
                             {
-                                g.DrawLine(new Pen(valueColor), subP, ir.Y + ir.Height, subP, ir.Y + ir.Height + ticksLenght / 2);
+                                g.DrawLine(pen, subP, ir.Y + ir.Height, subP, ir.Y + ir.Height + ticksLenght / 2);
                             }
                             if (ticksPosition == SliderElementsPosition.Internal)
                             {
-                                g.DrawLine(new Pen(valueColor), subP, ir.Y + ir.Height / 4, subP, ir.Y + ir.Height - ir.Height / 4);
+                                g.DrawLine(pen, subP, ir.Y + ir.Height / 4, subP, ir.Y + ir.Height - ir.Height / 4);
                             }
+                            pen.Dispose();
                         }
                     }
                 }
@@ -367,23 +371,24 @@ namespace InstrumentationControls
 				if(labelsPosition != SliderElementsPosition.None)
 				{
 					// A non-empty Labels array overrides LabelsCount. Its n strings go at n evenly
-					// spaced positions, ends included, so n-1 intervals. A single label makes the
-					// divisor zero.
+					// spaced positions, ends included, so n-1 intervals. A single label goes at the
+					// start.
 					bool manual = labels != null && labels.Length > 0;
 					int mLabelsCount = manual ? labels.Length - 1 : labelsCount;
 					// Labels are offset past the ticks when ticks sit on that side; otherwise they
 					// keep a 2 px gap.
-					int y = ir.Y - ((ticksPosition == SliderElementsPosition.TopLeft || ticksPosition == SliderElementsPosition.Both)? ticksLenght: -2);
+					int y = ir.Y - ((ticksPosition == SliderElementsPosition.TopLeft || ticksPosition == SliderElementsPosition.Both)? ticksLenght: 2);
 					int y2 = ir.Y + ir.Height + ((ticksPosition == SliderElementsPosition.BottomRight ||ticksPosition == SliderElementsPosition.Both)? ticksLenght: 2);
 
 					for(int i = 0; i <= mLabelsCount; i++)
 					{
 						// The value is truncated to an int, so labels on non-integral steps round
 						// toward Minimum.
-						int liveValue = Minimum + (int)((Maximum - Minimum) * ((double)i / (double)mLabelsCount));
-						int xv = ir.X + (int)(((double)i / (double)mLabelsCount) * ir.Width);
+						int liveValue = Minimum + (int)((Maximum - Minimum) * ((double)i / (double)System.Math.Max(1, mLabelsCount)));
+						int xv = ir.X + (int)(((double)i / (double)System.Math.Max(1, mLabelsCount)) * ir.Width);
 
 						Color valueColor = GetValueColor(liveValue);
+						SolidBrush brush = new SolidBrush(valueColor);
 
 						string s = FormatValue(liveValue);
 						if(manual)
@@ -391,16 +396,17 @@ namespace InstrumentationControls
 						Size ls = g.MeasureString(s, Font).ToSize();
 						if(labelsPosition == SliderElementsPosition.TopLeft || labelsPosition == SliderElementsPosition.Both)
 						{
-							g.DrawString(s, this.Font, new SolidBrush(valueColor), xv - ls.Width / 2, y-ls.Height);
+							g.DrawString(s, this.Font, brush, xv - ls.Width / 2, y-ls.Height);
 						}
 						if(labelsPosition == SliderElementsPosition.BottomRight || labelsPosition == SliderElementsPosition.Both)
 						{
-							g.DrawString(s, this.Font, new SolidBrush(valueColor), xv - ls.Width / 2, y2);
+							g.DrawString(s, this.Font, brush, xv - ls.Width / 2, y2);
 						}
 						if(labelsPosition == SliderElementsPosition.Internal)
 						{
-							g.DrawString(s, this.Font, new SolidBrush(valueColor), xv - ls.Width / 2, CenterLine - ls.Height / 2);
+							g.DrawString(s, this.Font, brush, xv - ls.Width / 2, CenterLine - ls.Height / 2);
 						}
+						brush.Dispose();
 					}
 				}
 			}
@@ -413,18 +419,20 @@ namespace InstrumentationControls
 					// Maximum at the top.
 					int p = ir.Height + ir.Y - (int)(((double)i / (double)ticksCount) * ir.Height);
 					Color valueColor = GetValueColor((int)liveValue);
+					Pen pen = new Pen(valueColor);
 					if (ticksPosition == SliderElementsPosition.TopLeft || ticksPosition == SliderElementsPosition.Both)
 					{
-						g.DrawLine(new Pen(valueColor), ir.X, p, ir.X- ticksLenght, p);
+						g.DrawLine(pen, ir.X, p, ir.X- ticksLenght, p);
 					}
 					if (ticksPosition == SliderElementsPosition.BottomRight || ticksPosition == SliderElementsPosition.Both)
 					{
-						g.DrawLine(new Pen(valueColor), ir.X + ir.Width, p, ir.X + ir.Width + ticksLenght, p);
+						g.DrawLine(pen, ir.X + ir.Width, p, ir.X + ir.Width + ticksLenght, p);
 					}
 					if(ticksPosition == SliderElementsPosition.Internal)
 					{
-						g.DrawLine(new Pen(valueColor), ir.X + ir.Width, p, ir.X, p);
+						g.DrawLine(pen, ir.X + ir.Width, p, ir.X, p);
 					}
+					pen.Dispose();
 					if (i != ticksCount)
 					{
 						for (int k = 1; k < ticksSubDivisionsCount; k++)
@@ -434,18 +442,20 @@ namespace InstrumentationControls
 							// subtracted.
 							int subP = p - (int)((double)(k * ir.Height) / (double)ticksCount / ticksSubDivisionsCount);
 							valueColor = GetValueColor((int)subLiveValue);
+							pen = new Pen(valueColor);
 							if (ticksPosition == SliderElementsPosition.TopLeft || ticksPosition == SliderElementsPosition.Both)
 							{
-								g.DrawLine(new Pen(valueColor), ir.X, subP, ir.X - ticksLenght / 2, subP);
+								g.DrawLine(pen, ir.X, subP, ir.X - ticksLenght / 2, subP);
 							}
 							if (ticksPosition == SliderElementsPosition.BottomRight || ticksPosition == SliderElementsPosition.Both)
 							{
-								g.DrawLine(new Pen(valueColor), ir.X+ir.Width, subP, ir.X + ir.Width + ticksLenght / 2, subP);
+								g.DrawLine(pen, ir.X+ir.Width, subP, ir.X + ir.Width + ticksLenght / 2, subP);
 							}
 							if (ticksPosition == SliderElementsPosition.Internal)
 							{
-								g.DrawLine(new Pen(valueColor), ir.X+ir.Width/4, subP, ir.X + ir.Width-ir.Width / 4, subP);
+								g.DrawLine(pen, ir.X+ir.Width/4, subP, ir.X + ir.Width-ir.Width / 4, subP);
 							}
+							pen.Dispose();
 						}
 					}
 				}
@@ -454,13 +464,14 @@ namespace InstrumentationControls
 				{
 					bool manual = labels != null && labels.Length > 0;
 					int mLabelsCount = manual ? labels.Length - 1 : labelsCount;
-					int x = ir.X - ((ticksPosition == SliderElementsPosition.TopLeft || ticksPosition == SliderElementsPosition.Both) ? ticksLenght : -2);
+					int x = ir.X - ((ticksPosition == SliderElementsPosition.TopLeft || ticksPosition == SliderElementsPosition.Both) ? ticksLenght : 2);
 					int x2 = ir.X + ir.Width + ((ticksPosition == SliderElementsPosition.BottomRight || ticksPosition == SliderElementsPosition.Both) ? ticksLenght : 2);
 					for (int i = 0; i <= mLabelsCount; i++)
 					{
-						int liveValue = Minimum + (int)((Maximum - Minimum) * ((double)i / (double)mLabelsCount));
-						int yv = ir.Y + ir.Height - (int)(((double)i / (double)mLabelsCount) * ir.Height);
+						int liveValue = Minimum + (int)((Maximum - Minimum) * ((double)i / (double)System.Math.Max(1, mLabelsCount)));
+						int yv = ir.Y + ir.Height - (int)(((double)i / (double)System.Math.Max(1, mLabelsCount)) * ir.Height);
 						Color valueColor = GetValueColor(liveValue);
+						SolidBrush brush = new SolidBrush(valueColor);
 
 						string s = FormatValue(liveValue);
 						if (manual)
@@ -468,16 +479,17 @@ namespace InstrumentationControls
 						Size ls = g.MeasureString(s, Font).ToSize();
 						if (labelsPosition == SliderElementsPosition.TopLeft || labelsPosition == SliderElementsPosition.Both)
 						{
-							g.DrawString(s, this.Font, new SolidBrush(valueColor), x - ls.Width, yv - ls.Height / 2);
+							g.DrawString(s, this.Font, brush, x - ls.Width, yv - ls.Height / 2);
 						}
 						if (labelsPosition == SliderElementsPosition.BottomRight || labelsPosition == SliderElementsPosition.Both)
 						{
-							g.DrawString(s, this.Font, new SolidBrush(valueColor), x2, yv - ls.Height / 2);
+							g.DrawString(s, this.Font, brush, x2, yv - ls.Height / 2);
 						}
 						if (labelsPosition == SliderElementsPosition.Internal)
 						{
-							g.DrawString(s, this.Font, new SolidBrush(valueColor), ir.X+ir.Width / 2- ls.Width/2, yv - ls.Height / 2);
+							g.DrawString(s, this.Font, brush, ir.X+ir.Width / 2- ls.Width/2, yv - ls.Height / 2);
 						}
+						brush.Dispose();
 					}
 				}
 			}

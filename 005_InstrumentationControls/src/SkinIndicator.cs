@@ -16,12 +16,16 @@ namespace InstrumentationControls
             Rectangle destRec = this.DisplayRectangle;
             if (image != null)
             {
-                int count = image.GetFrameCount(FrameDimension.Time);
-                // Value is read as a percentage of the frame range: with 11 frames, Value 50 gives
-                // frame 5 and Value 100 gives frame 10. The int cast truncates, so a frame is
-                // reached only once its full step is passed.
-                int active = (int)((Value / 100f) * (count - 1));
-                image.SelectActiveFrame(FrameDimension.Time, active);
+                // A still image (one with no time frames) is drawn as it is.
+                if (System.Array.IndexOf(image.FrameDimensionsList, FrameDimension.Time.Guid) >= 0)
+                {
+                    int count = image.GetFrameCount(FrameDimension.Time);
+                    // Value is read as a percentage of the frame range: with 11 frames, Value 50 gives
+                    // frame 5 and Value 100 gives frame 10. The int cast truncates, so a frame is
+                    // reached only once its full step is passed.
+                    int active = (int)((Value / 100f) * (count - 1));
+                    image.SelectActiveFrame(FrameDimension.Time, active);
+                }
                 if (ImageMode == ImageMode.Stretch)
                 {
                     g.DrawImage(this.image, destRec);

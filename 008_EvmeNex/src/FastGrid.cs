@@ -177,6 +177,8 @@ namespace EvmeNex
                 if (value != null)
                 {
                     hFont = value;
+                    foreach (System.Drawing.Font fnt in FontList)
+                        fnt.Dispose();
                     FontList.Clear();
 
                     System.Drawing.Bitmap bitmap;
@@ -832,7 +834,10 @@ namespace EvmeNex
             {
                 m_bmpOffscreen.Dispose();
             }
-            m_bmpOffscreen = new Bitmap(this.Width - 2, this.Height - 2);
+            if (gxOff != null)
+                gxOff.Dispose();
+            // At least one pixel each way, so a grid shrunk to its border (a minimized form) keeps a buffer.
+            m_bmpOffscreen = new Bitmap(Math.Max(this.Width - 2, 1), Math.Max(this.Height - 2, 1));
             gxOff = System.Drawing.Graphics.FromImage(m_bmpOffscreen);
             gxOff.Clear(this.BackColor);
             // A cleared buffer needs a full paint, not a repaint of the selection change only.
@@ -891,6 +896,8 @@ namespace EvmeNex
                 cols.Add(TotalWidth);
                 TotalWidth += m_columns[j].Width;
             }
+            // The right edge of the last column, where scrolled columns would start when all are fixed.
+            cols.Add(TotalWidth);
 
             if (TotalWidth > this.Width)
             {
@@ -947,8 +954,7 @@ namespace EvmeNex
             // ======================= PREPREZ SA DESENEZ ========================
             int ColFentay = 0;
             // Total width of the fixed columns, where scrolled columns start. Example: fixed
-            // widths 50 and 60 with FixedColCount 2 give 110. This indexes cols[FixedColCount], so
-            // FixedColCount must be below ColCount whenever columns exist.
+            // widths 50 and 60 with FixedColCount 2 give 110.
             if (cols.Count > 0)
                 ColFentay = cols[FixedColCount] - cols[0];
             if (oldSelectedIndex == SelectedIndex)
@@ -1040,6 +1046,7 @@ namespace EvmeNex
             {
 
                 // ==================== CREEZ GRAFICUL ================
+                gxOff.Dispose();
                 gxOff = System.Drawing.Graphics.FromImage(m_bmpOffscreen);
 
                 // ==================== VARUABILE PT FILL SI REFRESH NUMAI ZONA CARE E NECESARA
@@ -1152,7 +1159,7 @@ namespace EvmeNex
                         // the moved range.
                         if (IsNewRow)
                         {
-                            Rectangle rect = GetCellRect(SelectedRow, j, TotalWidth, false);
+                            Rectangle rect = GetCellRect(SelectedRow, j, cols[j] - cols[0], false);
                             if (SelectedRow == 0)
                             {
                                 rect.Width -= 1;
@@ -1226,6 +1233,7 @@ namespace EvmeNex
                 // the border.
                 e.Graphics.DrawImage(m_bmpOffscreen, 1, 1);
                 DrawBorder(e.Graphics);
+                Bbrush.Dispose();
             }
 
 
@@ -1293,6 +1301,7 @@ namespace EvmeNex
                     itemRect.Width -= 5;
                     itemRect.X += 5;
 
+                    imageAttr.Dispose();
                     imageAttr = new ImageAttributes();
                     // The image's top-left pixel is used as its transparent colour.
                     Color color = BackgroundImageColor(img);
@@ -1376,6 +1385,7 @@ namespace EvmeNex
                 // ============== DRAW STRING
                 e.DrawString(cell.Text, font, ForeColor,
                     itemRect, sFormat);
+                sFormat.Dispose();
             }
 
         }
@@ -1431,6 +1441,8 @@ namespace EvmeNex
 
             e.FillRectangle(Bbrush, new Rectangle(
                 itemRect.X, itemRect.Y, itemRect.Width, itemRect.Height));
+            if (Bbrush != BackColorBrush)
+                Bbrush.Dispose();
 
 
             // The selected row's outline is left out when detail lines are shown, for the same
@@ -1568,6 +1580,9 @@ namespace EvmeNex
                 }
                 e.DrawString(Cell.Text, font, ForeColor,
                     itemRect, sFormat);
+                sFormat.Dispose();
+                if (ForeColor != ForeColorBrush)
+                    ForeColor.Dispose();
             }
             return (itemRect);
         }
@@ -1591,6 +1606,7 @@ namespace EvmeNex
                         itemRect.Width -= 5;
                         itemRect.X += 5;
 
+                        imageAttr.Dispose();
                         imageAttr = new ImageAttributes();
                         Color color = BackgroundImageColor(img);
                         imageAttr.SetColorKey(color, color);
@@ -1642,6 +1658,7 @@ namespace EvmeNex
         {
             Bitmap bmpImage = new Bitmap(image);
             Color BgC = bmpImage.GetPixel(0, 0);
+            bmpImage.Dispose();
             return (BgC);
         }
         #endregion

@@ -94,7 +94,7 @@ namespace EvmeNex
 		public int Add(Header value)
 		{
 			HeaderArray.Add(value);
-			return HeaderArray.Count;
+			return HeaderArray.Count - 1;
 		}
 
 		public void AddRange(Header[] values)
@@ -133,7 +133,7 @@ namespace EvmeNex
 		}
 		void IList.Insert(int index, object value)
 		{
-			if (index < HeaderArray.Count)
+			if (index <= HeaderArray.Count)
 			{
 				HeaderArray.Insert(index, value);
 			}
@@ -147,7 +147,7 @@ namespace EvmeNex
 		{
 			foreach (Header h in HeaderArray)
 			{
-				if ((h.Width) == (value as Header).Width)
+				if (h == value)
 					return true;
 			}
 			return false;
@@ -449,6 +449,11 @@ namespace EvmeNex
 			if( disposing && components != null )
 			{
 				components.Dispose();
+			}
+			if( disposing )
+			{
+				BorderPen.Dispose();
+				DisabledBorderPen.Dispose();
 			}
 			base.Dispose( disposing );
 		}

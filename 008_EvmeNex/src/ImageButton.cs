@@ -43,6 +43,13 @@ namespace EvmeNex
 				{
 					components.Dispose();
 				}
+				if(gxOff != null) gxOff.Dispose();
+				if(m_bmpOffscreen != null) m_bmpOffscreen.Dispose();
+				if(GrayScaleImage != null) GrayScaleImage.Dispose();
+				DimGrayPen.Dispose();
+				GrayPen.Dispose();
+				WhiteSmokePen.Dispose();
+				BlackPen.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -256,7 +263,7 @@ namespace EvmeNex
 			{
 				// The control disposes the previous Image, so an Image passed in must not be
 				// shared. That includes the image taken from an ImageList by ImageIndex.
-				if( image != null )
+				if( image != null && image != value )
 				{
 					try
 					{
@@ -335,6 +342,7 @@ namespace EvmeNex
 				}
 			}
 			Invalidate();
+			base.OnResize( e );
 		}
 
 		/// <summary>
@@ -402,6 +410,7 @@ namespace EvmeNex
 			if( m_bmpOffscreen == null )
 			{
 				m_bmpOffscreen = new Bitmap(ClientSize.Width, ClientSize.Height);
+				if( gxOff != null ) gxOff.Dispose();
 				gxOff = Graphics.FromImage(m_bmpOffscreen);	
 			}
 
@@ -420,7 +429,10 @@ namespace EvmeNex
 				fillColor = this.PressedBackColor;
 			}
 			if (base.Enabled == false)
+			{
+				bkBrush.Dispose();
 				bkBrush = new System.Drawing.SolidBrush(Color.LightGray);
+			}
 			if (base.Enabled == false)
 				textBrush = new System.Drawing.SolidBrush(Color.Gray);
 			else
@@ -480,6 +492,7 @@ namespace EvmeNex
 			}
 			if( image != null )
 			{
+                bkBrush.Dispose();
                 bkBrush = new System.Drawing.SolidBrush(this.PressedBackColor);
                 ImageAttributes imageAttr = new ImageAttributes();
                 if (base.Enabled == true)
@@ -496,6 +509,7 @@ namespace EvmeNex
                     // copy with the same pixel size, so the two match.
                     gxOff.DrawImage(GrayScaleImage, rcImage, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, imageAttr);
                 }
+                imageAttr.Dispose();
 				rcIcon.X+=rcImage.Width+Spacing;
 				rcIcon.Width-=rcImage.Width+Spacing;
 			}
@@ -508,6 +522,9 @@ namespace EvmeNex
 			}
 
 			gxOff.DrawString(Caption, this.Font, textBrush, rcIcon, sf);
+			bkBrush.Dispose();
+			textBrush.Dispose();
+			sf.Dispose();
 
 			Rectangle rcButnBorder = this.ClientRectangle;
 
@@ -575,6 +592,7 @@ namespace EvmeNex
 			if( Enabled )
 				bPushed = true;
 			this.Invalidate();
+			base.OnMouseDown( e );
 		}
 
 		/// <summary>
@@ -585,6 +603,7 @@ namespace EvmeNex
 		{
 			bPushed = false;
 			this.Invalidate();
+			base.OnMouseUp( e );
 		}
 
 		/// <summary>

@@ -687,15 +687,16 @@ namespace CustomForms
 
 		private string PatternInput;
 		/// <summary>
-		/// Drops any typed character that is not in PatternInput by marking the key as handled. A
-		/// null or empty pattern lets every key through. The check covers KeyPress only, so text
-		/// already in the box or pasted in is not filtered.
+		/// Drops any typed character that is not in PatternInput by marking the key as handled.
+		/// Control keys such as Backspace always pass. A null or empty pattern lets every key
+		/// through. The check covers KeyPress only, so text already in the box or pasted in is not
+		/// filtered.
 		/// </summary>
 		private void Box_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			if (!String.IsNullOrEmpty(PatternInput))
 			{
-				if (PatternInput.IndexOf(e.KeyChar) == -1)
+				if (PatternInput.IndexOf(e.KeyChar) == -1 && !Char.IsControl(e.KeyChar))
 					e.Handled = true;
 			}
 		}

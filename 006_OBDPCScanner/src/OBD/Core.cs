@@ -30,10 +30,7 @@ namespace OBD
     }
     public enum FuelInjFlowRate
     {
-        /// <summary>
-        /// FR275cc has the value 270, not 275.
-        /// </summary>
-        FR180cc = 180, FR235cc = 235, FR240cc = 240, FR275cc = 270, FR325cc = 325
+        FR180cc = 180, FR235cc = 235, FR240cc = 240, FR275cc = 275, FR325cc = 325
     }
     /// <summary>
     /// Bit masks over a 64-bit flag word; CEL and Engine share one bit, so they cannot be told

@@ -252,26 +252,24 @@ namespace OBD {
         public static double FormulaO2StockAFR(byte iValue)
         {
             double fResult = volts[iValue];
-            // These range checks run in sequence on the same variable, so a value rewritten by one
-            // branch can fall into a later one. Example: 0.4 V becomes about 14.65, which then
-            // meets the >= 1.0 check and returns 10.3.
+            // One range check applies to each voltage. Example: 0.4 V gives about 14.65.
             if (fResult < 0.05)
             {
                 fResult = 19.1;
             }
-            if (fResult >= 0.05 && fResult <= 0.249)
+            else if (fResult >= 0.05 && fResult <= 0.249)
             {
                 fResult = Math.Round(19.1 - (fResult / 0.249) * 4.4, 2);
             }
-            if (fResult >= 0.25 && fResult <= 0.77)
+            else if (fResult >= 0.25 && fResult <= 0.77)
             {
                 fResult = Math.Round(14.7 - (fResult / 0.7490) * 0.1, 2);
             }
-            if (fResult > 0.77 && fResult < 1.0)
+            else if (fResult > 0.77 && fResult < 1.0)
             {
                 fResult = Math.Round((1 / fResult * 10.3) + 0.5, 2);
             }
-            if (fResult >= 1.0)
+            if (volts[iValue] >= 1.0)
                 return 10.3;
             else return fResult;
         }

@@ -146,7 +146,7 @@ namespace OBD_PCScanner
                           (ts.Hours > 0 ? ts.Hours.ToString("00") + ":": ""), 
                           (ts.Minutes > 0 ?ts.Minutes.ToString("00") + ":" : ""), 
                           (ts.Seconds > 0 ?ts.Seconds.ToString("00") : ""),
-                          ts.Milliseconds.ToString("0"));
+                          ts.Milliseconds.ToString("000"));
             }
             if (GBoxSensors.Text != stt) GBoxSensors.Text = stt;
 

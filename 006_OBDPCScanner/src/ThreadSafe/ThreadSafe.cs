@@ -148,10 +148,9 @@ namespace ThreadSafe
 
     #region ThreadSafeQueue...
     /// <summary>
-    /// Its members hide rather than override those of Queue&lt;T&gt;. Calls through a
-    /// Queue&lt;T&gt; reference reach the base queue, which this class never fills.
+    /// All operations go through innerqueue under syncObj.
     /// </summary>
-    public class ThreadSafeQueue<T> : Queue<T>
+    public class ThreadSafeQueue<T>
     {
         #region Fields...
         private readonly object syncObj = new object();

@@ -28,9 +28,16 @@ namespace XMLRoutines
             // FileShare.Read lets other readers open the file at the same time; a missing file
             // throws.
             FileStream InFile = new FileStream(FName, FileMode.Open, FileAccess.Read, FileShare.Read);
-            XMLSettings Res = (XMLSettings)XML.Deserialize(InFile);
-
-            InFile.Close();
+            XMLSettings Res;
+            try
+            {
+                Res = (XMLSettings)XML.Deserialize(InFile);
+            }
+            finally
+            {
+                // Closed even when the file does not deserialize, so it is not left locked.
+                InFile.Close();
+            }
 
             // Runs after the stream is closed, so overrides may act on the loaded values.
             Res.AfterLoadSettings();

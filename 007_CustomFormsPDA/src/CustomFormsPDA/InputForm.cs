@@ -277,7 +277,7 @@ namespace CustomFormsPDA
 			box2.KeyPress += Box_KeyPress;
 			WhitePanel.Controls.Add(box2);
 
-			// A null Symbols is stored as null, and Box_KeyPress then calls IndexOf on it.
+			// A null Symbols is stored as null, and Box_KeyPress then lets every key through.
 			this.Symbols = Symbols == null ? null : Symbols.ToUpper();
 
 			this.InputPanel.Enabled = true;
@@ -298,15 +298,15 @@ namespace CustomFormsPDA
 
 		/// <summary>
 		/// Accepts a typed character only if it appears in Symbols. Both sides are upper-cased, so
-		/// "a" passes when Symbols holds "A". Control keys such as backspace are dropped too unless
-		/// Symbols contains them.
+		/// "a" passes when Symbols holds "A". Control keys such as backspace always pass, and so
+		/// does every key when Symbols is null.
 		/// </summary>
 		private void Box_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			// Symbols is stored upper-cased by the caller, so only the key needs converting here.
 			string temp1 = e.KeyChar.ToString().ToUpper();
 
-			if (Symbols.IndexOf(temp1) != -1)
+			if (Symbols == null || Char.IsControl(e.KeyChar) || Symbols.IndexOf(temp1) != -1)
 				e.Handled = false;
 			else
 				e.Handled = true;
@@ -567,6 +567,8 @@ namespace CustomFormsPDA
 			checkBox.Dispose();
 			label.Dispose();
 			label3.Dispose();
+			DrawingGraphics.Dispose();
+			MyImage.Dispose();
 			// Clearing the list here keeps disposed controls out of the next dialog's checkbox
 			// handling.
 			CheckEnableContols.Clear();

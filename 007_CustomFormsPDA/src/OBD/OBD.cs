@@ -150,7 +150,7 @@ namespace OBD {
     /// Пересчет объема впрыскиваемого топлива в мс -> cc.
     /// Обратный пересчет: FuelCC = FuelMiliSec * fr / injcount * 0.01;
     /// </summary>
-    public enum FuelInjFlowRate { FR180cc = 180, FR235cc = 235, FR240cc = 240, FR275cc = 270, FR325cc = 325 }
+    public enum FuelInjFlowRate { FR180cc = 180, FR235cc = 235, FR240cc = 240, FR275cc = 275, FR325cc = 325 }
     /// <summary>
     /// Byte positions of each reading within the data read from the control unit. Names ending in 2
     /// have their own separate positions.

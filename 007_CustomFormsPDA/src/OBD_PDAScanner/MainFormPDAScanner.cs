@@ -554,7 +554,9 @@ namespace OBD_PDAScanner
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-
+            // The next paint makes the bitmap again at the new size.
+            if (g != null) g.Dispose();
+            g = null;
         }
         /// <summary>
         /// Draws the chart into an off-screen bitmap and copies it to the screen in one step.
@@ -563,7 +565,7 @@ namespace OBD_PDAScanner
         {
             try
             {
-                // The bitmap is created on the first paint at the size the control has then.
+                // The bitmap is created on the first paint after a resize, at the size the control has then.
                 if ( g == null) CreateBMP();
                 g.Clear(BackColor);
                 PaintEventArgs pea = new PaintEventArgs(g, e.ClipRectangle);

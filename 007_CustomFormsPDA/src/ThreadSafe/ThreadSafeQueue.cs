@@ -5,7 +5,7 @@ namespace ThreadSafe {
     /// <summary>
     /// All operations go through innerqueue under syncObj.
     /// </summary>
-    public class ThreadSafeQueue<T> : Queue<T> {
+    public class ThreadSafeQueue<T> {
 
         readonly object syncObj = new object();
         readonly Queue<T> innerqueue = new Queue<T>();
