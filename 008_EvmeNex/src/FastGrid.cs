@@ -836,7 +836,8 @@ namespace EvmeNex
             }
             if (gxOff != null)
                 gxOff.Dispose();
-            // At least one pixel each way, so a grid shrunk to its border (a minimized form) keeps a buffer.
+            // At least one pixel each way, so a grid shrunk to its border (a minimized form) keeps
+            // a buffer.
             m_bmpOffscreen = new Bitmap(Math.Max(this.Width - 2, 1), Math.Max(this.Height - 2, 1));
             gxOff = System.Drawing.Graphics.FromImage(m_bmpOffscreen);
             gxOff.Clear(this.BackColor);

@@ -565,7 +565,8 @@ namespace OBD_PDAScanner
         {
             try
             {
-                // The bitmap is created on the first paint after a resize, at the size the control has then.
+                // The bitmap is created on the first paint after a resize, at the size the
+                // control has then.
                 if ( g == null) CreateBMP();
                 g.Clear(BackColor);
                 PaintEventArgs pea = new PaintEventArgs(g, e.ClipRectangle);
