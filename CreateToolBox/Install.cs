@@ -16,7 +16,7 @@ namespace CreateToolBox
             try
             {
                 // Press r if reinstall
-                bool bReinstall = (arg[0] == "r" ? true : false);
+                bool bReinstall = arg[0] == "r";
                 DTE dteObject = InitDTE();
                 try
                 {
