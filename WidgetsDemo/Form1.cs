@@ -43,7 +43,7 @@ namespace WidgetsDemo
 		private System.ComponentModel.IContainer components;
 
         /// <summary>
-        /// Angle in radians; starting at 0 puts x at 50 and y at 85 on the first tick.
+        /// Angle in radians; from 0, the first tick puts x at 52 and y at 84.
         /// </summary>
         double phase = 0;
 		public Form1()
@@ -514,7 +514,7 @@ namespace WidgetsDemo
         {
             // Step is 2π/100, so x completes one cycle every 100 ticks, about 3 seconds at the 30
             // ms interval.
-            phase += 0.06283185307179587;
+            phase += 2 * Math.PI / 100;
             // Sine scaled by 45 around 50 keeps x within 5 to 95; the cast truncates, so sin = 0.5
             // gives 72.
             int x = (int)(Math.Sin(phase) * 45 + 50);
