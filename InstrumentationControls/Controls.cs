@@ -180,9 +180,9 @@ namespace InstrumentationControls
 			// Pressed throws the lever up and released throws it down, always by twice the knob
 			// radius.
 			if (this.Pressed) 
-				ybase = (int)(center.Y - halfHeight * 2); 
+				ybase = center.Y - halfHeight * 2; 
 			else 
-				ybase = (int)(center.Y + halfHeight * 2);
+				ybase = center.Y + halfHeight * 2;
 
 			// The fixed pivot disc under the lever, shaded diagonally.
 			Rectangle gr1= new Rectangle(center.X - m, center.Y - m, (m * 2) + 0, (m * 2) + 0);
