@@ -599,14 +599,14 @@ namespace InstrumentationControls
 
 			if (Orientation == InstrumentationControls.Orientation.Vertical)
 			{
-				int r2 = (int)(GetPercent(Value) * ir.Height);
+				int offset = (int)(GetPercent(Value) * ir.Height);
 
-				return new Point(ir.X + ir.Width / 2, ir.Y + ir.Height - r2);
+				return new Point(ir.X + ir.Width / 2, ir.Y + ir.Height - offset);
 			}
 			else
 			{
-				int r1 = (int)(GetPercent(Value) * ir.Width);
-				return new Point(ir.X + r1, ir.Y + ir.Height / 2);
+				int offset = (int)(GetPercent(Value) * ir.Width);
+				return new Point(ir.X + offset, ir.Y + ir.Height / 2);
 			}
 		}
 	}
