@@ -88,10 +88,10 @@ namespace InstrumentationControls
         private LinearGradientBrush CreateTransparencyGradient(Rectangle gradRect)
         {
             Color solidBlack = Color.FromArgb(128, 0, 0, 0);
-            Color transWhite = Color.FromArgb(100, 0x00, 0x00, 0x00);
+            Color transBlack = Color.FromArgb(100, 0x00, 0x00, 0x00);
 
             int angle = (this.Orientation == Orientation.Horizontal) ? 90 : 0;
-            LinearGradientBrush br = new LinearGradientBrush(gradRect, transWhite, solidBlack, angle);
+            LinearGradientBrush br = new LinearGradientBrush(gradRect, transBlack, solidBlack, angle);
             ColorBlend blend = new ColorBlend(4);
             blend.Positions[0] = 0f;
             blend.Positions[1] = 0.25f;
