@@ -297,8 +297,7 @@ namespace InstrumentationControls
 		{
 			base.Draw(g,r);
 			//extract object's dispaly area to paint in
-			Point center=Center;
-			DrawFace(g,center);
+			DrawFace(g,Center);
 		}
 
 		private void DrawFace(Graphics g,Point p)
