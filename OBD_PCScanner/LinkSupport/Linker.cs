@@ -141,10 +141,9 @@ namespace LinkSupport
 
         protected void SendData(byte[] bb)
         {
-            byte[] buf = bb;
             try
             {
-                P.Write(buf);                
+                P.Write(bb);                
             }
             catch
             {

@@ -207,8 +207,8 @@ namespace OBD
                             {
                                 //например: 0x00=нет ошибки, 0x11,0x01-есть ; 0x00, 0x44-есть
                                 byte h = (byte)(((byte)newAnsItem.Offset - 0x40 + i) * 2);
-                                newAnsItem.ParsedErrorsArray[h] = (newAnsItem.ValuesArray[i] & 0x0F) == 0 ? false : true;
-                                newAnsItem.ParsedErrorsArray[h + 1] = (newAnsItem.ValuesArray[i] & 0xF0) == 0 ? false : true;
+                                newAnsItem.ParsedErrorsArray[h] = (newAnsItem.ValuesArray[i] & 0x0F) != 0;
+                                newAnsItem.ParsedErrorsArray[h + 1] = (newAnsItem.ValuesArray[i] & 0xF0) != 0;
                             }
                         }
                     }

@@ -233,20 +233,18 @@ namespace OBD {
             {
                 // Swaps the two bytes of the low 16 bits and drops anything above them. Example:
                 // 0x3412 becomes 0x1234.
-                value = ((value << 8) & 0xFF00) | ((value >> 8) & 0x00FF); ;
+                value = ((value << 8) & 0xFF00) | ((value >> 8) & 0x00FF);
             }
 
             // The high byte gives whole units and the low byte gives a fraction of 1/255. Example:
             // 0x0380 gives 3 + 128/255, about 3.50.
-            double res = ((((value >> 8) * 100.0) + (((value & 255) * 100) / 255.0)) / 100.0);
-            return res;
+            return ((((value >> 8) * 100.0) + (((value & 255) * 100) / 255.0)) / 100.0);
         }
 
         public static double FormulaIngAdv1FAngle(byte value)
         {
             // Example: 64 gives (64-24)/4 = 10. Values below 24 give negative angles.
-            double r = (value - 24) / 4.0;
-            return r;
+            return (value - 24) / 4.0;
         }
 
         public static double FormulaO2StockAFR(byte iValue)
@@ -349,7 +347,7 @@ namespace OBD {
             //обработка флага переворота
             if (InverseBytes)
             {
-                Value = ((Value << 8) & 0xFF00) | ((Value >> 8) & 0x00FF); ;
+                Value = ((Value << 8) & 0xFF00) | ((Value >> 8) & 0x00FF);
             }
 
             switch (method)
@@ -388,12 +386,9 @@ namespace OBD {
 
         public static double FormulaDutyCycle(double RPM, double InjTimeIn_ms)
         {
-            double resultint;
-
             // Injection happens once every two revolutions, so the pulse rate is RPM/120 per
             // second. Example: 3000 RPM with 10 ms gives 25 * 0.01 * 100 = 25%.
-            resultint = ((RPM / 120.0F) * (InjTimeIn_ms / 1000.0F)) * 100.0F;
-            return resultint;
+            return ((RPM / 120.0F) * (InjTimeIn_ms / 1000.0F)) * 100.0F;
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace OBD
                             else
                             {
                                 //определение длительности цепочки подстраивается под истинное время с коэффициентом 0.1
-                                int sp = (int)(currCmdChainTime - LastCommandChainSpan) / 10;
+                                int sp = (currCmdChainTime - LastCommandChainSpan) / 10;
                                 LastCommandChainSpan = LastCommandChainSpan + sp;
                             }
                         }
@@ -117,7 +117,7 @@ namespace OBD
                     if (CurrCommand.ReceivedBytes.Length == 0)
                     {
                         CurrCommand.ReceivedBytes = new byte[1];
-                        CurrCommand.ReceivedBytes[0] = (byte)data[0];
+                        CurrCommand.ReceivedBytes[0] = data[0];
                         data = OBDHelper.DecLenDataArr(data);
                     }
                     if (data.Length > 0)
@@ -125,7 +125,7 @@ namespace OBD
                         if (CurrCommand.ReceivedBytes.Length == 1)
                         {
                             Array.Resize<byte>(ref CurrCommand.ReceivedBytes, 2);
-                            CurrCommand.ReceivedBytes[1] = (byte)data[0];
+                            CurrCommand.ReceivedBytes[1] = data[0];
                             data = OBDHelper.DecLenDataArr(data);
                             if (CurrCommand.ReceivedBytes[1] < 3) { CurrCommand.ReceivedBytes = new byte[] { CurrCommand.ReceivedBytes[1] }; return; }
                         }
@@ -138,10 +138,10 @@ namespace OBD
                         while (CurrCommand.ReceivedBytes.Length < len && data.Length > 0)
                         {
                             Array.Resize<byte>(ref CurrCommand.ReceivedBytes, CurrCommand.ReceivedBytes.Length + 1);
-                            CurrCommand.ReceivedBytes[CurrCommand.ReceivedBytes.Length - 1] = (byte)data[0];
+                            CurrCommand.ReceivedBytes[CurrCommand.ReceivedBytes.Length - 1] = data[0];
 
                             Array.Resize<byte>(ref CurrCommand.ReceivedDataBytes, CurrCommand.ReceivedDataBytes.Length + 1);
-                            CurrCommand.ReceivedDataBytes[CurrCommand.ReceivedDataBytes.Length - 1] = (byte)data[0];
+                            CurrCommand.ReceivedDataBytes[CurrCommand.ReceivedDataBytes.Length - 1] = data[0];
 
                             data = OBDHelper.DecLenDataArr(data);
                         }

@@ -150,7 +150,7 @@ namespace ThreadSafe
                 {                    
                     Log.Add(temp);
                 }
-                return Log.ToArray(); ;
+                return Log.ToArray();
             }
         }
 

@@ -15,7 +15,7 @@ namespace XMLRoutines
         {           
             // GetType gives the runtime type, so derived fields are serialized and the root
             // element is named after the derived class.
-            XmlSerializer XML = new XmlSerializer(base.GetType());
+            XmlSerializer XML = new XmlSerializer(GetType());
             // Overwrites any existing file; if Serialize throws, the writer is not closed.
             StreamWriter OutFile = new StreamWriter(FName, false);
 
