@@ -235,7 +235,7 @@ namespace OBD_PCScanner
                 for (int i = 0; i < OBD.Status.ErrorCodes.Count; i++)
                 {
                     // Each error code is used as an index into the description table.
-                    string s = global::OBD.OBDHelper.Errors.ErrorCodesDescription[(int)OBD.Status.ErrorCodes[i]];
+                    string s = global::OBD.OBDHelper.Errors.ErrorCodesDescription[OBD.Status.ErrorCodes[i]];
                     bool find = false;
                     // Codes that map to the same description text appear only once in the list.
                     for (int j = 0; j < LVErrorCodes.Items.Count; j++)
@@ -342,8 +342,6 @@ namespace OBD_PCScanner
             {
                 if (sender == SensorsChart.Axes.Bottom)
                 {
-                    Axis axis = (Axis)sender;
-      
                     // X values are milliseconds. They are added to DateTime.MinValue only so they
                     // can be formatted, so the minutes roll over after an hour.
                     double t =  e.Series.XValues[e.ValueIndex];
@@ -736,7 +734,6 @@ namespace OBD_PCScanner
             // The visible width is kept in ZoomSpan so the scrollbar can move a window of the same
             // width. One page step is 80% of that width, so consecutive pages overlap.
             ZoomSpan = (SensorsChart.Axes.Bottom.Maximum - SensorsChart.Axes.Bottom.Minimum);
-            double uns = (SensorsChart.Axes.Bottom.MaxXValue - SensorsChart.Axes.Bottom.MinXValue);
             
             ScrollBarSeries.Maximum = (int)(SensorsChart.Axes.Bottom.MaxXValue);
             ScrollBarSeries.LargeChange = (int)(ZoomSpan * 0.8);
@@ -747,7 +744,6 @@ namespace OBD_PCScanner
 
         private void SensorsChart_UndoneZoom(object sender, EventArgs e)
         {
-            double ls = (SensorsChart.Axes.Bottom.Maximum - SensorsChart.Axes.Bottom.Minimum);
             // Resetting ZoomSpan to 0 marks the chart as unzoomed. The page size becomes the whole
             // data range.
             ZoomSpan = 0;

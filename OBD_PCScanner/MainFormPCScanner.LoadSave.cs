@@ -29,7 +29,7 @@ namespace OBD_PCScanner
             // Raises the system timer resolution to 1 ms for the life of the form; it must be
             // paired with the timeEndPeriod(1) call in FormClosing, or the raised resolution stays
             // requested.
-            int WTResult = WinTimers.timeBeginPeriod(1);
+            WinTimers.timeBeginPeriod(1);
 
             // Загружаем файл описаний
             this.OBD.Load();
@@ -127,7 +127,7 @@ namespace OBD_PCScanner
         private void MainFormPCScanner_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             // Releases the 1 ms timer resolution requested in MainForm_Load.
-            int WTResult = WinTimers.timeEndPeriod(1);
+            WinTimers.timeEndPeriod(1);
 
             // Сохраняем файл описаний
             this.OBD.Save();
@@ -136,8 +136,7 @@ namespace OBD_PCScanner
             {
                 // The layout is read while the dock windows still exist; it has to be captured
                 // here during closing.
-                string DockLayoutText           = DockManager.GetLayout();
-                FS.DockLayout                   = DockLayoutText;
+                FS.DockLayout                   = DockManager.GetLayout();
                 FS.GetFromForm(this);
                 FS.SeriesOxygenVisible          = SeriesOxygen.Visible;
                 FS.SeriesRPMVisible             = SeriesRPM.Visible;
@@ -187,8 +186,7 @@ namespace OBD_PCScanner
 
                 // The default name uses dots instead of colons, because colons are not allowed in
                 // Windows file names, for example "Log 05.03.2014 14.07.09.log".
-                string defFileName = "Log " + DateTime.Now.ToString("dd.MM.yyyy HH.mm.ss") + ".log";
-                saveDialog.FileName = defFileName;
+                saveDialog.FileName = "Log " + DateTime.Now.ToString("dd.MM.yyyy HH.mm.ss") + ".log";
 
                 if (saveDialog.ShowDialog() == DialogResult.OK)
                 {

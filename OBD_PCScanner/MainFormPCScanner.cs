@@ -248,7 +248,7 @@ namespace OBD_PCScanner {
                                 // volts is indexed with the raw byte, so the table must hold at
                                 // least 256 entries. A shorter table throws, and the catch skips
                                 // the item silently.
-                                ss.NewTPSVolt = OBDHelper.volts[(int)(byte)c.Value];
+                                ss.NewTPSVolt = OBDHelper.volts[(byte)c.Value];
                                 break;
                             case OBDAnswerItemType.VSS:
                                 v = c.Value;
