@@ -86,9 +86,9 @@ namespace OBD_PCScanner
                 ulong mask_off = 1ul << mask_num;
 
                 bool Valid = true;
-                // Only bits set in this constant get a flag name; the others still show their
+                // Only bits set in HOBDFlags.AllOn get a flag name; the others still show their
                 // colour.
-                if ((594433804431ul & mask_off) == 0) Valid = false;
+                if (((ulong)HOBDFlags.AllOn & mask_off) == 0) Valid = false;
 
                 // For a bit with no matching HOBDFlags member, Enum.ToString yields the number.
                 FastCell.Text = Valid ? ((HOBDFlags)mask_off).ToString() : "";

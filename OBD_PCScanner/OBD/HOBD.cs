@@ -183,14 +183,14 @@ namespace OBD
                 {
                     case OBDAnswerItemType.Flags:
                         // Flag byte 0x08+n holds bits 8n..8n+7 of the flag word.
-                        int shift = 8 * ((int)item.Offset - 8);
+                        int shift = 8 * ((int)item.Offset - (int)ValuesOffset.Flag1);
                         st.Flags = (HOBDFlags)(((ulong)st.Flags & ~(0xFFul << shift)) | ((ulong)(byte)item.Value << shift));
                         st.ChStateFlag |= ChangeStateFlag.NewFlags;
                         break;
                     case OBDAnswerItemType.Errors:
                         if (item.ParsedErrorsArray != null)
                         {
-                            int first = 2 * ((int)item.Offset - 0x40);
+                            int first = 2 * ((int)item.Offset - (int)ValuesOffset.Errors1);
                             Array.Copy(item.ParsedErrorsArray, first, ErrorFlags, first, 2 * item.ValuesArray.Length);
                             newErrors = true;
                         }

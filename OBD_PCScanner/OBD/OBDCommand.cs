@@ -206,7 +206,7 @@ namespace OBD
                             for (int i = 0; i < newAnsItem.ValuesArray.Length; i++)
                             {
                                 //например: 0x00=нет ошибки, 0x11,0x01-есть ; 0x00, 0x44-есть
-                                byte h = (byte)(((byte)newAnsItem.Offset - 0x40 + i) * 2);
+                                byte h = (byte)(((byte)newAnsItem.Offset - (byte)ValuesOffset.Errors1 + i) * 2);
                                 newAnsItem.ParsedErrorsArray[h] = (newAnsItem.ValuesArray[i] & 0x0F) != 0;
                                 newAnsItem.ParsedErrorsArray[h + 1] = (newAnsItem.ValuesArray[i] & 0xF0) != 0;
                             }

@@ -323,8 +323,8 @@ namespace OBD
             {
                 OBDCommand newCmd = new OBDCommand
                 {
-                    StartTableOffset = 0x15,
-                    SendBytes = OBDHelper.GetSendBytesFor20H(0x15, 1)
+                    StartTableOffset = (byte)ValuesOffset.O2,
+                    SendBytes = OBDHelper.GetSendBytesFor20H((byte)ValuesOffset.O2, 1)
                 };
                 CommandsQueue.Enqueue(newCmd);
             }
@@ -338,8 +338,8 @@ namespace OBD
         {
             OBDCommand newCmd = new OBDCommand
             {
-                StartTableOffset = 0x76,
-                SendBytes = OBDHelper.GetSendBytesFor20H(0x76, 10)
+                StartTableOffset = (byte)ValuesOffset.ECUID,
+                SendBytes = OBDHelper.GetSendBytesFor20H((byte)ValuesOffset.ECUID, 10)
             };
             CommandsQueue.Enqueue(newCmd);
         }
@@ -433,16 +433,16 @@ namespace OBD
 
             OBDCommand newCmd = new OBDCommand
             {
-                StartTableOffset = 64,
-                SendBytes = OBDHelper.GetSendBytesFor20H(64, 16)
+                StartTableOffset = (byte)ValuesOffset.Errors1,
+                SendBytes = OBDHelper.GetSendBytesFor20H((byte)ValuesOffset.Errors1, 16)
             };
             CommandsQueue.Enqueue(newCmd);
 
 
             newCmd = new OBDCommand
             {
-                StartTableOffset = 80,
-                SendBytes = OBDHelper.GetSendBytesFor20H(80, 16),
+                StartTableOffset = (byte)ValuesOffset.Errors2,
+                SendBytes = OBDHelper.GetSendBytesFor20H((byte)ValuesOffset.Errors2, 16),
                 LastCommandInCommandChain = true
             };
             CommandsQueue.Enqueue(newCmd);
@@ -532,15 +532,15 @@ namespace OBD
 
             newCmd = new OBDCommand
             {
-                StartTableOffset = 64,
-                SendBytes = OBDHelper.GetSendBytesFor20H(64, 16)
+                StartTableOffset = (byte)ValuesOffset.Errors1,
+                SendBytes = OBDHelper.GetSendBytesFor20H((byte)ValuesOffset.Errors1, 16)
             };
             CommandsQueue.Enqueue(newCmd);
 
             newCmd = new OBDCommand
             {
-                StartTableOffset = 80,
-                SendBytes = OBDHelper.GetSendBytesFor20H(80, 16),
+                StartTableOffset = (byte)ValuesOffset.Errors2,
+                SendBytes = OBDHelper.GetSendBytesFor20H((byte)ValuesOffset.Errors2, 16),
                 LastCommandInCommandChain = true
             };
             CommandsQueue.Enqueue(newCmd);
