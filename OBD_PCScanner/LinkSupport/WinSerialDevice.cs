@@ -21,8 +21,8 @@ namespace LinkSupport
         //-------------------------------------------------
         #region Constructor(s) / Destructor(s)
 
-        public WinSerialDevice( int name )
-            : base( name )
+        public WinSerialDevice( int ComNumber )
+            : base( ComNumber )
         {
             Port = new SerialPort();
             Port.PortName               = String.Format( "COM{0}", fPortNumber );

@@ -207,12 +207,12 @@ namespace OBD
                                         //1) Запросы параметров, адреса которых находятся в Table10-Table24
                                         bool r20h = (CurrCommand.SendBytes[0] == 0x20);
                                         //2) Запрос очистки кодов ошибок
-                                        bool isClearRequest = false;
+                                        bool answerAccepted = false;
                                         if (r20h)
                                         {
                                             // For 0x20 requests, any parse that doesn't fail
                                             // outright counts as accepted.
-                                            isClearRequest = CurrCommand.ParseAnswer(CurrCommand.ReceivedDataBytes);
+                                            answerAccepted = CurrCommand.ParseAnswer(CurrCommand.ReceivedDataBytes);
                                         }
                                         else
                                         {
@@ -224,13 +224,13 @@ namespace OBD
                                                     // exact 3-byte reply 0x01 0x03 0xFC.
                                                     if (CurrCommand.ReceivedBytes[0] == 0x01 && CurrCommand.ReceivedBytes[1] == 0x03 && CurrCommand.ReceivedBytes[2] == 0xfc)
                                                     {
-                                                        isClearRequest = true;
+                                                        answerAccepted = true;
                                                     }
                                                 }
                                             }
                                         }
 
-                                        if (isClearRequest)
+                                        if (answerAccepted)
                                         {
                                             if (OnAnswer != null) OnAnswer(CurrCommand);
                                             Log.LogString = "ECU-->PC" + OBDHelper.GetHexString(CurrCommand.ReceivedBytes);
