@@ -5,7 +5,6 @@ namespace OBD_PCScanner
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using ExControls;
     using InstrumentationControls;
     using EvmeNex;
     using Steema.TeeChart;
@@ -97,7 +96,7 @@ namespace OBD_PCScanner
         private ToolStripMenuItem toolStripMenuItem8;
         private ToolStripMenuItem toolStripMenuItem9;
         private ToolStripMenuItem toolStripMenuItem10;
-        private OBLAVIOToolStrip toolStrip;
+        private ToolStrip toolStrip;
         private ToolStripSeparator toolStripSeparator4;
         private ToolStripSeparator toolStripSeparator5;
         private ToolStripButton ConnectBtn;
@@ -306,7 +305,7 @@ namespace OBD_PCScanner
             this.SensorIAT = new InstrumentationControls.AdvancedLevel();
             this.SensorECT = new InstrumentationControls.AdvancedLevel();
             this.SensorRPM = new InstrumentationControls.CircularGauge();
-            this.LVErrorCodes = new ExControls.OBLAVIOListView();
+            this.LVErrorCodes = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.BtnClearErrors = new System.Windows.Forms.Button();
             this.BtnReadErrors = new System.Windows.Forms.Button();
@@ -323,7 +322,7 @@ namespace OBD_PCScanner
             this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStrip = new ExControls.OBLAVIOToolStrip();
+            this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.ConnectBtn = new System.Windows.Forms.ToolStripButton();
