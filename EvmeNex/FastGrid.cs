@@ -953,11 +953,11 @@ namespace EvmeNex
 
 
             // ======================= PREPREZ SA DESENEZ ========================
-            int ColFentay = 0;
+            int FixedColsWidth = 0;
             // Total width of the fixed columns, where scrolled columns start. Example: fixed
             // widths 50 and 60 with FixedColCount 2 give 110.
             if (cols.Count > 0)
-                ColFentay = cols[FixedColCount] - cols[0];
+                FixedColsWidth = cols[FixedColCount] - cols[0];
             if (oldSelectedIndex == SelectedIndex)
             {
                 if (gxOff == null)
@@ -1000,7 +1000,7 @@ namespace EvmeNex
 
                 for (int j = CurCol; j < visibileColumns; j++)
                 {
-                    TotalWidth = ColFentay + cols[j] - cols[CurCol];
+                    TotalWidth = FixedColsWidth + cols[j] - cols[CurCol];
                     Rectangle rect = GetCellRect(0, j, TotalWidth, true);
                     rect.Height -= 1;
                     rect.Width -= 1;
@@ -1014,7 +1014,7 @@ namespace EvmeNex
                 {
                     for (int j = CurCol; j < visibileColumns; j++)
                     {
-                        TotalWidth = ColFentay + cols[j] - cols[CurCol];
+                        TotalWidth = FixedColsWidth + cols[j] - cols[CurCol];
                         Rectangle rect = GetCellRect(i, j, TotalWidth, false);
                         // The selected row is skipped here and painted in the next loop, after all
                         // other rows. This way its cells are drawn over the neighbouring outlines.
@@ -1028,7 +1028,7 @@ namespace EvmeNex
                 int rectangleWidth = 0;
                 for (int j = CurCol; j < visibileColumns; j++)
                 {
-                    TotalWidth = ColFentay + cols[j] - cols[CurCol];
+                    TotalWidth = FixedColsWidth + cols[j] - cols[CurCol];
                     Rectangle rect = GetCellRect(SelectedRow, j, TotalWidth, false);
                     rectangleWidth += rect.Width;
                     // The selected row is painted only when a data row is selected and it is not
@@ -1041,7 +1041,7 @@ namespace EvmeNex
 
                 // ============== SELECTED ROW ========================
                 if (SelectedIndex > -1 && CurRow <= SelectedRow && row >= SelectedRow && SelectedRow < RowCount)
-                    PaintAdvancedInfo(gxOff, ColFentay, rectangleWidth);
+                    PaintAdvancedInfo(gxOff, FixedColsWidth, rectangleWidth);
             }
             else if (m_bmpOffscreen != null)
             {
@@ -1175,7 +1175,7 @@ namespace EvmeNex
                 for (int j = CurCol; j < visibileColumns; j++)
                 {
                     // ================ TOTUL DUPA ULTIMUL FIXED COLUMN
-                    TotalWidth = ColFentay + cols[j] - cols[CurCol];
+                    TotalWidth = FixedColsWidth + cols[j] - cols[CurCol];
 
                     // ================ LINIILE CE AU EVENIMENTUL LA
                     for (int i = NeedSeletedRow; i <= NewSeletedRow; i++)
@@ -1197,7 +1197,7 @@ namespace EvmeNex
                 if (IsNewRow && AdditionalInfoSize > 0)
                 {
                     // =============== CAND TREBUIE DESENAT DEASUPRA SELECTEDROW
-                    PaintAdvancedInfo(gxOff, ColFentay, rectangleWidth);
+                    PaintAdvancedInfo(gxOff, FixedColsWidth, rectangleWidth);
                 }
 
                 // Clears the strip under the last data row left by the closed detail block. Its
@@ -1205,7 +1205,7 @@ namespace EvmeNex
                 if (FillRect)
                 {
                     Rectangle rect = GetCellRect(row, 0, 0, false);
-                    rect.Width = ColFentay + rectangleWidth + 1;
+                    rect.Width = FixedColsWidth + rectangleWidth + 1;
                     rect.Height *= AdditionalInfoSize + row - RowCount;
                     rect.Y += 1;
                     gxOff.FillRectangle(this.BackColorBrush, rect);
