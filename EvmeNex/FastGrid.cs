@@ -1410,7 +1410,7 @@ namespace EvmeNex
             else
                 cell.State = DrawCellState.None;
 
-            bool parkborder = false;
+            bool innerBorder = false;
 
             Color x;
             if (cell.State == DrawCellState.Selected && SelectedBackColor != Color.Transparent)
@@ -1420,7 +1420,7 @@ namespace EvmeNex
                 // even when selected.
                 if (cell.BackColor.ToArgb() != this.BackColor.ToArgb())
                     x = cell.BackColor;
-                parkborder = true;
+                innerBorder = true;
                 forePen = LineColorPen1;
             }
             else
@@ -1429,7 +1429,7 @@ namespace EvmeNex
             // With detail lines open, the selected row has no inner border, because
             // PaintAdvancedInfo frames the row and its details as one block.
             if (AdditionalInfoSize > 0)
-                parkborder = false;
+                innerBorder = false;
 
             if (SplitHeadClick && Col == SplitIndex)
                 x = ResizeColor;
@@ -1450,7 +1450,7 @@ namespace EvmeNex
             // reason.
             if (!(AdditionalInfoSize != 0 && cell.State == DrawCellState.Selected))
                 DrawEdge(e, forePen, itemRect, CellStyle);
-            if (parkborder)
+            if (innerBorder)
             {
                 // Keeps the inner border inside the thick edges at the first scrolled column and
                 // the last column.
