@@ -238,7 +238,7 @@ namespace EvmeNex
 			public bool MoveNext()
 			{
 				m_index++;
-				return (m_index < m_collection.Count) ? true : false;
+				return m_index < m_collection.Count;
 			}
 
 			public void Reset()
