@@ -1228,13 +1228,10 @@ namespace EvmeNex
             else
             {
                 // ================== DOUBLE BUFFER ===================
-                Brush Bbrush = new SolidBrush(this.BackColor);
-
                 // The buffer is 2 pixels smaller than the control and is drawn at (1,1), inside
                 // the border.
                 e.Graphics.DrawImage(m_bmpOffscreen, 1, 1);
                 DrawBorder(e.Graphics);
-                Bbrush.Dispose();
             }
 
 
