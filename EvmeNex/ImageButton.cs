@@ -308,7 +308,7 @@ namespace EvmeNex
                         // Plain average of R, G and B, so (90,150,60) becomes 100. Alpha is
                         // dropped and set to 255, which turns transparent pixels opaque; this is
                         // why the colour key in OnPaint is still needed.
-                        int i = ((int)(c.R) + (int)(c.G) + (int)(c.B)) / 3;
+                        int i = (c.R + c.G + c.B) / 3;
                         c = Color.FromArgb(i, i, i);
                         bmp.SetPixel(x, y, c);
                     }
