@@ -389,7 +389,7 @@ namespace EvmeNex
 					rcImage.Intersect( rcButn );
 
 				// offset[x,y] to simulate button click
-				if( bPushed == true )
+				if( bPushed )
 				{
 					rcImage.X += 1;
 					rcImage.Y += 1;
@@ -418,7 +418,7 @@ namespace EvmeNex
 			// image show BackColor.
 			gxOff.Clear(this.BackColor);
 
-			if (bPushed == false)
+			if (!bPushed)
 			{
 				bkBrush = new System.Drawing.SolidBrush(this.BackColor);
 				fillColor = this.BackColor;
@@ -428,18 +428,18 @@ namespace EvmeNex
 				bkBrush = new System.Drawing.SolidBrush(this.PressedBackColor);
 				fillColor = this.PressedBackColor;
 			}
-			if (base.Enabled == false)
+			if (!base.Enabled)
 			{
 				bkBrush.Dispose();
 				bkBrush = new System.Drawing.SolidBrush(Color.LightGray);
 			}
-			if (base.Enabled == false)
+			if (!base.Enabled)
 				textBrush = new System.Drawing.SolidBrush(Color.Gray);
 			else
 				textBrush = new System.Drawing.SolidBrush(this.ForeColor);
 
 			bool bHatch = false;
-			if (Gradient_Fill == true)
+			if (Gradient_Fill)
 			{
 				IntPtr hDC;
 				hDC = gxOff.GetHdc();
@@ -482,7 +482,7 @@ namespace EvmeNex
 					// Graphics can run, which is why the hatch fallback sits in the finally after
 					// ReleaseHdc.
 					gxOff.ReleaseHdc(hDC);
-					if (bHatch == true)
+					if (bHatch)
 						gxOff.FillRectangle(bkBrush, this.ClientRectangle);
 				}
 			}
@@ -495,7 +495,7 @@ namespace EvmeNex
                 bkBrush.Dispose();
                 bkBrush = new System.Drawing.SolidBrush(this.PressedBackColor);
                 ImageAttributes imageAttr = new ImageAttributes();
-                if (base.Enabled == true)
+                if (base.Enabled)
                 {
                     // The pixel at (0,0) is treated as the transparent colour. The Bitmap is built
                     // twice to read that one pixel.
@@ -515,7 +515,7 @@ namespace EvmeNex
 			}
 
 			// offset[x,y] to simulate button click
-			if( bPushed == true )
+			if( bPushed )
 			{
 				rcIcon.X += 1;
 				rcIcon.Y += 1;
@@ -531,7 +531,7 @@ namespace EvmeNex
 			// Raised look: dark lines on the bottom and right edges, two pixels each, and light
 			// lines on the top and left. Pushed look: a single black rectangle, shrunk by 1 so its
 			// right and bottom edges stay inside the client area.
-			if( bPushed == false )
+			if( !bPushed )
 			{
 				gxOff.DrawLine(DimGrayPen, 
 					rcButnBorder.X, rcButnBorder.Y+rcButnBorder.Height-1, 
