@@ -657,7 +657,7 @@ namespace EvmeNex
 			// Two vertices make one rectangle, so the counts are 8/4 = 2 vertices and 2/2 = 1 mesh
 			// entry; vMesh {0,1} names vertex 0 as upper-left and vertex 1 as lower-right. The
 			// return value is not checked.
-			bool bRet = GradientFill(hDC, vVertex, vVertex.Length / 4, vMesh, vMesh.Length / 2, (Vertical ? GRADIENT_FILL_RECT_V : GRADIENT_FILL_RECT_H));
+			GradientFill(hDC, vVertex, vVertex.Length / 4, vMesh, vMesh.Length / 2, (Vertical ? GRADIENT_FILL_RECT_V : GRADIENT_FILL_RECT_H));
 		}
 		#endregion
 
