@@ -137,7 +137,7 @@ namespace EvmeNex
         /// <summary>
         /// The column widths: the same list as Columns.
         /// </summary>
-        public TestClass ColumnsWidth
+        public HeaderCollection ColumnsWidth
         {
             get { return Columns; }
         }

@@ -34,22 +34,22 @@ namespace EvmeNex
         public FastGrid()
         {
             InitializeComponent();
-            m_columns = new TestClass();
+            m_columns = new HeaderCollection();
             this.Font = new System.Drawing.Font("Tahoma", 6, FontStyle.Regular);
         }
 
         #region Variabile
-        private TestClass m_columns = new TestClass();
+        private HeaderCollection m_columns = new HeaderCollection();
         protected FastCell[,] CellsArray;
         private ImageAttributes imageAttr = new ImageAttributes();
         private int oldSelectedIndex = -1;
 
-        public TestClass Columns
+        public HeaderCollection Columns
         {
             get
             {
                 if (m_columns == null)
-                    m_columns = new TestClass();
+                    m_columns = new HeaderCollection();
                 return m_columns;
             }
         }
@@ -626,7 +626,7 @@ namespace EvmeNex
         private void ResizeHeader()
         {
             if (m_columns == null)
-                m_columns = new TestClass();
+                m_columns = new HeaderCollection();
             if (m_columns.Count < ColCount)
             {
                 while (m_columns.Count < ColCount)

@@ -31,20 +31,20 @@ namespace EvmeNex
 		#endregion
 	}
 
-	#region Class TestClass
-	public class TestClass : IList
+	#region Class HeaderCollection
+	public class HeaderCollection : IList
 	{
 		#region Collection and DefaultWidth
 		System.Collections.ArrayList HeaderArray;
 		internal int DefaultWidth = 100;
 		#endregion
 		#region Constructors
-		public TestClass(int Count)
+		public HeaderCollection(int Count)
 		{
 			HeaderArray = new ArrayList(Count);
 		}
 
-		public TestClass()
+		public HeaderCollection()
 		{
 			HeaderArray = new ArrayList();
 		}
@@ -214,10 +214,10 @@ namespace EvmeNex
 		// internal enumerator pattern on outer class having access to inner private members
 		private class Enumerator : IEnumerator
 		{
-			private TestClass m_collection;
+			private HeaderCollection m_collection;
 			private int m_index;
 
-			internal Enumerator(TestClass sc)
+			internal Enumerator(HeaderCollection sc)
 			{
 				m_collection = sc;
 				m_index = -1;
