@@ -304,9 +304,9 @@ namespace CustomFormsPDA
 		private void Box_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			// Symbols is stored upper-cased by the caller, so only the key needs converting here.
-			string temp1 = e.KeyChar.ToString().ToUpper();
+			string key = e.KeyChar.ToString().ToUpper();
 
-			if (Symbols == null || Char.IsControl(e.KeyChar) || Symbols.IndexOf(temp1) != -1)
+			if (Symbols == null || Char.IsControl(e.KeyChar) || Symbols.IndexOf(key) != -1)
 				e.Handled = false;
 			else
 				e.Handled = true;
