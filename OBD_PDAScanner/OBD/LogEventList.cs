@@ -61,8 +61,7 @@ namespace OBD
 
                 for (int i = 0; i < strs.Length; i++)
                 {
-                    string s = strs[i] ?? "";
-                    newevent.LogStrings[i] = s;
+                    newevent.LogStrings[i] = strs[i] ?? "";
                 }
                 list.Insert(0, newevent);
                 if (list.Count > MaxEventsCount) list.RemoveAt(list.Count - 1);
