@@ -99,8 +99,7 @@ namespace ThreadSafe {
             }
             set {
                 if (!string.IsNullOrEmpty(value)) {
-                    LogItem itm = new LogItem { LogMessage = value };
-                    LogItems = itm;
+                    LogItems = new LogItem { LogMessage = value };
                 }
             }
         }
